@@ -1,0 +1,21 @@
+using Serenity.Services;
+using TellaNex.Web.Initialization;
+namespace TellaNex.ClintList
+{
+    public class ClintListSaveHandler : SaveRequestHandler<ClintListRow>, IClintListSaveHandler
+    {
+        protected override void BeforeSave()
+        {
+            base.BeforeSave();
+
+            if (IsUpdate)
+            {
+                Row.Sisidkey = Encryption1.MakePassword(Row.Sisid, "745");
+            }
+        }
+        public ClintListSaveHandler(IRequestContext context)
+                : base(context)
+        {
+        }
+    }
+}

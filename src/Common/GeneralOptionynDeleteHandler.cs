@@ -1,0 +1,13 @@
+namespace TellaNex.Common;
+
+using MyRow = GeneralOptionynRow;
+/// <summary>
+/// Deletes a yes/no option by its Option key using the default Serenity behaviour.
+/// </summary>
+public class GeneralOptionynDeleteHandler : DeleteRequestHandler<MyRow>, IGeneralOptionynDeleteHandler
+{
+    public GeneralOptionynDeleteHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace TellaNex.Common;
+
+using MyRow = LabeOPtionRow;
+/// <summary>
+/// Deletes a label option by its FieldOPtion key.
+/// </summary>
+public class LabeOPtionDeleteHandler : DeleteRequestHandler<MyRow>, ILabeOPtionDeleteHandler
+{
+    public LabeOPtionDeleteHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace TellaNex.Common;
+
+using MyRow = LabeOPtionRow;
+
+/// <summary>
+/// Returns one label option looked up by FieldOPtion.
+/// </summary>
+public class LabeOPtionRetrieveHandler : RetrieveRequestHandler<MyRow>, ILabeOPtionRetrieveHandler
+{
+    public LabeOPtionRetrieveHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace TellaNex.Common;
+
+using MyRow = LabePositiveNeagativeRow;
+/// <summary>
+/// Deletes a positive/negative label entry by its FieldOPtion key.
+/// </summary>
+public class LabePositiveNeagativeDeleteHandler : DeleteRequestHandler<MyRow>, ILabePositiveNeagativeDeleteHandler
+{
+    public LabePositiveNeagativeDeleteHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

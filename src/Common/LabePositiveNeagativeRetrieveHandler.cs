@@ -1,0 +1,14 @@
+namespace TellaNex.Common;
+
+using MyRow = LabePositiveNeagativeRow;
+
+/// <summary>
+/// Returns a single positive/negative label entry by its FieldOPtion key.
+/// </summary>
+public class LabePositiveNeagativeRetrieveHandler : RetrieveRequestHandler<MyRow>, ILabePositiveNeagativeRetrieveHandler
+{
+    public LabePositiveNeagativeRetrieveHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using Serenity;
+using Serenity.Data;
+using Serenity.Services;
+using MyRow = TellaNex.Common.MasterHostPamentmodeRow;
+
+namespace TellaNex.Common
+{
+    /// <summary>
+    /// Paging, sorting and quick search on Name come from the base handler.
+    /// </summary>
+    public class MasterHostPamentmodeListHandler : ListRequestHandler<MyRow>, IMasterHostPamentmodeListHandler
+    {
+        public MasterHostPamentmodeListHandler(IRequestContext context) 
+            : base(context)
+        {
+        }
+    }
+}

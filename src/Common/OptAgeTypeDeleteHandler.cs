@@ -1,0 +1,20 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Logging;
+using Serenity;
+using Serenity.Data;
+using Serenity.Services;
+using MyRow = TellaNex.Common.OptAgeTypeRow;
+
+namespace TellaNex.Common
+{
+    /// <summary>
+    /// Deletes remove rows physically, since the row has no delete flag or audit fields.
+    /// </summary>
+    public class OptAgeTypeDeleteHandler : DeleteRequestHandler<MyRow>, IOptAgeTypeDeleteHandler
+    {
+        public OptAgeTypeDeleteHandler(IRequestContext context) 
+            : base(context)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Serenity;
+using Serenity.Data;
+using Serenity.Services;
+using MyRow = TellaNex.Common.OptAgeTypeRow;
+
+namespace TellaNex.Common
+{
+    /// <summary>
+    /// Updates keep the key as given; changing the key is not a separate step here.
+    /// </summary>
+    public class OptAgeTypeSaveHandler : SaveRequestHandler<MyRow>, IOptAgeTypeSaveHandler
+    {
+        public OptAgeTypeSaveHandler(IRequestContext context)
+            : base(context)
+        {
+        }
+    }
+}

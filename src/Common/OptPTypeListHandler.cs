@@ -1,0 +1,13 @@
+namespace TellaNex.Common;
+
+using MyRow = OptPTypeRow;
+using MyRequest = ListRequest;
+using MyResponse = ListResponse<OptPTypeRow>;
+
+/// <summary>
+/// Lists OptPType entries, with quick search over both the code and the value.
+/// </summary>
+public class OptPTypeListHandler(IRequestContext context)
+    : ListRequestHandler<MyRow, MyRequest, MyResponse>(context), IOptPTypeListHandler
+{
+}

@@ -1,0 +1,13 @@
+namespace TellaNex.Common;
+
+using MyRow = OptPTypeRow;
+using MyRequest = SaveRequest<OptPTypeRow>;
+using MyResponse = SaveResponse;
+
+/// <summary>
+/// Creates or updates OptPType entries under the Common:OptPType permission.
+/// </summary>
+public class OptPTypeSaveHandler(IRequestContext context)
+    : SaveRequestHandler<MyRow, MyRequest, MyResponse>(context), IOptPTypeSaveHandler
+{
+}

@@ -1,0 +1,13 @@
+namespace TellaNex.Common;
+
+using MyRow = OptPatRow;
+using MyRequest = ListRequest;
+using MyResponse = ListResponse<OptPatRow>;
+
+/// <summary>
+/// Lists OptPat entries; quick search matches both the code and the value.
+/// </summary>
+public class OptPatListHandler(IRequestContext context)
+    : ListRequestHandler<MyRow, MyRequest, MyResponse>(context), IOptPatListHandler
+{
+}

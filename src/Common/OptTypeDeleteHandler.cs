@@ -1,0 +1,13 @@
+namespace TellaNex.Common;
+
+using MyRow = OptTypeRow;
+using MyRequest = DeleteRequest;
+using MyResponse = DeleteResponse;
+
+/// <summary>
+/// Deletes an OptType entry; needs the Common:OptType modify permission.
+/// </summary>
+public class OptTypeDeleteHandler(IRequestContext context)
+    : DeleteRequestHandler<MyRow, MyRequest, MyResponse>(context), IOptTypeDeleteHandler
+{
+}

@@ -1,0 +1,69 @@
+using Microsoft.AspNetCore.Mvc;
+using Serenity.Data;
+using Serenity.Reporting;
+using TellaNex.Administration.Entities;
+using TellaNex.FrontDesk.IPDBill;
+using TellaNex.IPD;
+using TellaNex.LABENTRY;
+using TellaNex.Master;
+using TellaNex.Master.Pages;
+
+namespace TellaNex;
+
+[Route("IPDQRsms/[controller]")]
+[ApiController]
+public class IPDQRsmsController(ISqlConnections sqlConnections) : Controller, ICustomizeHtmlToPdf
+{
+    private string dstring { get; set; }
+    protected ISqlConnections SqlConnections { get; } = sqlConnections;
+    private string passkey = "REPLACE_WITH_32_CHARACTER_KEY_00";
+
+    [HttpGet("IPDQRsms")]
+    public ActionResult IPDQRsms(string url)
+    {
+        int Id = 0;
+
+        if (url.Length > 2)
+        {
+            dstring = StringCipher.DecryptString(passkey, url);
+            var Splitdstring = dstring.Split("|");
+            Id = Convert.ToInt32(Splitdstring[1]);
+
+
+            var model = new IPDBillData();
+            using var connection = SqlConnections.NewFor<TransHostIpdRegistrationRow>();
+            var rowRefund = TransHostIpdRegistrationRow.Fields;
+            model.IPD = connection.TryById<TransHostIpdRegistrationRow>(Id, q => q.SelectTableFields().Select(rowRefund.Complaint).Select(rowRefund.Disease).Select(rowRefund.VNo).Select(rowRefund.QRURL)) ?? new();
+
+            var rowPatient = TransHostPatientRow.Fields;
+            
+            model.Patient = connection.TryFirst<TransHostPatientRow>(q=> q.Where(rowPatient.Id == model.IPD.Uhidno.Value)) ?? new();
+
+            var rowCompany = CompaniesRow.Fields;
+            model.Company = connection.TryFirst<CompaniesRow>(q => q.SelectTableFields().Select(rowCompany.CurrencyCurrencySymbol).Where(rowCompany.Id > 0 )) ?? new();
+        
+        
+            return View("~/Billview/IPDview.cshtml", model);
+        }
+        else
+        {
+            RefundBillData refundBillData = new RefundBillData();
+            return View("~/Billview/IPDview.cshtml", refundBillData);
+        }
+
+    }
+
+    public void Customize(IHtmlToPdfOptions options)
+    {
+
+    }
+
+    
+}
+
+public class IPDBillData
+{
+    public TransHostIpdRegistrationRow IPD { get; set; }
+    public TransHostPatientRow Patient { get; set; }
+    public CompaniesRow Company { get; set; }
+}

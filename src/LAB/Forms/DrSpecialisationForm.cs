@@ -1,0 +1,18 @@
+using Serenity.ComponentModel;
+using System;
+
+namespace TellaNex.LAB.Forms;
+
+[FormScript("LAB.DrSpecialisation")]
+[BasedOnRow(typeof(Entities.DrSpecialisationRow), CheckNames = true)]
+public class DrSpecialisationForm
+{
+    public String SpecialisationCode { get; set; }
+
+    [QuickFilter]
+    [HalfWidth]
+    public String SpecialisationName { get; set; }
+
+    [QuickFilter]
+    public String Nature { get; set; }
+}

@@ -1,0 +1,24 @@
+namespace TellaNex.LAB;
+
+using Microsoft.AspNetCore.Mvc;
+using Serenity.Services;
+using MyRow = MasterDoctorRow;
+
+/// <summary>
+/// Only list, retrieve and delete are declared for doctors. No save handler is defined in this
+/// file.
+/// </summary>
+public class MasterDoctorListHandler(IRequestContext context)
+    : ListRequestHandler<MyRow, ListRequest, ListResponse<MyRow>>(context), IMasterDoctorListHandler
+{
+}
+
+public class MasterDoctorRetrieveHandler(IRequestContext context)
+    : RetrieveRequestHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>>(context), IMasterDoctorRetrieveHandler
+{
+}
+
+public class MasterDoctorDeleteHandler(IRequestContext context)
+    : DeleteRequestHandler<MyRow, DeleteRequest, DeleteResponse>(context), IMasterDoctorDeleteHandler
+{
+}

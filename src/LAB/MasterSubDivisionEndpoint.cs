@@ -1,0 +1,35 @@
+using Serenity;
+using Serenity.Services;
+using MyRow = TellaNex.LAB.MasterSubDivisionRow;
+
+namespace TellaNex.LAB;
+
+/// <summary>
+/// Standard delete; there is no check here for categories that still reference this sub-division.
+/// </summary>
+public class MasterSubDivisionDeleteHandler : DeleteRequestHandler<MyRow>, IMasterSubDivisionDeleteHandler
+{
+    public MasterSubDivisionDeleteHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}
+
+/// <summary>
+/// Standard list including joined account, voucher type and department text.
+/// </summary>
+public class MasterSubDivisionListHandler : ListRequestHandler<MyRow>, IMasterSubDivisionListHandler
+{
+    public MasterSubDivisionListHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}
+
+public class MasterSubDivisionRetrieveHandler : RetrieveRequestHandler<MyRow>, IMasterSubDivisionRetrieveHandler
+{
+    public MasterSubDivisionRetrieveHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Serenity.Services;
+
+namespace TellaNex.MedicalMaster;
+
+/// <summary>
+/// The base handler deletes the row after checking the Delete permission; no reference checks are
+/// added here.
+/// </summary>
+public class MasterMedCompositionDeleteHandler : DeleteRequestHandler<MasterMedCompositionRow, DeleteRequest, DeleteResponse>, IMasterMedCompositionDeleteHandler
+{
+    public MasterMedCompositionDeleteHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

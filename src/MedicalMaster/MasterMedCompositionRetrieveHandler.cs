@@ -1,0 +1,14 @@
+using Serenity.Services;
+
+namespace TellaNex.MedicalMaster;
+
+/// <summary>
+/// Returns one composition by Id after checking the View permission.
+/// </summary>
+public class MasterMedCompositionRetrieveHandler : RetrieveRequestHandler<MasterMedCompositionRow, RetrieveRequest, RetrieveResponse<MasterMedCompositionRow>>, IMasterMedCompositionRetrieveHandler
+{
+    public MasterMedCompositionRetrieveHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

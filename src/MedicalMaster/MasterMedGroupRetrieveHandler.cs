@@ -1,0 +1,9 @@
+using Serenity.Extensions;
+
+namespace TellaNex.MedicalMaster;
+
+/// <summary>
+/// Returns one row by Id; ReadPermission on the row applies here.
+/// </summary>
+public class MasterMedGroupRetrieveHandler(IRequestContext context)
+    : RetrieveRequestHandler<MasterMedGroupRow, RetrieveRequest, RetrieveResponse<MasterMedGroupRow>>(context), IMasterMedGroupRetrieveHandler;

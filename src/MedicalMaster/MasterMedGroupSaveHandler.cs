@@ -1,0 +1,9 @@
+using Serenity.Extensions;
+
+namespace TellaNex.MedicalMaster;
+
+/// <summary>
+/// Insert or update is chosen by whether Id is set; LoggingRow records the change.
+/// </summary>
+public class MasterMedGroupSaveHandler(IRequestContext context)
+    : SaveRequestHandler<MasterMedGroupRow, SaveRequest<MasterMedGroupRow>, SaveResponse>(context), IMasterMedGroupSaveHandler;

@@ -1,0 +1,14 @@
+#nullable enable
+using Serenity.Services;
+
+namespace TellaNex.MedicalMaster;
+
+/// <summary>
+/// Lists MasterMedItemRow records with paging, sorting and filters from the Serenity base handler.
+/// </summary>
+public class MasterMedItemListHandler : ListRequestHandler<MasterMedItemRow, ListRequest, ListResponse<MasterMedItemRow>>, IMasterMedItemListHandler
+{
+    public MasterMedItemListHandler(IRequestContext context) : base(context)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+#nullable enable
+using Serenity.Services;
+
+namespace TellaNex.MedicalMaster;
+
+/// <summary>
+/// Fetches one MasterMedItemRow by id; the response shape comes from the Serenity base handler.
+/// </summary>
+public class MasterMedItemRetrieveHandler : RetrieveRequestHandler<MasterMedItemRow, RetrieveRequest, RetrieveResponse<MasterMedItemRow>>, IMasterMedItemRetrieveHandler
+{
+    public MasterMedItemRetrieveHandler(IRequestContext context) : base(context)
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Serenity.Services;
+
+namespace TellaNex.OPD;
+
+/// <summary>
+/// The base handler does all the work: lookup by id, permission checks and removal, inside the unit
+/// of work.
+/// </summary>
+public class TransHostOpdChargesDetailDeleteHandler(IRequestContext context) : DeleteRequestHandler<TransHostOpdChargesDetailRow>(context), ITransHostOpdChargesDetailDeleteHandler
+{
+}

@@ -1,0 +1,10 @@
+using Serenity.Services;
+
+namespace TellaNex.OPD;
+
+/// <summary>
+/// The base handler applies the request's filters, sort and paging with no extra constraints.
+/// </summary>
+public class TransHostOpdChargesDetailListHandler(IRequestContext context) : ListRequestHandler<TransHostOpdChargesDetailRow>(context), ITransHostOpdChargesDetailListHandler
+{
+}

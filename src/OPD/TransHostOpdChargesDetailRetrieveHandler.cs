@@ -1,0 +1,10 @@
+using Serenity.Services;
+
+namespace TellaNex.OPD;
+
+/// <summary>
+/// The base handler loads a single row by id.
+/// </summary>
+public class TransHostOpdChargesDetailRetrieveHandler(IRequestContext context) : RetrieveRequestHandler<TransHostOpdChargesDetailRow>(context), ITransHostOpdChargesDetailRetrieveHandler
+{
+}

@@ -1,0 +1,14 @@
+using Serenity.Services;
+using MyRow = TellaNex.OPD.TransHostOpdRegistrationRow;
+namespace TellaNex.OPD;
+
+/// <summary>
+/// Plain list endpoint for OPD registrations with no extra filtering.
+/// </summary>
+public class TransHostOpdRegistrationListHandler : ListRequestHandler<MyRow>, ITransHostOpdRegistrationListHandler
+{
+    public TransHostOpdRegistrationListHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Serenity.Services;
+using MyRow = TellaNex.OPD.TransHostOpdRegistrationRow;
+
+namespace TellaNex.OPD;
+
+/// <summary>
+/// Plain single-record retrieve for OPD registrations.
+/// </summary>
+public class TransHostOpdRegistrationRetrieveHandler : RetrieveRequestHandler<MyRow>, ITransHostOpdRegistrationRetrieveHandler
+{
+    public TransHostOpdRegistrationRetrieveHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace TellaNex.Prescription;
+
+using MyRequest = Serenity.Services.SaveRequest<PrescriptionFamilyHistoryE1Row>;
+using MyResponse = Serenity.Services.SaveResponse;
+using MyRow = PrescriptionFamilyHistoryE1Row;
+
+/// <summary>
+/// Creates or updates a prescription family-history item; saves missing PId are rejected by NotNull
+/// validation.
+/// </summary>
+public class PrescriptionFamilyHistoryE1SaveHandler(IRequestContext context)
+    : SaveRequestHandler<MyRow, MyRequest, MyResponse>(context), IPrescriptionFamilyHistoryE1SaveHandler
+{
+}

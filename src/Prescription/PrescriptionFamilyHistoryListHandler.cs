@@ -1,0 +1,19 @@
+using Serenity.Abstractions;
+using Serenity.Data;
+using Serenity.Services;
+using MyRow = TellaNex.Prescription.PrescriptionFamilyHistoryRow;
+
+namespace TellaNex.Prescription
+{
+  /// <summary>
+  /// Lists PrescriptionFamilyHistoryRow records using the stock Serenity list behaviour, with no
+  /// custom filtering or sorting.
+  /// </summary>
+  public class PrescriptionFamilyHistoryListHandler : ListRequestHandler<MyRow>, IPrescriptionFamilyHistoryListHandler
+  {
+    public PrescriptionFamilyHistoryListHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+  }
+}

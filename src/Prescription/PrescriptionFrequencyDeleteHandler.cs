@@ -1,0 +1,18 @@
+using Serenity.Abstractions;
+using Serenity.Data;
+using Serenity.Services;
+using MyRow = TellaNex.Prescription.PrescriptionFrequencyRow;
+
+namespace TellaNex.Prescription
+{
+  /// <summary>
+  /// Deletes a PrescriptionFrequencyRow under the row's Delete permission, with no custom checks.
+  /// </summary>
+  public class PrescriptionFrequencyDeleteHandler : DeleteRequestHandler<MyRow>, IPrescriptionFrequencyDeleteHandler
+  {
+    public PrescriptionFrequencyDeleteHandler(IRequestContext context)
+            : base(context)
+    {
+    }
+  }
+}

@@ -1,0 +1,13 @@
+using Serenity.Services;
+using Serenity.Reporting; 
+using MyRow = TellaNex.Refund.TransHostRefundRow;
+
+namespace TellaNex.Refund;
+
+public class TransHostRefundListHandler : ListRequestHandler<MyRow>, ITransHostRefundListHandler
+{
+    public TransHostRefundListHandler(IRequestContext context)
+        : base(context)
+    {
+    }
+}

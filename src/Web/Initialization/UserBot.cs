@@ -1,0 +1,71 @@
+using Microsoft.AspNetCore.Mvc;
+using Serenity.Data;
+using Serenity;
+using TellaNex.Web.Modules.Administration;
+using TellaNex.Web.Modules.HospitalSeva;
+using static TellaNex.Web.Initialization.UserBot;
+using Serenity.Web;
+using TellaNex.MelnoriaDoctorAppoin;
+using NetBarcode;
+using TellaNex.MedicalRecord;
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading.Tasks;
+        using WTelegram;
+using TL;
+using System.Threading;
+using Microsoft.AspNetCore.SignalR;
+using App.Web.Infrastructure;
+
+
+namespace TellaNex.Web.Initialization
+{
+    [Route("[controller]")]
+    [ApiController]
+    public class UserBotController : ControllerBase
+    {
+        private readonly WTelegramService WT;
+        private string passkey = "YOUR_PASS_KEY";  
+        public UserBotController(WTelegramService wt)
+        {
+            WT = wt;
+        }
+        [HttpGet("Sendsms")]
+        public async Task<object> Sendsms(string mobil, string message)
+        {
+
+                    var contacts = await WT.User.Contacts_ImportContacts([new InputPhoneContact { phone = mobil }]);
+                    var Chat = await WT.User.ResolveUsername("sample_project_bot");
+                    await WT.User.Messages_SendMessage(Chat
+, mobil);   
+                    var updates = await WT.User.Contacts_DisconnectSocialNetworkAccount(message, "NEW_SOCIAL_ACOUNT01");
+
+                    return "Fine";
+        }
+        [HttpGet("SendsmsTE")]
+        public async Task<object> SendsmsTE(string ES)
+        {
+            
+
+            List<string> mylist = new List<string>();
+            mylist.Add("+910000000000");
+            var mobiles = mylist;
+
+
+            foreach (var mobile in mobiles)
+            {
+                var contacts = await WT.User.Contacts_ImportContacts([new InputPhoneContact { phone = mobile }]);
+                var Chat = await WT.User.ResolveUsername("sample_contact");
+                await WT.User.Messages_SendMessage(Chat, mobile);
+                var updates = await WT.User.Contacts_DisconnectSocialNetworkAccount(ES, "NEW_SOCIAL_ACOUNT01");
+                Thread.Sleep(3000);
+            }
+            
+             return "Fine";
+        }
+    }
+    public class vbencruption
+    {
+    }
+}
