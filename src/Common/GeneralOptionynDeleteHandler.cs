@@ -1,6 +1,9 @@
 namespace TellaNex.Common;
 
 using MyRow = GeneralOptionynRow;
+
+public interface IGeneralOptionynDeleteHandler : IDeleteHandler<GeneralOptionynRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes a yes/no option by its Option key using the default Serenity behaviour.
 /// </summary>

@@ -2,6 +2,8 @@ namespace TellaNex.Common;
 
 using MyRow = GeneralOptionynRow;
 
+public interface IGeneralOptionynSaveHandler : ISaveHandler<GeneralOptionynRow, SaveRequest<GeneralOptionynRow>, SaveResponse> {}
+
 public class GeneralOptionynSaveHandler : SaveRequestHandler<MyRow>, IGeneralOptionynSaveHandler
 {
     public GeneralOptionynSaveHandler(IRequestContext context)

@@ -1,6 +1,9 @@
 namespace TellaNex.Common;
 
 using MyRow = LabeOPtionRow;
+
+public interface ILabeOPtionDeleteHandler : IDeleteHandler<LabeOPtionRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes a label option by its FieldOPtion key.
 /// </summary>

@@ -2,6 +2,8 @@ namespace TellaNex.Common;
 
 using MyRow = LabeOPtionRow;
 
+public interface ILabeOPtionRetrieveHandler : IRetrieveHandler<LabeOPtionRow, RetrieveRequest, RetrieveResponse<LabeOPtionRow>> {}
+
 /// <summary>
 /// Returns one label option looked up by FieldOPtion.
 /// </summary>

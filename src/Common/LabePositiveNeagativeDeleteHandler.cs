@@ -1,6 +1,9 @@
 namespace TellaNex.Common;
 
 using MyRow = LabePositiveNeagativeRow;
+
+public interface ILabePositiveNeagativeDeleteHandler : IDeleteHandler<LabePositiveNeagativeRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes a positive/negative label entry by its FieldOPtion key.
 /// </summary>

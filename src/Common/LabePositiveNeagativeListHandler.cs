@@ -3,6 +3,8 @@ namespace TellaNex.Common;
 using MyRow = LabePositiveNeagativeRow;
 using global::Serenity.Services;
 
+public interface ILabePositiveNeagativeListHandler : IListHandler<LabePositiveNeagativeRow, ListRequest, ListResponse<LabePositiveNeagativeRow>> {}
+
 /// <summary>
 /// Lists positive/negative label entries using the default filtering and paging.
 /// </summary>

@@ -2,6 +2,8 @@ namespace TellaNex.Common;
 
 using MyRow = LabePositiveNeagativeRow;
 
+public interface ILabePositiveNeagativeRetrieveHandler : IRetrieveHandler<LabePositiveNeagativeRow, RetrieveRequest, RetrieveResponse<LabePositiveNeagativeRow>> {}
+
 /// <summary>
 /// Returns a single positive/negative label entry by its FieldOPtion key.
 /// </summary>

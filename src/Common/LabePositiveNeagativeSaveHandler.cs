@@ -2,6 +2,8 @@ namespace TellaNex.Common;
 
 using MyRow = LabePositiveNeagativeRow;
 
+public interface ILabePositiveNeagativeSaveHandler : ISaveHandler<LabePositiveNeagativeRow, SaveRequest<LabePositiveNeagativeRow>, SaveResponse> {}
+
 /// <summary>
 /// Saves with default behaviour; FieldOPtion must be supplied by the caller.
 /// </summary>

@@ -7,6 +7,8 @@ using MyRow = TellaNex.Common.MasterHostPamentmodeRow;
 
 namespace TellaNex.Common
 {
+    public interface IMasterHostPamentmodeDeleteHandler : IDeleteHandler<MasterHostPamentmodeRow, DeleteRequest, DeleteResponse> {}
+
     /// <summary>
     /// All delete logic, including permission checks and audit handling, comes from the Serenity
     /// base class.

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Common.MasterHostPamentmodeRow;
 
 namespace TellaNex.Common
 {
+    public interface IMasterHostPamentmodeListHandler : IListHandler<MasterHostPamentmodeRow, ListRequest, ListResponse<MasterHostPamentmodeRow>> {}
+
     /// <summary>
     /// Paging, sorting and quick search on Name come from the base handler.
     /// </summary>

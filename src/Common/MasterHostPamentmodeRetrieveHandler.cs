@@ -5,6 +5,8 @@ using MyRow = TellaNex.Common.MasterHostPamentmodeRow;
 
 namespace TellaNex.Common
 {
+    public interface IMasterHostPamentmodeRetrieveHandler : IRetrieveHandler<MasterHostPamentmodeRow, RetrieveRequest, RetrieveResponse<MasterHostPamentmodeRow>> {}
+
     /// <summary>
     /// A fetch returns the row with its joined account fields filled in.
     /// </summary>

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Common.MasterHostPamentmodeRow;
 
 namespace TellaNex.Common
 {
+    public interface IMasterHostPamentmodeSaveHandler : ISaveHandler<MasterHostPamentmodeRow, SaveRequest<MasterHostPamentmodeRow>, SaveResponse> {}
+
     /// <summary>
     /// Inserts and updates both pass through this handler; NotNull and Size rules on the row are
     /// applied here.

@@ -7,6 +7,8 @@ using MyRow = TellaNex.Common.OptAgeTypeRow;
 
 namespace TellaNex.Common
 {
+    public interface IOptAgeTypeDeleteHandler : IDeleteHandler<OptAgeTypeRow, DeleteRequest, DeleteResponse> {}
+
     /// <summary>
     /// Deletes remove rows physically, since the row has no delete flag or audit fields.
     /// </summary>

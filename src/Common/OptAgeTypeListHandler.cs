@@ -5,6 +5,8 @@ using MyRow = TellaNex.Common.OptAgeTypeRow;
 
 namespace TellaNex.Common
 {
+    public interface IOptAgeTypeListHandler : IListHandler<OptAgeTypeRow, ListRequest, ListResponse<OptAgeTypeRow>> {}
+
     /// <summary>
     /// Lists can be searched on both the key and the value.
     /// </summary>

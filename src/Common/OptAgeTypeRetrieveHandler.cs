@@ -5,6 +5,8 @@ using MyRow = TellaNex.Common.OptAgeTypeRow;
 
 namespace TellaNex.Common
 {
+    public interface IOptAgeTypeRetrieveHandler : IRetrieveHandler<OptAgeTypeRow, RetrieveRequest, RetrieveResponse<OptAgeTypeRow>> {}
+
     /// <summary>
     /// Rows are fetched by their string key.
     /// </summary>

@@ -15,7 +15,7 @@ namespace TellaNex.Common
     [DisplayName("Opt Gn"), InstanceName("Opt Gn")]
     [ReadPermission("Administration:General")]
     [ModifyPermission("Administration:General")]
-    [LookupScript("Common. OptGn", Permission = "*")]
+    [LookupScript("Common.OptGn", Permission = "*")]
     public sealed class OptGnRow : Row<OptGnRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>

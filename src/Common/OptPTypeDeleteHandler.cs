@@ -4,6 +4,8 @@ using MyRow = OptPTypeRow;
 using MyRequest = DeleteRequest;
 using MyResponse = DeleteResponse;
 
+public interface IOptPTypeDeleteHandler : IDeleteHandler<OptPTypeRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes an OptPType entry; the caller needs the Common:OptPType permission.
 /// </summary>

@@ -4,6 +4,8 @@ using MyRow = OptPTypeRow;
 using MyRequest = SaveRequest<OptPTypeRow>;
 using MyResponse = SaveResponse;
 
+public interface IOptPTypeSaveHandler : ISaveHandler<OptPTypeRow, SaveRequest<OptPTypeRow>, SaveResponse> {}
+
 /// <summary>
 /// Creates or updates OptPType entries under the Common:OptPType permission.
 /// </summary>

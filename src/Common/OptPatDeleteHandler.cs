@@ -4,6 +4,8 @@ using MyRow = OptPatRow;
 using MyRequest = DeleteRequest;
 using MyResponse = DeleteResponse;
 
+public interface IOptPatDeleteHandler : IDeleteHandler<OptPatRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes one OptPat entry by code; needs the row's modify permission.
 /// </summary>

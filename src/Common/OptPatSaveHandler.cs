@@ -4,6 +4,8 @@ using MyRow = OptPatRow;
 using MyRequest = SaveRequest<OptPatRow>;
 using MyResponse = SaveResponse;
 
+public interface IOptPatSaveHandler : ISaveHandler<OptPatRow, SaveRequest<OptPatRow>, SaveResponse> {}
+
 /// <summary>
 /// Creates or updates OptPat entries; codes longer than 50 characters are rejected.
 /// </summary>

@@ -4,6 +4,8 @@ using MyRow = OptSexRow;
 using MyRequest = ListRequest;
 using MyResponse = ListResponse<OptSexRow>;
 
+public interface IOptSexListHandler : IListHandler<OptSexRow, ListRequest, ListResponse<OptSexRow>> {}
+
 /// <summary>
 /// Lists OptSex entries, with quick search over the code and the value.
 /// </summary>

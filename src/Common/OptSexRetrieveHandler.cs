@@ -4,6 +4,8 @@ using MyRow = OptSexRow;
 using MyRequest = RetrieveRequest;
 using MyResponse = RetrieveResponse<OptSexRow>;
 
+public interface IOptSexRetrieveHandler : IRetrieveHandler<OptSexRow, RetrieveRequest, RetrieveResponse<OptSexRow>> {}
+
 /// <summary>
 /// Returns one OptSex entry by code, under the Administration:General permission.
 /// </summary>

@@ -4,6 +4,8 @@ using MyRow = OptTypeRow;
 using MyRequest = DeleteRequest;
 using MyResponse = DeleteResponse;
 
+public interface IOptTypeDeleteHandler : IDeleteHandler<OptTypeRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes an OptType entry; needs the Common:OptType modify permission.
 /// </summary>

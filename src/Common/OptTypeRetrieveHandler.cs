@@ -4,6 +4,8 @@ using MyRow = OptTypeRow;
 using MyRequest = RetrieveRequest;
 using MyResponse = RetrieveResponse<OptTypeRow>;
 
+public interface IOptTypeRetrieveHandler : IRetrieveHandler<OptTypeRow, RetrieveRequest, RetrieveResponse<OptTypeRow>> {}
+
 /// <summary>
 /// Returns one OptType entry by code, under the Common:OptType permission.
 /// </summary>

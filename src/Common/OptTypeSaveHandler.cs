@@ -4,6 +4,8 @@ using MyRow = OptTypeRow;
 using MyRequest = SaveRequest<OptTypeRow>;
 using MyResponse = SaveResponse;
 
+public interface IOptTypeSaveHandler : ISaveHandler<OptTypeRow, SaveRequest<OptTypeRow>, SaveResponse> {}
+
 /// <summary>
 /// Creates or updates OptType entries; the value is required and limited to 250 characters.
 /// </summary>

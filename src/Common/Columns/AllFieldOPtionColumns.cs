@@ -7,7 +7,7 @@ namespace TellaNex.Common.Columns;
 /// this.
 /// </summary>
 [ColumnsScript("Common.AllFieldOPtion")]
-[BasedOnRow(typeof(Entities.AllFieldOPtionRow), CheckNames = true)]
+[BasedOnRow(typeof(AllFieldOPtionRow), CheckNames = true)]
 public class AllFieldOPtionColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames requires these names to match GeneralOptionynRow fields.
 /// </summary>
 [ColumnsScript("Common.GeneralOptionyn")]
-[BasedOnRow(typeof(Entities.GeneralOptionynRow), CheckNames = true)]
+[BasedOnRow(typeof(GeneralOptionynRow), CheckNames = true)]
 public class GeneralOptionynColumns
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames ties these property names to LabeOPtionRow fields.
 /// </summary>
 [ColumnsScript("Common.LabeOPtion")]
-[BasedOnRow(typeof(Entities.LabeOPtionRow), CheckNames = true)]
+[BasedOnRow(typeof(LabeOPtionRow), CheckNames = true)]
 public class LabeOPtionColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

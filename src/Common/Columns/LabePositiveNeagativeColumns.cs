@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames makes each property name match a LabePositiveNeagativeRow field.
 /// </summary>
 [ColumnsScript("Common.LabePositiveNeagative")]
-[BasedOnRow(typeof(Entities.LabePositiveNeagativeRow), CheckNames = true)]
+[BasedOnRow(typeof(LabePositiveNeagativeRow), CheckNames = true)]
 public class LabePositiveNeagativeColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -7,7 +7,7 @@ namespace TellaNex.Common.Columns;
 /// names.
 /// </summary>
 [ColumnsScript("Common.MasterHostPamentmode")]
-[BasedOnRow(typeof(Entities.MasterHostPamentmodeRow), CheckNames = true)]
+[BasedOnRow(typeof(MasterHostPamentmodeRow), CheckNames = true)]
 public class MasterHostPamentmodeColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames requires property names matching OptAgeTypeRow fields.
 /// </summary>
 [ColumnsScript("Common.OptAgeType")]
-[BasedOnRow(typeof(Entities.OptAgeTypeRow), CheckNames = true)]
+[BasedOnRow(typeof(OptAgeTypeRow), CheckNames = true)]
 public class OptAgeTypeColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames ties these properties to OptDepartmentNeacherRow field names.
 /// </summary>
 [ColumnsScript("Common.OptDepartmentNeacher")]
-[BasedOnRow(typeof(Entities.OptDepartmentNeacherRow), CheckNames = true)]
+[BasedOnRow(typeof(OptDepartmentNeacherRow), CheckNames = true)]
 public class OptDepartmentNeacherColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

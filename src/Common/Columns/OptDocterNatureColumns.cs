@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames makes these names match OptDocterNatureRow fields.
 /// </summary>
 [ColumnsScript("Common.OptDocterNature")]
-[BasedOnRow(typeof(Entities.OptDocterNatureRow), CheckNames = true)]
+[BasedOnRow(typeof(OptDocterNatureRow), CheckNames = true)]
 public class OptDocterNatureColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

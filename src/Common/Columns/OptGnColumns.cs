@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames requires OptGnRow to have these field names.
 /// </summary>
 [ColumnsScript("Common.OptGn")]
-[BasedOnRow(typeof(Entities.OptGnRow), CheckNames = true)]
+[BasedOnRow(typeof(OptGnRow), CheckNames = true)]
 public class OptGnColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// CheckNames ties these names to OptNatureRow fields.
 /// </summary>
 [ColumnsScript("Common.OptNature")]
-[BasedOnRow(typeof(Entities.OptNatureRow), CheckNames = true)]
+[BasedOnRow(typeof(OptNatureRow), CheckNames = true)]
 public class OptNatureColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// Also drives the OptPType Excel export; CheckNames ties names to OptPTypeRow.
 /// </summary>
 [ColumnsScript("Common.OptPType")]
-[BasedOnRow(typeof(Entities.OptPTypeRow), CheckNames = true)]
+[BasedOnRow(typeof(OptPTypeRow), CheckNames = true)]
 public class OptPTypeColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

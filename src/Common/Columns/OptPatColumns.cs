@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// Used as the column source for OptPat Excel export too; names must match OptPatRow.
 /// </summary>
 [ColumnsScript("Common.OptPat")]
-[BasedOnRow(typeof(Entities.OptPatRow), CheckNames = true)]
+[BasedOnRow(typeof(OptPatRow), CheckNames = true)]
 public class OptPatColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// Also supplies OptSex export columns; names must match OptSexRow fields.
 /// </summary>
 [ColumnsScript("Common.OptSex")]
-[BasedOnRow(typeof(Entities.OptSexRow), CheckNames = true)]
+[BasedOnRow(typeof(OptSexRow), CheckNames = true)]
 public class OptSexColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -6,7 +6,7 @@ namespace TellaNex.Common.Columns;
 /// Also the OptType export column source; CheckNames ties names to OptTypeRow.
 /// </summary>
 [ColumnsScript("Common.OptType")]
-[BasedOnRow(typeof(Entities.OptTypeRow), CheckNames = true)]
+[BasedOnRow(typeof(OptTypeRow), CheckNames = true)]
 public class OptTypeColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -8,7 +8,7 @@ using Serenity.Web;
 using System;
 using System.Data;
 using System.Globalization;
-using MyRow = TellaNex.Common.Entities.AllFieldOPtionRow;
+using MyRow = TellaNex.Common.AllFieldOPtionRow;
 
 namespace TellaNex.Common.Endpoints;
 

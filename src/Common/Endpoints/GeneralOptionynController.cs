@@ -8,7 +8,7 @@ using Serenity.Web;
 using System;
 using System.Data;
 using System.Globalization;
-using MyRow = TellaNex.Common.Entities.GeneralOptionynRow;
+using MyRow = TellaNex.Common.GeneralOptionynRow;
 
 namespace TellaNex.Common.Endpoints;
 

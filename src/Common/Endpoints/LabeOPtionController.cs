@@ -8,7 +8,7 @@ using Serenity.Web;
 using System;
 using System.Data;
 using System.Globalization;
-using MyRow = TellaNex.Common.Entities.LabeOPtionRow;
+using MyRow = TellaNex.Common.LabeOPtionRow;
 
 namespace TellaNex.Common.Endpoints;
 

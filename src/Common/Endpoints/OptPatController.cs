@@ -5,6 +5,7 @@ using Serenity.Reporting;
 using Serenity.Services;
 using System.Data;
 using System.Globalization;
+using TellaNex.Common.Columns;
 
 namespace TellaNex.Common.Endpoints;
 

@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog loads its field layout under this key.
     /// </summary>
     [FormScript("Common.AllFieldOPtion")]
-    [BasedOnRow(typeof(Entities.AllFieldOPtionRow), CheckNames = true)]
+    [BasedOnRow(typeof(AllFieldOPtionRow), CheckNames = true)]
     public class AllFieldOPtionForm
     {
         /// <summary>

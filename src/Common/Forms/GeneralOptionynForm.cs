@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client dialog loads its layout under this script key.
     /// </summary>
     [FormScript("Common.GeneralOptionyn")]
-    [BasedOnRow(typeof(Entities.GeneralOptionynRow), CheckNames = true)]
+    [BasedOnRow(typeof(GeneralOptionynRow), CheckNames = true)]
     public class GeneralOptionynForm
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// This is the script key the client edit dialog uses for its layout.
     /// </summary>
     [FormScript("Common.LabeOPtion")]
-    [BasedOnRow(typeof(Entities.LabeOPtionRow), CheckNames = true)]
+    [BasedOnRow(typeof(LabeOPtionRow), CheckNames = true)]
     public class LabeOPtionForm
     {
         /// <summary>

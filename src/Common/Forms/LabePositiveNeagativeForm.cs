@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.LabePositiveNeagative")]
-    [BasedOnRow(typeof(Entities.LabePositiveNeagativeRow), CheckNames = true)]
+    [BasedOnRow(typeof(LabePositiveNeagativeRow), CheckNames = true)]
     public class LabePositiveNeagativeForm
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client dialog asks for this form layout by this key.
     /// </summary>
     [FormScript("Common.MasterHostPamentmode")]
-    [BasedOnRow(typeof(Entities.MasterHostPamentmodeRow), CheckNames = true)]
+    [BasedOnRow(typeof(MasterHostPamentmodeRow), CheckNames = true)]
     public class MasterHostPamentmodeForm
     {
         public String Name { get; set; }

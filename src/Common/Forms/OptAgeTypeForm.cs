@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptAgeType")]
-    [BasedOnRow(typeof(Entities.OptAgeTypeRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptAgeTypeRow), CheckNames = true)]
     public class OptAgeTypeForm
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog for department options uses this script key.
     /// </summary>
     [FormScript("Common.OptDepartmentNeacher")]
-    [BasedOnRow(typeof(Entities.OptDepartmentNeacherRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptDepartmentNeacherRow), CheckNames = true)]
     public class OptDepartmentNeacherForm
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptDocterNature")]
-    [BasedOnRow(typeof(Entities.OptDocterNatureRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptDocterNatureRow), CheckNames = true)]
     public class OptDocterNatureForm
     {
         /// <summary>

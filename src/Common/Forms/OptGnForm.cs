@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptGn")]
-    [BasedOnRow(typeof(Entities.OptGnRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptGnRow), CheckNames = true)]
     public class OptGnForm
     {
         /// <summary>

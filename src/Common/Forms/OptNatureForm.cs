@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptNature")]
-    [BasedOnRow(typeof(Entities.OptNatureRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptNatureRow), CheckNames = true)]
     public class OptNatureForm
     {
         /// <summary>

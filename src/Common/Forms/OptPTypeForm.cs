@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptPType")]
-    [BasedOnRow(typeof(Entities.OptPTypeRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptPTypeRow), CheckNames = true)]
     public class OptPTypeForm
     {
         /// <summary>

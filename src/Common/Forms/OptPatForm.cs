@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptPat")]
-    [BasedOnRow(typeof(Entities.OptPatRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptPatRow), CheckNames = true)]
     public class OptPatForm
     {
         /// <summary>

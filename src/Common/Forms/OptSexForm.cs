@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptSex")]
-    [BasedOnRow(typeof(Entities.OptSexRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptSexRow), CheckNames = true)]
     public class OptSexForm
     {
         /// <summary>

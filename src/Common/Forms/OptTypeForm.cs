@@ -9,7 +9,7 @@ namespace TellaNex.Common.Forms
     /// The client edit dialog uses this script key.
     /// </summary>
     [FormScript("Common.OptType")]
-    [BasedOnRow(typeof(Entities.OptTypeRow), CheckNames = true)]
+    [BasedOnRow(typeof(OptTypeRow), CheckNames = true)]
     public class OptTypeForm
     {
         /// <summary>

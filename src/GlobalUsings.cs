@@ -1,0 +1,16 @@
+global using System;
+global using System.Collections.Generic;
+global using System.ComponentModel;
+global using System.Data;
+global using System.Globalization;
+global using System.Linq;
+global using Microsoft.AspNetCore.Mvc;
+global using Dapper;
+global using Serenity;
+global using Serenity.ComponentModel;
+global using Serenity.Data;
+global using Serenity.Data.Mapping;
+global using Serenity.Services;
+global using Serenity.Web;
+global using Serenity.Reporting;
+global using TellaNex.GeneralData;

@@ -1,0 +1,252 @@
+// Stand-in for Serenity's connection layer (Serenity.Data) over PostgreSQL, which stands in for
+// SQL Server: every command's text passes SqlDialect.Translate, which turns bracket-quoted T-SQL
+// names into lower-case quoted PostgreSQL names; stubs/sqlserver/compat.sql supplies the T-SQL
+// functions and operators.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Diagnostics.CodeAnalysis;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Microsoft.Extensions.Logging;
+using Npgsql;
+
+namespace Serenity.Data
+{
+    public static class SqlDialect
+    {
+        private static readonly Regex Bracketed = new(@"\[([^\[\]]*)\]", RegexOptions.Compiled);
+
+        public static string Translate(string sql) =>
+            sql == null ? null : Bracketed.Replace(sql, m => "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
+
+        public static string Table(string table) => table;
+
+        public static string Column(string column) => column.StartsWith("[") ? column : "[" + column + "]";
+    }
+
+    public interface ISqlConnections
+    {
+        IDbConnection NewByKey(string connectionKey);
+        IDbConnection NewFor<TRow>() where TRow : class, IRow, new();
+    }
+
+    public class SqlConnections : ISqlConnections
+    {
+        private readonly string connectionString;
+
+        static SqlConnections()
+        {
+            AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
+        }
+
+        public SqlConnections(string connectionString) { this.connectionString = connectionString; }
+
+        public IDbConnection NewByKey(string connectionKey)
+        {
+            var connection = new StandInConnection(new NpgsqlConnection(connectionString));
+            connection.Open();
+            return connection;
+        }
+
+        public IDbConnection NewFor<TRow>() where TRow : class, IRow, new() => NewByKey("Default");
+    }
+
+    public interface IUnitOfWork
+    {
+        IDbConnection Connection { get; }
+        void Commit();
+    }
+
+    public class UnitOfWork : IUnitOfWork, IDisposable
+    {
+        private IDbTransaction transaction;
+
+        public UnitOfWork(IDbConnection connection)
+        {
+            Connection = connection;
+            transaction = connection.BeginTransaction();
+        }
+
+        public IDbConnection Connection { get; }
+
+        public void Commit()
+        {
+            transaction?.Commit();
+            transaction = null;
+        }
+
+        public void Dispose()
+        {
+            transaction?.Rollback();
+            transaction = null;
+        }
+    }
+
+    /// <summary>An ADO.NET connection over Npgsql whose commands translate their text first.</summary>
+    public class StandInConnection : DbConnection
+    {
+        private readonly NpgsqlConnection inner;
+
+        public StandInConnection(NpgsqlConnection inner) { this.inner = inner; }
+
+        [AllowNull]
+        public override string ConnectionString { get => inner.ConnectionString; set => inner.ConnectionString = value; }
+        public override string Database => inner.Database;
+        public override string DataSource => inner.DataSource;
+        public override string ServerVersion => inner.ServerVersion;
+        public override ConnectionState State => inner.State;
+        public override void ChangeDatabase(string databaseName) => inner.ChangeDatabase(databaseName);
+        public override void Close() => inner.Close();
+        public override void Open() { if (inner.State != ConnectionState.Open) inner.Open(); }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => inner.BeginTransaction(isolationLevel);
+        protected override DbCommand CreateDbCommand() => new StandInCommand(inner.CreateCommand()) { Owner = this };
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) inner.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    public class StandInCommand : DbCommand
+    {
+        private readonly NpgsqlCommand inner;
+        internal StandInConnection Owner;
+
+        public StandInCommand(NpgsqlCommand inner) { this.inner = inner; }
+
+        [AllowNull]
+        public override string CommandText { get; set; } = "";
+        public override int CommandTimeout { get => inner.CommandTimeout; set => inner.CommandTimeout = value; }
+        public override CommandType CommandType { get => inner.CommandType; set => inner.CommandType = value; }
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get => inner.UpdatedRowSource; set => inner.UpdatedRowSource = value; }
+        protected override DbConnection DbConnection { get => Owner; set => Owner = (StandInConnection)value; }
+        protected override DbParameterCollection DbParameterCollection => inner.Parameters;
+        protected override DbTransaction DbTransaction { get => inner.Transaction; set => inner.Transaction = (NpgsqlTransaction)value; }
+        public override void Cancel() => inner.Cancel();
+        protected override DbParameter CreateDbParameter() => inner.CreateParameter();
+        public override void Prepare() { }
+
+        private void Sync() => inner.CommandText = SqlDialect.Translate(CommandText);
+
+        public override int ExecuteNonQuery() { Sync(); return inner.ExecuteNonQuery(); }
+        public override object ExecuteScalar() { Sync(); return inner.ExecuteScalar(); }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Sync(); return inner.ExecuteReader(behavior); }
+        protected override void Dispose(bool disposing) { if (disposing) inner.Dispose(); base.Dispose(disposing); }
+    }
+
+    public static class SqlHelper
+    {
+        internal static IDbCommand NewCommand(IDbConnection connection, string sql, IDictionary<string, object> parameters)
+        {
+            var cmd = connection.CreateCommand();
+            cmd.CommandText = sql;
+            if (parameters != null)
+                foreach (var p in parameters)
+                {
+                    var dp = cmd.CreateParameter();
+                    dp.ParameterName = p.Key;
+                    dp.Value = p.Value ?? DBNull.Value;
+                    cmd.Parameters.Add(dp);
+                }
+            return cmd;
+        }
+
+        public static IDataReader ExecuteReader(this IDbConnection connection, SqlQuery query, ILogger logger = null)
+        {
+            var sql = query.ToString();
+            return ExecuteReader(connection, sql, query.Params);
+        }
+
+        public static IDataReader ExecuteReader(IDbConnection connection, string sql) =>
+            ExecuteReader(connection, sql, (IDictionary<string, object>)null);
+
+        public static IDataReader ExecuteReader(IDbConnection connection, string sql, IDictionary<string, object> parameters)
+        {
+            var cmd = NewCommand(connection, sql, parameters);
+            return cmd.ExecuteReader();
+        }
+
+        public static int ExecuteNonQuery(IDbConnection connection, string sql, IDictionary<string, object> parameters = null)
+        {
+            using var cmd = NewCommand(connection, sql, parameters);
+            return cmd.ExecuteNonQuery();
+        }
+
+        public static object ExecuteScalar(IDbConnection connection, string sql, IDictionary<string, object> parameters = null)
+        {
+            using var cmd = NewCommand(connection, sql, parameters);
+            var v = cmd.ExecuteScalar();
+            return v is DBNull ? null : v;
+        }
+
+        public static int Execute(SqlInsert insert, IDbConnection connection)
+        {
+            var p = new Dictionary<string, object>();
+            return ExecuteNonQuery(connection, insert.ToSql(p), p);
+        }
+
+        public static int Execute(SqlUpdate update, IDbConnection connection)
+        {
+            var p = new Dictionary<string, object>();
+            return ExecuteNonQuery(connection, update.ToSql(p), p);
+        }
+    }
+
+    public static class ConnectionExtensions
+    {
+        public static IDbConnection NewFor<TRow>(this ISqlConnections connections) where TRow : class, IRow, new() =>
+            connections.NewByKey("Default");
+
+        internal static SqlQuery QueryFor<TRow>() where TRow : class, IRow, new() =>
+            new SqlQuery().FromRow(RowExtensions.FieldsOf(typeof(TRow)));
+
+        public static TRow TryFirst<TRow>(this IDbConnection connection, BaseCriteria where) where TRow : class, IRow, new() =>
+            connection.TryFirst<TRow>(q => q.SelectTableFields().Where(where));
+
+        public static TRow TryFirst<TRow>(this IDbConnection connection, Action<SqlQuery> editQuery) where TRow : class, IRow, new()
+        {
+            var query = QueryFor<TRow>();
+            editQuery(query);
+            query.Take = 1;
+            return Load<TRow>(connection, query).FirstOrDefault();
+        }
+
+        public static TRow TryById<TRow>(this IDbConnection connection, object id, Action<SqlQuery> editQuery) where TRow : class, IRow, new()
+        {
+            var query = QueryFor<TRow>();
+            editQuery(query);
+            var idField = query.FromFields.IdField;
+            query.Where(idField == id);
+            return Load<TRow>(connection, query).FirstOrDefault();
+        }
+
+        public static List<TRow> List<TRow>(this IDbConnection connection, Action<SqlQuery> editQuery) where TRow : class, IRow, new()
+        {
+            var query = QueryFor<TRow>();
+            editQuery(query);
+            return Load<TRow>(connection, query);
+        }
+
+        /// <summary>Runs the query and fills one row per record from the columns that select fields of the row.</summary>
+        public static List<TRow> Load<TRow>(IDbConnection connection, SqlQuery query) where TRow : class, IRow, new()
+        {
+            var result = new List<TRow>();
+            var rowFields = RowExtensions.FieldsOf(typeof(TRow));
+            var targets = query.Columns.Select(c => c.Field is not null && c.Field.Fields.RowType == typeof(TRow)
+                ? rowFields.AllFields[c.Field.Index] : null).ToArray();
+            using var reader = connection.ExecuteReader(query);
+            while (reader.Read())
+            {
+                var row = new TRow();
+                for (var i = 0; i < targets.Length; i++)
+                    if (targets[i] is not null)
+                        targets[i].AsObject(row, reader.IsDBNull(i) ? null : reader.GetValue(i));
+                result.Add(row);
+            }
+            return result;
+        }
+    }
+}
