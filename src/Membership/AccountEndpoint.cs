@@ -39,7 +39,7 @@ public class AccountEndpoint : ServiceEndpoint
     public async Task<ActionResult> Signout()
     {
         await HttpContext.SignOutAsync(CookieAuthenticationDefaults.AuthenticationScheme);
-        return Redirect("~/");
+        return Redirect("~/Account/Login");
     }
 
     /// <summary>PBKDF2-HMAC-SHA256, 10000 iterations, 32 bytes, hash and salt stored base64.</summary>

@@ -152,6 +152,9 @@ namespace Serenity.Data
     {
         public override Type ValueType => typeof(byte[]);
 
+        public override object ConvertValue(object value) =>
+            value is string s ? (s.Length == 0 ? null : Convert.FromBase64String(s)) : base.ConvertValue(value);
+
         public byte[] this[IRow row]
         {
             get => Get<byte[]>(row);

@@ -151,8 +151,22 @@ namespace Serenity.Data
 
         public string From => SqlDialect.Table(meta.TableName) + " " + alias;
 
-        public IEnumerable<string> JoinClauses =>
-            meta.Joins.Select(j => "LEFT JOIN " + SqlDialect.Table(j.Table) + " " + j.Alias + " ON (" + Aliased(j.OnCriteria) + ")");
+        /// <summary>The joins that the given SQL reads from, with the joins those depend on.</summary>
+        public IEnumerable<string> JoinClauses(string sql)
+        {
+            bool Uses(string text, string joinAlias) =>
+                System.Text.RegularExpressions.Regex.IsMatch(text, @"(?<![\w\]""])" + System.Text.RegularExpressions.Regex.Escape(joinAlias) + @"\.",
+                    System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            var needed = new HashSet<RowJoin>(meta.Joins.Where(j => Uses(sql, j.Alias)));
+            for (var added = true; added;)
+            {
+                added = false;
+                foreach (var j in meta.Joins.Where(j => !needed.Contains(j) && needed.Any(n => Uses(n.OnCriteria, j.Alias))).ToList())
+                    added |= needed.Add(j);
+            }
+            return meta.Joins.Where(needed.Contains)
+                .Select(j => "LEFT JOIN " + SqlDialect.Table(j.Table) + " " + j.Alias + " ON (" + Aliased(j.OnCriteria) + ")");
+        }
 
         internal static TFields Build<TFields>() where TFields : RowFieldsBase
         {

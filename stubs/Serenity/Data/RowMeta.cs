@@ -85,7 +85,7 @@ namespace Serenity.Data
                 fm.MasterDetail = p.GetCustomAttribute<MasterDetailRelationAttribute>();
                 fm.LinkingSet = p.GetCustomAttribute<LinkingSetRelationAttribute>();
                 var calculated = p.GetCustomAttribute<SetFieldFlagsAttribute>()?.Add.HasFlag(FieldFlags.Calculated) == true;
-                fm.IsTableField = fm.Expression == null && !isList && !calculated
+                fm.IsTableField = fm.Expression == null && !isList
                     && p.GetCustomAttribute<NotMappedAttribute>() == null;
                 fm.Identity = p.GetCustomAttribute<IdentityAttribute>() != null;
                 fm.PrimaryKey = p.GetCustomAttribute<PrimaryKeyAttribute>() != null;
@@ -96,8 +96,9 @@ namespace Serenity.Data
                 var size = p.GetCustomAttribute<SizeAttribute>();
                 if (size != null) { fm.Size = size.Value; fm.Scale = size.Scale; }
                 fm.Scale = p.GetCustomAttribute<ScaleAttribute>()?.Value ?? fm.Scale;
-                fm.Insertable = p.GetCustomAttribute<InsertableAttribute>()?.Value ?? !fm.Identity;
-                fm.Updatable = p.GetCustomAttribute<UpdatableAttribute>()?.Value ?? !fm.Identity;
+                // a calculated column is read, never written by the client's values
+                fm.Insertable = p.GetCustomAttribute<InsertableAttribute>()?.Value ?? !(fm.Identity || calculated);
+                fm.Updatable = p.GetCustomAttribute<UpdatableAttribute>()?.Value ?? !(fm.Identity || calculated);
                 var dv = p.GetCustomAttribute<DefaultValueAttribute>();
                 if (dv != null) fm.DefaultValue = dv.Value is Enum e ? Convert.ToInt32(e) : dv.Value;
                 fm.TextualField = p.GetCustomAttribute<TextualFieldAttribute>()?.Value;

@@ -142,34 +142,31 @@ namespace Serenity.Data
 
         internal string Render(IDictionary<string, object> parameters)
         {
-            var sb = new System.Text.StringBuilder("SELECT ");
-            if (CountOnly)
-                sb.Append("COUNT(*)");
-            else
-            {
-                if (distinct) sb.Append("DISTINCT ");
-                sb.Append(Columns.Count == 0 ? "1" : string.Join(", ", Columns.Select(c => c.Expression)));
-            }
-            var from = new List<string>();
-            if (fromFields is not null) from.Add(fromFields.From);
-            if (fromTable != null) from.Add(fromTable);
-            if (from.Count > 0)
-                sb.Append(" FROM ").Append(string.Join(", ", from));
-            if (fromFields is not null)
-                foreach (var j in fromFields.JoinClauses)
-                    sb.Append(' ').Append(j);
+            var select = CountOnly ? "COUNT(*)" :
+                (distinct ? "DISTINCT " : "") + (Columns.Count == 0 ? "1" : string.Join(", ", Columns.Select(c => c.Expression)));
+            var where = "";
             if (wheres.Count > 0)
             {
                 var parts = wheres.Select(w => w is BaseCriteria c ? c.ToSql(parameters) : (string)w).ToList();
-                sb.Append(" WHERE ").Append(parts.Count == 1 ? parts[0] : string.Join(" AND ", parts.Select(x => "(" + x + ")")));
+                where = " WHERE " + (parts.Count == 1 ? parts[0] : string.Join(" AND ", parts.Select(x => "(" + x + ")")));
             }
+            var tail = "";
             if (!CountOnly)
             {
-                if (orderBy.Count > 0) sb.Append(" ORDER BY ").Append(string.Join(", ", orderBy));
-                if (Take > 0) sb.Append(" LIMIT ").Append(Take);
-                if (Skip > 0) sb.Append(" OFFSET ").Append(Skip);
+                if (orderBy.Count > 0) tail += " ORDER BY " + string.Join(", ", orderBy);
+                if (Take > 0) tail += " LIMIT " + Take;
+                if (Skip > 0) tail += " OFFSET " + Skip;
             }
-            return sb.ToString();
+            var sb = new System.Text.StringBuilder("SELECT ").Append(select);
+            var from = new List<string>();
+            if (fromFields != null) from.Add(fromFields.From);
+            if (fromTable != null) from.Add(fromTable);
+            if (from.Count > 0)
+                sb.Append(" FROM ").Append(string.Join(", ", from));
+            if (fromFields != null)
+                foreach (var j in fromFields.JoinClauses(select + where + tail))
+                    sb.Append(' ').Append(j);
+            return sb.Append(where).Append(tail).ToString();
         }
     }
 

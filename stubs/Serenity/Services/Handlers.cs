@@ -121,6 +121,7 @@ namespace Serenity.Services
             BeforeSave();
             ValidateRequest();
             if (IsCreate) ExecuteInsert(); else ExecuteUpdate();
+            Relations.Save(UnitOfWork, row, IsCreate, Context);
             AfterSave();
             Response.EntityId = row.GetValue(f.IdField);
             return Response;
@@ -153,6 +154,8 @@ namespace Serenity.Services
 
         protected virtual void AfterSave() { }
 
+        private protected virtual bool IsVersion(Field field) => false;
+
         protected virtual void ValidateRequest()
         {
             var row = (IRow)Row;
@@ -173,7 +176,7 @@ namespace Serenity.Services
             var row = (IRow)Row;
             var f = EntityFields;
             var p = new Dictionary<string, object>();
-            var cols = f.AllFields.Where(x => x.IsTableField && x.Insertable && row.IsAssigned(x)).ToList();
+            var cols = f.AllFields.Where(x => x.IsTableField && (x.Insertable || IsVersion(x)) && row.IsAssigned(x)).ToList();
             var sql = "INSERT INTO " + SqlDialect.Table(f.TableName) +
                 (cols.Count == 0 ? " DEFAULT VALUES" :
                     " (" + string.Join(", ", cols.Select(c => SqlDialect.Column(c.ColumnName))) + ") VALUES (" +
@@ -188,7 +191,7 @@ namespace Serenity.Services
             var row = (IRow)Row;
             var f = EntityFields;
             var p = new Dictionary<string, object>();
-            var cols = f.AllFields.Where(x => x.IsTableField && x.Updatable && !ReferenceEquals(x, f.IdField) && row.IsAssigned(x)).ToList();
+            var cols = f.AllFields.Where(x => x.IsTableField && (x.Updatable || IsVersion(x)) && !ReferenceEquals(x, f.IdField) && row.IsAssigned(x)).ToList();
             if (cols.Count == 0) return;
             var sql = "UPDATE " + SqlDialect.Table(f.TableName) + " SET " +
                 string.Join(", ", cols.Select(c => SqlDialect.Column(c.ColumnName) + " = " + SqlValue(c, row, p))) +
@@ -201,6 +204,28 @@ namespace Serenity.Services
         where TRow : class, IRow, new()
     {
         public SaveRequestHandler(IRequestContext context) : base(context) { }
+    }
+
+    /// <summary>Saves with optimistic concurrency: an update must carry the version it read.</summary>
+    public class SaveRequestHandlerWithRowVersion<TRow> : SaveRequestHandler<TRow>
+        where TRow : class, IRow, IRowVersionRow, new()
+    {
+        public SaveRequestHandlerWithRowVersion(IRequestContext context) : base(context) { }
+
+        private Field VersionField => (Field)((IRowVersionRow)Row).RowVersionField;
+
+        private protected override bool IsVersion(Field field) => field.Index == VersionField.Index;
+
+        protected override void SetInternalFields()
+        {
+            base.SetInternalFields();
+            var row = (IRow)Row;
+            if (IsUpdate && row.GetValue(VersionField) is byte[] sent &&
+                !(((IRow)Old).GetValue(VersionField) is byte[] stored && stored.SequenceEqual(sent)))
+                throw new ValidationError("RowVersionMismatch", VersionField.PropertyName,
+                    "The record was changed by someone else since it was read. Reload it and try again.");
+            row.SetValue(VersionField, Guid.NewGuid().ToByteArray()[..8]);
+        }
     }
 
     public class DeleteRequestHandler<TRow, TDeleteRequest, TDeleteResponse> : RequestHandlerBase<TRow>,
@@ -243,8 +268,11 @@ namespace Serenity.Services
                     " WHERE " + IdColumn + " = @id", p);
             }
             else
+            {
+                Relations.DeleteAll(uow, row, Context);
                 SqlHelper.ExecuteNonQuery(Connection, "DELETE FROM " + SqlDialect.Table(EntityFields.TableName) +
                     " WHERE " + IdColumn + " = @id", p);
+            }
             OnAfterDelete();
             return new TDeleteResponse();
         }
@@ -294,6 +322,7 @@ namespace Serenity.Services
             var id = ConvertId(request?.EntityId);
             var row = LoadById(connection, id, true)
                 ?? throw new ValidationError("EntityNotFound", null, "The record was not found.");
+            Relations.Load(connection, row, _ => true);
             return new TRetrieveResponse { Entity = row };
         }
     }
@@ -332,9 +361,13 @@ namespace Serenity.Services
             ApplySort(query);
             query.Skip = Math.Max(0, Request.Skip);
             query.Take = Math.Max(0, Request.Take);
+            var entities = ConnectionExtensions.Load<TRow>(connection, query);
+            if (Request.IncludeColumns?.Count > 0)
+                foreach (var row in entities)
+                    Relations.Load(connection, row, x => Request.IncludeColumns.Contains(x.PropertyName));
             return new TListResponse
             {
-                Entities = ConnectionExtensions.Load<TRow>(connection, query),
+                Entities = entities,
                 TotalCount = total,
                 Skip = query.Skip,
                 Take = query.Take

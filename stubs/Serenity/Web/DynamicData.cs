@@ -1,5 +1,6 @@
 // Stand-in for Serenity's dynamic scripts: ~/DynamicData/Lookup.<key> answers the lookup's
-// parameters and items as JSON, checked against the lookup's permission.
+// parameters and items as JSON, checked against the lookup's permission; Form.<key> and
+// Columns.<key> describe a form or columns class.
 using System;
 using Microsoft.AspNetCore.Mvc;
 using Serenity.Web;
@@ -10,8 +11,13 @@ namespace Serenity.Web
     public class DynamicDataController : Controller
     {
         private readonly LookupScriptRegistry lookups;
+        private readonly PropertyItemsRegistry propertyItems;
 
-        public DynamicDataController(LookupScriptRegistry lookups) { this.lookups = lookups; }
+        public DynamicDataController(LookupScriptRegistry lookups, PropertyItemsRegistry propertyItems)
+        {
+            this.lookups = lookups;
+            this.propertyItems = propertyItems;
+        }
 
         [HttpGet("{name}"), HttpPost("{name}")]
         public IActionResult Get(string name)
@@ -31,7 +37,8 @@ namespace Serenity.Web
                 };
                 return Content(JSON.ToJson(data), "application/json");
             }
-            return NotFound();
+            var items = propertyItems.Get(name);
+            return items == null ? NotFound() : Content(JSON.ToJson(items), "application/json");
         }
     }
 }

@@ -20,7 +20,9 @@ namespace Serenity.Web
             services.AddSingleton<ISqlConnections>(new SqlConnections(connectionString));
             services.AddScoped<IRequestContext, DefaultRequestContext>();
             services.TryAddSingleton<IExcelExporter, ExcelExporter>();
-            services.AddSingleton(new LookupScriptRegistry(applicationAssemblies));
+            var lookups = new LookupScriptRegistry(applicationAssemblies);
+            services.AddSingleton(lookups);
+            services.AddSingleton(new PropertyItemsRegistry(applicationAssemblies, lookups));
             services.AddSingleton<Serenity.Abstractions.ITextLocalizer>(new RowTextLocalizer(applicationAssemblies));
             var mvc = services.AddControllersWithViews(o => o.ModelBinderProviders.Insert(0, new ServiceModelBinderProvider()))
                 .AddApplicationPart(typeof(SerenityStandInExtensions).Assembly)
