@@ -23,6 +23,7 @@ namespace Serenity.Web
             var lookups = new LookupScriptRegistry(applicationAssemblies);
             services.AddSingleton(lookups);
             services.AddSingleton(new PropertyItemsRegistry(applicationAssemblies, lookups));
+            services.AddSingleton(new ReportRegistry(applicationAssemblies));
             services.AddSingleton<Serenity.Abstractions.ITextLocalizer>(new RowTextLocalizer(applicationAssemblies));
             var mvc = services.AddControllersWithViews(o => o.ModelBinderProviders.Insert(0, new ServiceModelBinderProvider()))
                 .AddApplicationPart(typeof(SerenityStandInExtensions).Assembly)
