@@ -22,6 +22,8 @@ public class Program
         builder.Services.AddSingleton<IUserAccessor>(s => s.GetRequiredService<UserAccessor>());
         builder.Services.AddSingleton<IImpersonator>(s => s.GetRequiredService<UserAccessor>());
         builder.Services.AddScoped<IPermissionService, PermissionService>();
+        builder.Services.AddSingleton<IUserRetrieveService, UserRetrieveService>();
+        builder.Services.AddScoped<ICompanyGetDefaultCurrencyHandler, CompanyGetDefaultCurrencyHandler>();
         AddHandlers(builder.Services);
 
         builder.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme)
@@ -75,4 +77,12 @@ public class Program
         foreach (var file in Directory.GetFiles(folder, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal))
             SqlHelper.ExecuteNonQuery(connection, File.ReadAllText(file));
     }
+}
+
+/// <summary>
+/// The user service the Accounts voucher endpoints take [FromServices] and hand to their
+/// repositories; the stand-in's IUserRetrieveService has no members to implement.
+/// </summary>
+internal sealed class UserRetrieveService : IUserRetrieveService
+{
 }

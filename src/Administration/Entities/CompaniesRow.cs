@@ -15,7 +15,7 @@ namespace TellaNex.Administration.Entities
     [DisplayName("Companies"), InstanceName("Company")]
     [ReadPermission("Administration:General")]
     [ModifyPermission("Administration:General")]
-    public sealed class CompaniesRow : Row<CompaniesRow.RowFields>, IIdRow, INameRow
+    public sealed class CompaniesRow : Row<CompaniesRow.RowFields>, IIdRow, INameRow, IIsActiveDeletedRow
     {
         [DisplayName("Id"), Identity, IdProperty]
         public Int64? Id
@@ -53,7 +53,8 @@ namespace TellaNex.Administration.Entities
         }
 
         /// <summary>
-        /// Raw SQL reads BaseURL from the company WHERE IsActive=1.
+        /// Raw SQL reads BaseURL from the company WHERE IsActive=1; a delete sets it to -1, and
+        /// Undelete back to 1.
         /// </summary>
         [DisplayName("Is Active"), NotNull, DefaultValue(1)]
         public Int32? IsActive
@@ -300,6 +301,8 @@ namespace TellaNex.Administration.Entities
             get { return fields.tokenType[this]; }
             set { fields.tokenType[this] = value; }
         }
+
+        Int32Field IIsActiveDeletedRow.IsActiveField => fields.IsActive;
 
         public CompaniesRow()
             : base()
