@@ -1,0 +1,56 @@
+using Serenity.ComponentModel;
+using Serenity.Data;
+using Serenity.Data.Mapping;
+using System;
+using System.ComponentModel;
+
+namespace TellaNex.Masters.Entities
+{
+    /// <summary>
+    /// Groups of customers; a delete only marks the record, so Undelete can restore it.
+    /// </summary>
+    [ConnectionKey("Default"), Module("Masters"), TableName("[dbo].[CustomerGroups]")]
+    [DisplayName("Customer Groups"), InstanceName("Customer Group")]
+    [ReadPermission("Administration:General")]
+    [ModifyPermission("Administration:General")]
+    public sealed class CustomerGroupsRow : LoggingRow<CustomerGroupsRow.RowFields>, IIdRow, INameRow
+    {
+        [DisplayName("Id"), Identity, IdProperty]
+        public Int64? Id
+        {
+            get { return fields.Id[this]; }
+            set { fields.Id[this] = value; }
+        }
+
+        [DisplayName("Name"), Size(100), NotNull, QuickSearch, NameProperty]
+        public String Name
+        {
+            get { return fields.Name[this]; }
+            set { fields.Name[this] = value; }
+        }
+
+        [DisplayName("Description"), Size(1000)]
+        public String Description
+        {
+            get { return fields.Description[this]; }
+            set { fields.Description[this] = value; }
+        }
+
+        public CustomerGroupsRow()
+            : base()
+        {
+        }
+
+        public CustomerGroupsRow(RowFields fields)
+            : base(fields)
+        {
+        }
+
+        public class RowFields : LoggingRowFields
+        {
+            public Int64Field Id;
+            public StringField Name;
+            public StringField Description;
+        }
+    }
+}
