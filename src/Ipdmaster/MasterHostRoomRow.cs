@@ -50,7 +50,7 @@ public sealed class MasterHostRoomRow : LoggingRow<MasterHostRoomRow.RowFields>,
     /// IsActive is 1.
     /// </summary>
     [DisplayName("Room Category Code"), ForeignKey("[dbo].[Master_Host_RoomCategory]", "RoomCategoryCode"), LeftJoin("jRoomCategoryCode"), TextualField("RoomCategoryCodeRoomCategoryName")]
-    [LookupEditor(typeof(MasterHostRoomCategoryRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1", DialogType = "Ipdmaster.RoomCategory")]
+    [LookupEditor(typeof(MasterHostRoomCategoryRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1", DialogType = "Ipdmaster.MasterHostRoomCategory")]
     public long? RoomCategoryCode
     {
         get => fields.RoomCategoryCode[this];
@@ -62,7 +62,7 @@ public sealed class MasterHostRoomRow : LoggingRow<MasterHostRoomRow.RowFields>,
     /// editor.
     /// </summary>
     [DisplayName("Nursing Station Code"), ForeignKey("[dbo].[Master_Host_NursingStation]", "NursingStationCode"), LeftJoin("jNursingStationCode"), TextualField("NursingStationCodeNursingStationName")]
-    [LookupEditor(typeof(MasterHostNursingStationRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1", DialogType = "Ipdmaster.NursingStation")]
+    [LookupEditor(typeof(MasterHostNursingStationRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1", DialogType = "Ipdmaster.MasterHostNursingStation")]
     public long? NursingStationCode
     {
         get => fields.NursingStationCode[this];

@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCategoryRetrieveHandler : IRetrieveHandler<MasterMedCategoryRow, RetrieveRequest, RetrieveResponse<MasterMedCategoryRow>> {}
+
 /// <summary>
 /// All retrieve behaviour, including the View permission check, comes from the base handler.
 /// </summary>

@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCategorySaveHandler : ISaveHandler<MasterMedCategoryRow, SaveRequest<MasterMedCategoryRow>, SaveResponse> {}
+
 /// <summary>
 /// Save checks Create or Update permission and the NotNull and Size rules declared on the row.
 /// </summary>

@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCompanyRetrieveHandler : IRetrieveHandler<MasterMedCompanyRow, RetrieveRequest, RetrieveResponse<MasterMedCompanyRow>> {}
+
 /// <summary>
 /// Returns all columns of one company, checked against the View permission.
 /// </summary>

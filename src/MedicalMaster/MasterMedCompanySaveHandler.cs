@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCompanySaveHandler : ISaveHandler<MasterMedCompanyRow, SaveRequest<MasterMedCompanyRow>, SaveResponse> {}
+
 /// <summary>
 /// Both insert and update go through here, and the row's Size and NotNull rules are enforced.
 /// </summary>

@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCompositionDeleteHandler : IDeleteHandler<MasterMedCompositionRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// The base handler deletes the row after checking the Delete permission; no reference checks are
 /// added here.

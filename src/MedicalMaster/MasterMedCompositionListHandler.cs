@@ -3,6 +3,8 @@ using Serenity.Services; using System.Linq; using System.Collections.Generic;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCompositionListHandler : IListHandler<MasterMedCompositionRow, ListRequest, ListResponse<MasterMedCompositionRow>> {}
+
 /// <summary>
 /// Filtering, paging and quick search over Id and CompositionName are left entirely to the base
 /// handler.

@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCompositionRetrieveHandler : IRetrieveHandler<MasterMedCompositionRow, RetrieveRequest, RetrieveResponse<MasterMedCompositionRow>> {}
+
 /// <summary>
 /// Returns one composition by Id after checking the View permission.
 /// </summary>

@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedCompositionSaveHandler : ISaveHandler<MasterMedCompositionRow, SaveRequest<MasterMedCompositionRow>, SaveResponse> {}
+
 /// <summary>
 /// Handles both create and update, applying the row's NotNull and Size(250) rules.
 /// </summary>

@@ -2,6 +2,8 @@ using Serenity.Extensions;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedGroupListHandler : IListHandler<MasterMedGroupRow, ListRequest, ListResponse<MasterMedGroupRow>> {}
+
 /// <summary>
 /// Paging, sorting and QuickSearch over Id and GroupName come from the base handler.
 /// </summary>

@@ -2,6 +2,8 @@ using Serenity.Extensions;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedGroupSaveHandler : ISaveHandler<MasterMedGroupRow, SaveRequest<MasterMedGroupRow>, SaveResponse> {}
+
 /// <summary>
 /// Insert or update is chosen by whether Id is set; LoggingRow records the change.
 /// </summary>

@@ -3,6 +3,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedItemListHandler : IListHandler<MasterMedItemRow, ListRequest, ListResponse<MasterMedItemRow>> {}
+
 /// <summary>
 /// Lists MasterMedItemRow records with paging, sorting and filters from the Serenity base handler.
 /// </summary>

@@ -3,6 +3,8 @@ using Serenity.Services;
 
 namespace TellaNex.MedicalMaster;
 
+public interface IMasterMedItemSaveHandler : ISaveHandler<MasterMedItemRow, SaveRequest<MasterMedItemRow>, SaveResponse> {}
+
 /// <summary>
 /// Creates or updates a MasterMedItemRow; validation and insert or update come from the base
 /// handler.

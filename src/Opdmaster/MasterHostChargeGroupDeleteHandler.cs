@@ -5,6 +5,8 @@ namespace TellaNex.Opdmaster
     using Serenity.Services;
     using MyRow = MasterHostChargeGroupRow;
 
+    public interface IMasterHostChargeGroupDeleteHandler : IDeleteHandler<MasterHostChargeGroupRow, DeleteRequest, DeleteResponse> {}
+
     /// <summary>
     /// Delete removes the row through the base handler, which checks the DeletePermission on the
     /// row. Groups are removed by ChargeGrpCode.

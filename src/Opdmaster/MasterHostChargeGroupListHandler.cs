@@ -7,6 +7,8 @@ namespace TellaNex.Opdmaster
     using Serenity.Reporting;
     using MyRow = MasterHostChargeGroupRow;
 
+    public interface IMasterHostChargeGroupListHandler : IListHandler<MasterHostChargeGroupRow, ListRequest, ListResponse<MasterHostChargeGroupRow>> {}
+
     /// <summary>
     /// Plain list handler: filtering, sorting, paging and quick search on ChargeGrpName come from
     /// the row attributes, checked against ReadPermission.

@@ -5,6 +5,8 @@ namespace TellaNex.Opdmaster
     using Serenity.Services;
     using MyRow = MasterHostChargeGroupRow;
 
+    public interface IMasterHostChargeGroupRetrieveHandler : IRetrieveHandler<MasterHostChargeGroupRow, RetrieveRequest, RetrieveResponse<MasterHostChargeGroupRow>> {}
+
     /// <summary>
     /// Fetches one group by ChargeGrpCode, including the joined ledger account fields, under the
     /// row's ReadPermission.

@@ -6,6 +6,8 @@ namespace TellaNex.Opdmaster
     using Serenity.Services;
     using MyRow = MasterHostChargeGroupRow;
 
+    public interface IMasterHostChargeGroupSaveHandler : ISaveHandler<MasterHostChargeGroupRow, SaveRequest<MasterHostChargeGroupRow>, SaveResponse> {}
+
     /// <summary>
     /// Handles both create and update. The base handler picks InsertPermission or UpdatePermission
     /// and ignores the Expression fields.

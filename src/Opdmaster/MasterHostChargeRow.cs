@@ -89,7 +89,7 @@ namespace TellaNex.Opdmaster
             set { fields.DiscountAllow[this] = value; }
         }
 
-        [DisplayName("Nature"), Size(20), LookupEditor(typeof(TellaNex.Common.OptNatureRow), DialogType = "Common.Optnature"), LookupInclude]
+        [DisplayName("Nature"), Size(20), LookupEditor(typeof(TellaNex.Common.OptNatureRow), DialogType = "Common.OptNature"), LookupInclude]
         public String Nature
         {
             get { return fields.Nature[this]; }

@@ -57,9 +57,6 @@ public class MasterMedItemForm
     public long IgstAcLedCode { get; set; }
     [QuarterWidth]
     public long SuplayerAcLed { get; set; }
-    /// <summary>
-    /// A numeric default is given for a string property.
-    /// </summary>
-    [QuarterWidth, DefaultValue(0)]
+    [QuarterWidth, DefaultValue("0")]
     public string UnitOfBox { get; set; }
 }

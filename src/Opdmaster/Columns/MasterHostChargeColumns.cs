@@ -21,9 +21,6 @@ public class MasterHostChargeColumns
     public string ChargeName { get; set; }
     public string ChargeGrpCodeChargeGrpName { get; set; }
     public int PrintSrNo { get; set; }
-    /// <summary>
-    /// Declared as string, while the row field is a Y/N boolean.
-    /// </summary>
     public string RateEditable { get; set; }
     public decimal Rate { get; set; }
     public string DiscountAllow { get; set; }

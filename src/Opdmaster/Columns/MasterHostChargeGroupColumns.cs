@@ -17,9 +17,6 @@ public class MasterHostChargeGroupColumns
     public string ChargeGrpName { get; set; }
     public string AcLedCodeHeadName { get; set; }
     public int PrnSrNo { get; set; }
-    /// <summary>
-    /// Declared as string, although the row exposes a Y/N boolean.
-    /// </summary>
     public string FuelYn { get; set; }
     public string Opdyn { get; set; }
 }
