@@ -5,15 +5,21 @@ using Serenity.Data;
 using Serenity.Services;
 using MyRow = DrSpecialisationRow;
 
+public interface IDrSpecialisationListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> {}
+
 public class DrSpecialisationListHandler(IRequestContext context)
     : ListRequestHandler<MyRow, ListRequest, ListResponse<MyRow>>(context), IDrSpecialisationListHandler
 {
 }
 
+public interface IDrSpecialisationRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> {}
+
 public class DrSpecialisationRetrieveHandler(IRequestContext context)
     : RetrieveRequestHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>>(context), IDrSpecialisationRetrieveHandler
 {
 }
+
+public interface IDrSpecialisationSaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> {}
 
 public class DrSpecialisationSaveHandler(IRequestContext context)
     : SaveRequestHandler<MyRow, SaveRequest<MyRow>, SaveResponse>(context), IDrSpecialisationSaveHandler
@@ -36,8 +42,8 @@ public class DrSpecialisationSaveHandler(IRequestContext context)
 
             // Takes the highest number after the first five characters, among rows sharing the
             // same five-character prefix.
-            cmd.From("dbo.DrSpecialisation").Select("Max(Cast(SubString(Specialisation,6,Len(Specialisation)-5) As Numeric)) As tCode")
-                .Where("Left(Specialisation,5)=@prefix");
+            cmd.From("dbo.DrSpecialisation").Select("Max(Cast(SubString(SpecialisationCode,6,Len(SpecialisationCode)-5) As Numeric)) As tCode")
+                .Where("Left(SpecialisationCode,5)=@prefix");
             // The prefix is always five characters: "01", "HO" and one letter. An empty or null
             // SpecialisationName throws here, before any query runs.
             cmd.AddParam("@prefix", ("01" + dc.ToUpper() + Row.SpecialisationName.Substring(0, 1)).ToUpper());

@@ -2,7 +2,7 @@ using MyRow = TellaNex.LAB.DrSpecialisationRow;
 
 namespace TellaNex.LAB;
 
-public interface IDrSpecialisationDeleteHandler { }
+public interface IDrSpecialisationDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> { }
 /// <summary>
 /// Deletion runs the standard Serenity delete path with the row's delete permission, with no extra
 /// checks of its own.

@@ -5,6 +5,8 @@ using Serenity.Data;
 using Serenity.Services;
 using MyRow = MasterDepartmentRow;
 
+public interface IMasterDepartmentListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> {}
+
 /// <summary>
 /// List, retrieve, save and delete all use Serenity's default behaviour for departments. Row
 /// attributes supply the permissions.
@@ -14,10 +16,14 @@ public class MasterDepartmentListHandler(IRequestContext context)
 {
 }
 
+public interface IMasterDepartmentRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> {}
+
 public class MasterDepartmentRetrieveHandler(IRequestContext context)
     : RetrieveRequestHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>>(context), IMasterDepartmentRetrieveHandler
 {
 }
+
+public interface IMasterDepartmentSaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> {}
 
 /// <summary>
 /// Saves add nothing to the base handler, so DepartmentCode is stored exactly as it is entered.
@@ -26,6 +32,8 @@ public class MasterDepartmentSaveHandler(IRequestContext context)
     : SaveRequestHandler<MyRow, SaveRequest<MyRow>, SaveResponse>(context), IMasterDepartmentSaveHandler
 {
 }
+
+public interface IMasterDepartmentDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> {}
 
 public class MasterDepartmentDeleteHandler(IRequestContext context)
     : DeleteRequestHandler<MyRow, DeleteRequest, DeleteResponse>(context), IMasterDepartmentDeleteHandler

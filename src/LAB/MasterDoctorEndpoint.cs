@@ -4,6 +4,8 @@ using Microsoft.AspNetCore.Mvc;
 using Serenity.Services;
 using MyRow = MasterDoctorRow;
 
+public interface IMasterDoctorListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> {}
+
 /// <summary>
 /// Only list, retrieve and delete are declared for doctors. No save handler is defined in this
 /// file.
@@ -13,10 +15,14 @@ public class MasterDoctorListHandler(IRequestContext context)
 {
 }
 
+public interface IMasterDoctorRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> {}
+
 public class MasterDoctorRetrieveHandler(IRequestContext context)
     : RetrieveRequestHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>>(context), IMasterDoctorRetrieveHandler
 {
 }
+
+public interface IMasterDoctorDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> {}
 
 public class MasterDoctorDeleteHandler(IRequestContext context)
     : DeleteRequestHandler<MyRow, DeleteRequest, DeleteResponse>(context), IMasterDoctorDeleteHandler

@@ -5,6 +5,8 @@ using MyRow = TellaNex.LAB.MasterDoctorRow;
 
 namespace TellaNex.LAB
 {
+    public interface IMasterDoctorSaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> {}
+
     /// <summary>
     /// Assigns a running DoctorCode to each new doctor before the insert; updates keep the stored
     /// code.

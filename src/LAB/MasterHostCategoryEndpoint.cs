@@ -4,6 +4,8 @@ using MyRow = TellaNex.LAB.MasterHostCategoryRow;
 
 namespace TellaNex.LAB;
 
+public interface IMasterHostCategoryDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Standard delete with no extra rules; permission comes from the row's DeletePermission.
 /// </summary>
@@ -14,6 +16,8 @@ public class MasterHostCategoryDeleteHandler : DeleteRequestHandler<MyRow>, IMas
     {
     }
 }
+
+public interface IMasterHostCategoryListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> {}
 
 /// <summary>
 /// Lists rows with their joined SubDivisionName; quick search matches CategoryName.
@@ -26,6 +30,8 @@ public class MasterHostCategoryListHandler : ListRequestHandler<MyRow>, IMasterH
     }
 }
 
+public interface IMasterHostCategoryRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> {}
+
 public class MasterHostCategoryRetrieveHandler : RetrieveRequestHandler<MyRow>, IMasterHostCategoryRetrieveHandler
 {
     public MasterHostCategoryRetrieveHandler(IRequestContext context)
@@ -33,6 +39,8 @@ public class MasterHostCategoryRetrieveHandler : RetrieveRequestHandler<MyRow>, 
     {
     }
 }
+
+public interface IMasterHostCategorySaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> {}
 
 /// <summary>
 /// Plain save; categories get no generated code, unlike doctors and sub-divisions.

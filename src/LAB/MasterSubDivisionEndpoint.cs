@@ -4,6 +4,8 @@ using MyRow = TellaNex.LAB.MasterSubDivisionRow;
 
 namespace TellaNex.LAB;
 
+public interface IMasterSubDivisionDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Standard delete; there is no check here for categories that still reference this sub-division.
 /// </summary>
@@ -15,6 +17,8 @@ public class MasterSubDivisionDeleteHandler : DeleteRequestHandler<MyRow>, IMast
     }
 }
 
+public interface IMasterSubDivisionListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> {}
+
 /// <summary>
 /// Standard list including joined account, voucher type and department text.
 /// </summary>
@@ -25,6 +29,8 @@ public class MasterSubDivisionListHandler : ListRequestHandler<MyRow>, IMasterSu
     {
     }
 }
+
+public interface IMasterSubDivisionRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> {}
 
 public class MasterSubDivisionRetrieveHandler : RetrieveRequestHandler<MyRow>, IMasterSubDivisionRetrieveHandler
 {

@@ -80,7 +80,7 @@ namespace TellaNex.LAB
         /// Required voucher type. LookupInclude puts it in the lookup script so client code can
         /// read it without fetching the row.
         /// </summary>
-        [DisplayName("Voucher type"), NotNull, PrimaryKey, ForeignKey("[dbo].[SystemVoucherType]", "Id"), LeftJoin("jSystemVoucherType"), TextualField("VTypeCode"), LookupInclude]
+        [DisplayName("Voucher type"), NotNull, PrimaryKey, ForeignKey("[dbo].[SystemVoucherType]", "Id"), LeftJoin("jSystemVoucherType"), TextualField("VType"), LookupInclude]
         [LookupEditor(typeof(SystemVoucherTypeRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1", DialogType = "Administration.SystemVoucherType")]
         public Int64? VTypeCode
         {

@@ -4,6 +4,8 @@ using System;
 
 namespace TellaNex.LAB
 {
+    public interface IMasterSubDivisionSaveHandler : ISaveHandler<MasterSubDivisionRow, SaveRequest<MasterSubDivisionRow>, SaveResponse> {}
+
     /// <summary>
     /// Assigns a running SubDivisionCode on create, using the same scheme as doctor codes.
     /// </summary>

@@ -68,6 +68,11 @@ public class PermissionKeys
         public const string Create = "LAB:MasterHostTestSub:Create";
         public const string Update = "LAB:MasterHostTestSub:Update";
         public const string Delete = "LAB:MasterHostTestSub:Delete";
+
+        /// <summary>
+        /// The one key MasterHostTestSubRow names for reading and changing its rows.
+        /// </summary>
+        public const string Access = "LAB:MasterHostTestSub";
     }
   
     /// <summary>
@@ -106,5 +111,10 @@ public class PermissionKeys
         public const string Create = "LAB:MasterHostWidalTest:Create";
         public const string Update = "LAB:MasterHostWidalTest:Update";
         public const string Delete = "LAB:MasterHostWidalTest:Delete";
+
+        /// <summary>
+        /// The one key MasterHostWidalTestRow names for reading and changing its rows.
+        /// </summary>
+        public const string Access = "LAB:MasterHostWidalTest";
     }
 }

@@ -56,7 +56,7 @@ namespace TellaNex.LABENTRY
         /// The editor lists only tests whose IsActive is 1. The jMasterHostTest join on
         /// MasterHostTest.Id supplies TestName.
         /// </summary>
-        [DisplayName("TestCode"), PrimaryKey, LookupEditor(typeof(TellaNex.LAB.Entities.MasterHostTestRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1", DialogType = "LAB.MasterHostTest"), LeftJoin("jMasterHostTest"), TextualField("MasterHostTestTestName"), ForeignKey("[dbo].[MasterHostTest]", "Id"), LookupInclude]
+        [DisplayName("TestCode"), PrimaryKey, LookupEditor(typeof(TellaNex.LAB.Entities.MasterHostTestRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1", DialogType = "LAB.MasterHostTest"), LeftJoin("jMasterHostTest"), TextualField("TestName"), ForeignKey("[dbo].[MasterHostTest]", "Id"), LookupInclude]
         public Int64? TestCode
         {
             get { return fields.TestCode[this]; }

@@ -79,10 +79,10 @@ namespace TellaNex.LABENTRY
         /// <summary>
         /// Marked PrimaryKey together with Patientid, ReferredByCode, ConsultantCode and
         /// PaymentMode, while Id carries the Identity and IdProperty attributes. The editor only
-        /// offers sub-divisions whose IsActive equals 1, and the default value is the text
-        /// "Pathology" on an integer field.
+        /// offers sub-divisions whose IsActive equals 1; a new row defaults to sub-division 1, as the
+        /// form does.
         /// </summary>
-        [DisplayName("Sub Division"), DefaultValue("Pathology"), PrimaryKey, ForeignKey("[dbo].[MasterSubDivision]", "Id"), LeftJoin("jSubDivision"), TextualField("SubDivisionName")]
+        [DisplayName("Sub Division"), DefaultValue(1), PrimaryKey, ForeignKey("[dbo].[MasterSubDivision]", "Id"), LeftJoin("jSubDivision"), TextualField("SubDivisionName")]
         [LookupEditor(typeof(TellaNex.LAB.MasterSubDivisionRow), InplaceAdd = true, DialogType = "LAB.MasterSubDivision", FilterField = "IsActive", FilterValue = "1")]
         public Int32? SubDivisionCode
         {
@@ -166,10 +166,10 @@ namespace TellaNex.LABENTRY
 
         /// <summary>
         /// Not a table column; detail rows are linked by their LabId matching this row's Id, so Id
-        /// must be assigned before line items can be tied to the master. TestSubName and SubMethod
-        /// are the detail columns included when details are loaded.
+        /// must be assigned before line items can be tied to the master. TestName is the detail
+        /// column included when details are loaded.
         /// </summary>
-        [MasterDetailRelation(foreignKey: "LabId", IncludeColumns = "TestSubName,SubMethod", MasterKeyField = "Id"), DisplayName("Line Items"), NotMapped]
+        [MasterDetailRelation(foreignKey: "LabId", IncludeColumns = "TestName", MasterKeyField = "Id"), DisplayName("Line Items"), NotMapped]
         public List<TransHostLabRegistrationDetailRow>? LineItems
         {
             get { return Fields.LineItems[this]; }

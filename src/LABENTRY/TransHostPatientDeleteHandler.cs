@@ -1,5 +1,7 @@
 namespace TellaNex.LABENTRY;
 
+public interface ITransHostPatientDeleteHandler : IDeleteHandler<TransHostPatientRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes a hosted patient row through the stock Serenity delete flow, gated by the row's delete
 /// permission.

@@ -1,5 +1,7 @@
 namespace TellaNex.LABENTRY;
 
+public interface ITransHostPatientListHandler : IListHandler<TransHostPatientRow, ListRequest, ListResponse<TransHostPatientRow>> {}
+
 /// <summary>
 /// Lists hosted patient rows with the stock Serenity paging, sorting and quick search behaviour.
 /// </summary>

@@ -1,5 +1,7 @@
 namespace TellaNex.LABENTRY;
 
+public interface ITransHostPatientRetrieveHandler : IRetrieveHandler<TransHostPatientRow, RetrieveRequest, RetrieveResponse<TransHostPatientRow>> {}
+
 /// <summary>
 /// Loads one hosted patient row by Id using the stock Serenity retrieve flow.
 /// </summary>

@@ -45,15 +45,13 @@ public sealed class TransHostPatientRow : LoggingRow<TransHostPatientRow.RowFiel
         set { fields.PatientName[this] = value; }
     }
     /// <summary>
-    /// Search and display text built in SQL from Uhid, OptPat, name, age, age type and sex. Its
-    /// getter and setter reach the PatientName field, so reading this property in code returns the
-    /// plain name, not the joined text.
+    /// Search and display text built in SQL from Uhid, OptPat, name, age, age type and sex.
     /// </summary>
     [DisplayName("Patient Name"), Size(100), QuickSearch, NameProperty, LookupInclude, Expression("(Convert(nvarchar(100),T0.[Uhid]) + ' - ' + T0.[OptPat]  + ' - ' + T0.[PatientName] + ' - ' + Convert(nvarchar(100),T0.[Age])+ ' - ' + T0.[AgeType] + ' - ' + T0.[Sex])")]
     public string PatientName1
     {
-        get { return fields.PatientName[this]; }
-        set { fields.PatientName[this] = value; }
+        get { return fields.PatientName1[this]; }
+        set { fields.PatientName1[this] = value; }
     }
 
     /// <summary>

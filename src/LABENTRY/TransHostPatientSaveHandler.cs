@@ -5,6 +5,8 @@ using System.Linq;
 
 namespace TellaNex.LABENTRY;
 
+public interface ITransHostPatientSaveHandler : ISaveHandler<TransHostPatientRow, SaveRequest<TransHostPatientRow>, SaveResponse> {}
+
 /// <summary>
 /// Assigns the next Uhid on insert; updates keep the stored value.
 /// </summary>
@@ -41,12 +43,10 @@ public class TransHostPatientSaveHandler : SaveRequestHandler<TransHostPatientRo
             }
             else
             {
-                // Goes through Int32, so a stored maximum above Int32.MaxValue throws here even
-                // though the column is Int64.
-                vCode = Convert.ToString(Convert.ToInt32(vCode) + 1);
+                vCode = Convert.ToString(Convert.ToInt64(vCode) + 1);
             }
 
-            Row.Uhid = Convert.ToInt32(vCode);
+            Row.Uhid = Convert.ToInt64(vCode);
         }
     }
 

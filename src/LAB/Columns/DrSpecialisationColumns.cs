@@ -7,7 +7,7 @@ namespace TellaNex.LAB.Columns;
 /// With CheckNames set, every property must match a field on DrSpecialisationRow, so renaming
 /// either side needs the other renamed too.
 /// </summary>
-[ColumnsScript("LAB.DrSpecialisation"), BasedOnRow(typeof(Entities.DrSpecialisationRow), CheckNames = true)]
+[ColumnsScript("LAB.DrSpecialisation"), BasedOnRow(typeof(DrSpecialisationRow), CheckNames = true)]
 public class DrSpecialisationColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

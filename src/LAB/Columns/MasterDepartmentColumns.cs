@@ -6,7 +6,7 @@ namespace TellaNex.LAB.Columns;
 /// <summary>
 /// CheckNames ties each property here to a MasterDepartmentRow field of the same name.
 /// </summary>
-[ColumnsScript("LAB.MasterDepartment"), BasedOnRow(typeof(Entities.MasterDepartmentRow), CheckNames = true)]
+[ColumnsScript("LAB.MasterDepartment"), BasedOnRow(typeof(MasterDepartmentRow), CheckNames = true)]
 public class MasterDepartmentColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

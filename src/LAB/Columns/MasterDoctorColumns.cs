@@ -7,7 +7,7 @@ namespace TellaNex.LAB.Columns;
 /// <summary>
 /// CheckNames requires every property name to exist on MasterDoctorRow.
 /// </summary>
-[ColumnsScript("LAB.MasterDoctor"), BasedOnRow(typeof(Entities.MasterDoctorRow), CheckNames = true)]
+[ColumnsScript("LAB.MasterDoctor"), BasedOnRow(typeof(MasterDoctorRow), CheckNames = true)]
 public class MasterDoctorColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

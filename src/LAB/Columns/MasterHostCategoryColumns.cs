@@ -7,7 +7,7 @@ namespace TellaNex.LAB.Columns;
 /// <summary>
 /// Each property must name a MasterHostCategoryRow field, or the CheckNames validation fails.
 /// </summary>
-[ColumnsScript("LAB.MasterHostCategory"), BasedOnRow(typeof(Entities.MasterHostCategoryRow), CheckNames = true)]
+[ColumnsScript("LAB.MasterHostCategory"), BasedOnRow(typeof(MasterHostCategoryRow), CheckNames = true)]
 public class MasterHostCategoryColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

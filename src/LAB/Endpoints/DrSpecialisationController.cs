@@ -7,7 +7,7 @@ using Serenity.Web;
 using System;
 using System.Data;
 using System.Globalization;
-using MyRow = TellaNex.LAB.Entities.DrSpecialisationRow;
+using MyRow = TellaNex.LAB.DrSpecialisationRow;
 
 namespace TellaNex.LAB.Endpoints;
 

@@ -7,7 +7,7 @@ using Serenity.Web;
 using System;
 using System.Data;
 using System.Globalization;
-using MyRow = TellaNex.LAB.Entities.MasterDepartmentRow;
+using MyRow = TellaNex.LAB.MasterDepartmentRow;
 
 namespace TellaNex.LAB.Endpoints;
 

@@ -7,7 +7,7 @@ using Serenity.Web;
 using System;
 using System.Data;
 using System.Globalization;
-using MyRow = TellaNex.LAB.Entities.MasterDoctorRow;
+using MyRow = TellaNex.LAB.MasterDoctorRow;
 
 namespace TellaNex.LAB.Endpoints;
 

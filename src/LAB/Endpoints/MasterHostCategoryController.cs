@@ -3,7 +3,7 @@ using Serenity.Services;
 using Serenity.Data;
 using Serenity.Web;
 using System;
-using MyRow = TellaNex.LAB.Entities.MasterHostCategoryRow;
+using MyRow = TellaNex.LAB.MasterHostCategoryRow;
 using System.Data;
 
 namespace TellaNex.LAB.Endpoints;

@@ -3,7 +3,7 @@ using Serenity.Services;
 using Serenity.Data;
 using Serenity.Web;
 using System;
-using MyRow = TellaNex.LAB.Entities.MasterSubDivisionRow;
+using MyRow = TellaNex.LAB.MasterSubDivisionRow;
 using System.Data;
 
 namespace TellaNex.LAB.Endpoints;

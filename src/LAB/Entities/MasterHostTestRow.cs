@@ -429,12 +429,9 @@ public sealed class MasterHostTestRow : LoggingRow<MasterHostTestRow.RowFields>,
     }
 
     [DisplayName("Widol Yn"), Size(1), Column("WordYN"), DefaultValue("1"), LookupInclude]
-    public widolYN WordYn
+    public widolYN? WordYn
     {
-        // Reads with .Value, so a null WordYN column throws InvalidOperationException here instead
-        // of yielding null; the DefaultValue of 1 only covers rows created through the form, not
-        // existing nulls in the table.
-        get => (widolYN)fields.WordYn[this].Value;
+        get => (widolYN?)fields.WordYn[this];
         // Stores the enum as its underlying integer in an Int32 field, so the column must hold
         // values matching the widolYN members.
         set => fields.WordYn[this] = (Int32?)value;

@@ -4,7 +4,7 @@ using System;
 namespace TellaNex.LAB.Forms;
 
 [FormScript("LAB.DrSpecialisation")]
-[BasedOnRow(typeof(Entities.DrSpecialisationRow), CheckNames = true)]
+[BasedOnRow(typeof(DrSpecialisationRow), CheckNames = true)]
 public class DrSpecialisationForm
 {
     public String SpecialisationCode { get; set; }

@@ -4,7 +4,7 @@ using System;
 namespace TellaNex.LAB.Forms;
 
 [FormScript("LAB.MasterDepartment")]
-[BasedOnRow(typeof(Entities.MasterDepartmentRow), CheckNames = true)]
+[BasedOnRow(typeof(MasterDepartmentRow), CheckNames = true)]
 public class MasterDepartmentForm
 {
     public String DepartmentCode { get; set; }

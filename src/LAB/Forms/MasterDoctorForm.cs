@@ -4,7 +4,7 @@ using System;
 namespace TellaNex.LAB.Forms;
 
 [FormScript("LAB.MasterDoctor")]
-[BasedOnRow(typeof(Entities.MasterDoctorRow), CheckNames = true)]
+[BasedOnRow(typeof(MasterDoctorRow), CheckNames = true)]
 public class MasterDoctorForm
 {
     /// <summary>

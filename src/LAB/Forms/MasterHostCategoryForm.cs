@@ -4,7 +4,7 @@ using System;
 namespace TellaNex.LAB.Forms;
 
 [FormScript("LAB.MasterHostCategory")]
-[BasedOnRow(typeof(Entities.MasterHostCategoryRow), CheckNames = true)]
+[BasedOnRow(typeof(MasterHostCategoryRow), CheckNames = true)]
 public class MasterHostCategoryForm
 {
     public String CategoryName { get; set; }

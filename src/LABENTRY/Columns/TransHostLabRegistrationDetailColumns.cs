@@ -1,6 +1,5 @@
 using Serenity.ComponentModel;
 using System.ComponentModel;
-using TellaNex.LABENTRY.Entities;
 
 namespace TellaNex.LABENTRY.Columns;
 

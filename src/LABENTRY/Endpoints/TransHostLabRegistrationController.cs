@@ -5,7 +5,7 @@ using Serenity.Data;
 using Serenity.Services;
 using System.ComponentModel;
 using System.Globalization;
-using MyRow = TellaNex.LABENTRY.Entities.TransHostLabRegistrationRow;
+using MyRow = TellaNex.LABENTRY.TransHostLabRegistrationRow;
 
 namespace TellaNex.LABENTRY.Endpoints;
 
@@ -55,9 +55,6 @@ public class TransHostLabRegistrationController : ServiceEndpoint
     public FileContentResult ListExcel(IDbConnection connection, ListRequest request,
         [FromServices] ITransHostLabRegistrationListHandler handler, [FromServices] IExcelExporter exporter)
     {
-        // EPPlus refuses to build a package until a license context is set; it is a static
-        // setting, so this line affects every later export in the process.
-        ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
         var entities = List(connection, request, handler).Entities;
         // The entity list is built before export, so large filters load all matching rows into
         // memory at once.

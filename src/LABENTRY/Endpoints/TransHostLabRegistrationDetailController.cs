@@ -3,7 +3,7 @@ using Serenity;
 using Serenity.Data;
 using Serenity.Services;
 using System.Globalization;
-using MyRow = TellaNex.LABENTRY.Entities.TransHostLabRegistrationDetailRow;
+using MyRow = TellaNex.LABENTRY.TransHostLabRegistrationDetailRow;
 
 namespace TellaNex.LABENTRY.Endpoints;
 

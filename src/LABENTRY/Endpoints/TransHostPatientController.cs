@@ -3,7 +3,7 @@ using Serenity;
 using Serenity.Data;
 using Serenity.Services;
 using System.Globalization;
-using MyRow = TellaNex.LABENTRY.Entities.TransHostPatientRow;
+using MyRow = TellaNex.LABENTRY.TransHostPatientRow;
 
 namespace TellaNex.LABENTRY.Endpoints;
 

@@ -8,7 +8,7 @@ namespace TellaNex.LABENTRY.Forms;
 /// if a property here has no matching field on the patient row.
 /// </summary>
 [FormScript("LABENTRY.TransHostPatient")]
-[BasedOnRow(typeof(Entities.TransHostPatientRow), CheckNames = true)]
+[BasedOnRow(typeof(TransHostPatientRow), CheckNames = true)]
 public class TransHostPatientForm
 {
     [QuarterWidth] public String OptPat { get; set; }
