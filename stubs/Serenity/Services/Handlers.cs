@@ -121,7 +121,7 @@ namespace Serenity.Services
             BeforeSave();
             ValidateRequest();
             if (IsCreate) ExecuteInsert(); else ExecuteUpdate();
-            Relations.Save(UnitOfWork, row, IsCreate, Context);
+            Relations.Save(UnitOfWork, row, Old, IsCreate, Context);
             AfterSave();
             Response.EntityId = row.GetValue(f.IdField);
             return Response;

@@ -37,6 +37,10 @@ namespace Serenity.Services
             var query = new SqlQuery().FromRow(df);
             if (allFields) query.SelectAllFields(); else query.Select(df.IdField);
             query.Where(df.FindField(field.meta.MasterDetail.ForeignKey) == key).OrderBy(df.IdField);
+            // as the detail list would: lines deleted by marking them (IsActive -1) are left out
+            if (RowExtensions.NewRow(ItemType(field)) is IIsActiveDeletedRow act)
+                query.Where(new Criteria(df.AllFields[act.IsActiveField.Index].Expression + " IS NULL OR " +
+                    df.AllFields[act.IsActiveField.Index].Expression + " <> -1"));
             return LoadRows(connection, ItemType(field), query);
         }
 
@@ -61,7 +65,7 @@ namespace Serenity.Services
             }
         }
 
-        public static void Save(IUnitOfWork uow, IRow master, bool isCreate, IRequestContext context)
+        public static void Save(IUnitOfWork uow, IRow master, IRow old, bool isCreate, IRequestContext context)
         {
             foreach (var field in Details(master.GetFields()).Where(master.IsAssigned))
             {
@@ -69,7 +73,8 @@ namespace Serenity.Services
                 var detailType = ItemType(field);
                 var df = RowExtensions.FieldsOf(detailType);
                 var fk = df.FindField(field.meta.MasterDetail.ForeignKey);
-                var key = MasterKey(master, field);
+                // an update that doesn't send the master key keeps the stored one
+                var key = MasterKey(master, field) ?? (old == null ? null : MasterKey(old, field));
                 var existing = new HashSet<object>();
                 if (!isCreate)
                     foreach (IRow old in LoadDetailRows(uow.Connection, field, key, false))
