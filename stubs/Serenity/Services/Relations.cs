@@ -77,8 +77,8 @@ namespace Serenity.Services
                 var key = MasterKey(master, field) ?? (old == null ? null : MasterKey(old, field));
                 var existing = new HashSet<object>();
                 if (!isCreate)
-                    foreach (IRow old in LoadDetailRows(uow.Connection, field, key, false))
-                        existing.Add(old.GetValue(df.IdField));
+                    foreach (IRow stored in LoadDetailRows(uow.Connection, field, key, false))
+                        existing.Add(stored.GetValue(df.IdField));
                 var kept = new HashSet<object>();
                 foreach (IRow detail in list)
                 {
