@@ -109,6 +109,10 @@ namespace Serenity.Data
                 if (p.GetCustomAttribute<NamePropertyAttribute>() != null) m.NameField = field;
             }
 
+            // a key the database doesn't number must be given
+            if (m.IdField is not null && !m.IdField.meta.Identity && m.IdField.meta.IsTableField)
+                m.IdField.meta.NotNull = true;
+
             // joins: class-level ones first, then one per foreign key, ordered so that a join comes
             // after the joins its ON clause reads from
             var joins = new List<RowJoin>();
