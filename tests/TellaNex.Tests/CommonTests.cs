@@ -59,6 +59,7 @@ public class CommonTests(AppFixture app)
             Assert.Contains((await Lookup(lookupKey))["Items"].AsArray(), x => (string)x["FieldOPtion"] == code + "b");
 
         await Admin.Ok(svc + "Delete", new { EntityId = code + "a" });
+        await Admin.Ok(svc + "Delete", new { EntityId = code + "b" });
         var (status, body) = await Admin.Call(svc + "Retrieve", new { EntityId = code + "a" });
         Assert.Equal(400, status);
         Assert.Equal("EntityNotFound", (string)body["Error"]["Code"]);
