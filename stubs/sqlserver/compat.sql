@@ -16,6 +16,7 @@
 --   bit <op> int (=, <>)               boolean compared as 0/1
 --   assignment of text to int/bigint/smallint/numeric/float/date/timestamp/boolean
 --                                      columns (UPDATE ... SET intcol = @textparam)
+--   assignment of an int to a boolean (bit) column
 -- SubString, Left, Right, Cast(x As Numeric), Max, LTRIM, RTRIM, REPLACE, UPPER,
 -- LOWER, COALESCE are built into PostgreSQL and need nothing here.
 -- Not possible here (the parser rejects them before any function is looked up):
@@ -343,3 +344,9 @@ BEGIN
     END LOOP;
 END
 $$;
+
+-- An int stored into a bit column (SqlInsert("dbo.ClintList").Set("Active", 1)): SQL Server
+-- converts it, PostgreSQL's integer -> boolean cast is for explicit use only. It is made an
+-- assignment cast (0 false, anything else true), in this database only.
+UPDATE pg_catalog.pg_cast SET castcontext = 'a'
+ WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype AND castcontext = 'e';

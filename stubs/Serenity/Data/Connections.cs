@@ -210,6 +210,8 @@ namespace Serenity.Data
         {
             var query = QueryFor<TRow>();
             editQuery(query);
+            // SQL Server reads a table by its clustered key: unordered, the first row is the lowest id
+            if (!query.HasOrder && query.FromFields.IdField is not null) query.OrderBy(query.FromFields.IdField);
             query.Take = 1;
             return Load<TRow>(connection, query).FirstOrDefault();
         }
