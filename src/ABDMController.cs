@@ -1,10 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using TellaNex.Administration.Entities;
-using TellaNex.LABENTRY;
-using TellaNex.SweetAlerts;
-using TellaNex.Web.Common;
 using TellaNex.Web.Modules.Administration;
-using TellaNex.Web.Modules.HealthCare.PatientRegistration;
 using Newtonsoft.Json;
 using Serenity;
 using Serenity.Data;
@@ -146,7 +142,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
 
                     d.loginId = RSAEncrypt(((companyData)s).Company.loginId, Aadhar);
@@ -218,7 +214,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.loginId = RSAEncrypt(((companyData)s).Company.loginId, DL);
                     d.loginHint = ((companyData)s).Company.loginDL;
@@ -307,7 +303,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.txnId = trid.TRID;
                     d.scope = new List<string> { ((companyData)s).Company.scopemob1, ((companyData)s).Company.scopemob2 };
@@ -383,7 +379,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.txnId = trid.TRID;
                     d.scope = new List<string> { ((companyData)s).Company.scopemob1, ((companyData)s).Company.scopemob2 };
@@ -457,7 +453,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.loginId = RSAEncrypt(((companyData)s).Company.loginId, Mobil);
                     d.loginHint = ((companyData)s).Company.loginmobil;
@@ -581,7 +577,7 @@ namespace TellaNex
         public object setdataABDM(object x,string Pid)
         {
             {
-                using IDbConnection connection = SqlConnections.NewFor<TransHostPatientRow>();
+                using IDbConnection connection = SqlConnections.NewByKey("Default");
                 if (((OTPOUT)x).ABHAProfile !=null)
                 {
                     var abdmrow = ((OTPOUT)x);
@@ -608,7 +604,7 @@ namespace TellaNex
                         photo = $"{abdmrow.ABHAProfile.photo}",
                         mobile = $"{abdmrow.ABHAProfile.mobile}",
                         email = $"{abdmrow.ABHAProfile.email?.ToString()}",
-                        phrAddress = $"{abdmrow.ABHAProfile.phrAddress?.ToString()}",
+                        phrAddress = string.Join(",", abdmrow.ABHAProfile.phrAddress ?? new List<string>()),
                         address = $"{abdmrow.ABHAProfile.address}",
                         districtCode = $"{abdmrow.ABHAProfile.districtCode}",
                         abhaType = $"{abdmrow.ABHAProfile.abhaType}",

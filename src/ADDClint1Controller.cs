@@ -46,6 +46,7 @@ namespace TellaNex
             return JSON.ToJson(Message123(PubLogCompName, PubComp_Add1, PubComp_Phone, PubComp_PinCode, PubComp_City, PubSerialKey, sisid), false);
         }
 
+        [NonAction]
         public Object Message123(string PubLogCompName, string PubComp_Add1, string PubComp_Phone, string PubComp_PinCode, string PubComp_City, string PubSerialKey, string sisid)
         {
 

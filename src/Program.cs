@@ -23,6 +23,10 @@ public class Program
         builder.Services.AddSingleton<IImpersonator>(s => s.GetRequiredService<UserAccessor>());
         builder.Services.AddScoped<IPermissionService, PermissionService>();
         AddHandlers(builder.Services);
+        builder.Services.AddSingleton<WTelegramService>();
+        builder.Services.AddHostedService(s => s.GetRequiredService<WTelegramService>());
+        SMSController.SmsGatewayUrl = builder.Configuration["Gateways:Sms"];
+        SMSController.WhatsAppUrl = builder.Configuration["Gateways:WhatsApp"];
 
         builder.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme)
             .AddCookie(o =>

@@ -12,6 +12,7 @@ public class SMSController : ControllerBase
 {
     public readonly WTelegramService WT;
     public SMSController(WTelegramService wt) => WT = wt;
+    public static string SmsGatewayUrl, WhatsAppUrl; // set at start from the settings Gateways:Sms and Gateways:WhatsApp
 
     public class watappmessage
     {
@@ -54,7 +55,7 @@ public class SMSController : ControllerBase
         try
         {
             using HttpClient client = new HttpClient();
-            var response = await client.GetAsync("https://sms.gateway.example/api/SMS/Sendsms?mobil=" + mobil + "&message=" + Uri.EscapeDataString(message.ToString()));
+            var response = await client.GetAsync(SmsGatewayUrl + "/api/SMS/Sendsms?mobil=" + mobil + "&message=" + Uri.EscapeDataString(message.ToString()));
         }
         catch
         {
@@ -70,7 +71,7 @@ public class SMSController : ControllerBase
             try
             {
                 using HttpClient client = new HttpClient();
-                var response = await client.GetAsync("https://sms.gateway.example/api/SMS/Sendsmsimage?mobil=" + mobil + "&message=" + Uri.EscapeDataString(message3.ToString()) + "&path=" + path);
+                var response = await client.GetAsync(SmsGatewayUrl + "/api/SMS/Sendsmsimage?mobil=" + mobil + "&message=" + Uri.EscapeDataString(message3.ToString()) + "&path=" + path);
             }
             catch
             {
@@ -83,7 +84,7 @@ public class SMSController : ControllerBase
     {
         try
         {
-            string url1 = "https://wa.messaging.example/api/create-message?appkey=YOUR_APP_KEY&authkey=YOUR_AUTH_KEY&to=91" + mobil + "&message=" + Uri.EscapeDataString(message ?? "");
+            string url1 = WhatsAppUrl + "/api/create-message?appkey=YOUR_APP_KEY&authkey=YOUR_AUTH_KEY&to=91" + mobil + "&message=" + Uri.EscapeDataString(message ?? "");
             using HttpClient client = new HttpClient();
             var response = await client.PostAsync(url1, null);
         }

@@ -2,6 +2,8 @@ using Serenity.Services;
 using TellaNex.Web.Initialization;
 namespace TellaNex.ClintList
 {
+    public interface IClintListSaveHandler : ISaveHandler<ClintListRow, SaveRequest<ClintListRow>, SaveResponse> { }
+
     public class ClintListSaveHandler : SaveRequestHandler<ClintListRow>, IClintListSaveHandler
     {
         protected override void BeforeSave()

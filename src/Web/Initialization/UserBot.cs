@@ -2,12 +2,8 @@ using Microsoft.AspNetCore.Mvc;
 using Serenity.Data;
 using Serenity;
 using TellaNex.Web.Modules.Administration;
-using TellaNex.Web.Modules.HospitalSeva;
-using static TellaNex.Web.Initialization.UserBot;
 using Serenity.Web;
-using TellaNex.MelnoriaDoctorAppoin;
 using NetBarcode;
-using TellaNex.MedicalRecord;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -16,7 +12,6 @@ using System.Threading.Tasks;
 using TL;
 using System.Threading;
 using Microsoft.AspNetCore.SignalR;
-using App.Web.Infrastructure;
 
 
 namespace TellaNex.Web.Initialization
@@ -35,11 +30,11 @@ namespace TellaNex.Web.Initialization
         public async Task<object> Sendsms(string mobil, string message)
         {
 
-                    var contacts = await WT.User.Contacts_ImportContacts([new InputPhoneContact { phone = mobil }]);
-                    var Chat = await WT.User.ResolveUsername("sample_project_bot");
-                    await WT.User.Messages_SendMessage(Chat
+                    var contacts = await WT.Client.Contacts_ImportContacts([new InputPhoneContact { phone = mobil }]);
+                    var Chat = await WT.Client.Contacts_ResolveUsername("sample_project_bot");
+                    await WT.Client.SendMessageAsync(Chat
 , mobil);   
-                    var updates = await WT.User.Contacts_DisconnectSocialNetworkAccount(message, "NEW_SOCIAL_ACOUNT01");
+                    var updates = await WT.Client.SendMessageAsync(Chat, message);
 
                     return "Fine";
         }
@@ -55,10 +50,10 @@ namespace TellaNex.Web.Initialization
 
             foreach (var mobile in mobiles)
             {
-                var contacts = await WT.User.Contacts_ImportContacts([new InputPhoneContact { phone = mobile }]);
-                var Chat = await WT.User.ResolveUsername("sample_contact");
-                await WT.User.Messages_SendMessage(Chat, mobile);
-                var updates = await WT.User.Contacts_DisconnectSocialNetworkAccount(ES, "NEW_SOCIAL_ACOUNT01");
+                var contacts = await WT.Client.Contacts_ImportContacts([new InputPhoneContact { phone = mobile }]);
+                var Chat = await WT.Client.Contacts_ResolveUsername("sample_contact");
+                await WT.Client.SendMessageAsync(Chat, mobile);
+                var updates = await WT.Client.SendMessageAsync(Chat, ES);
                 Thread.Sleep(3000);
             }
             
