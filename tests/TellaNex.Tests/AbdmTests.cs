@@ -113,7 +113,7 @@ public class AbdmTests
         var patient = await Prepare(db);
         var mobile = "9" + Digits(9);
         await Gateways.Post("abdm/profiles", new { id = mobile, firstName = "Asha", lastName = "Verma", gender = "F", dob = "12-05-1990" });
-        await db.Scalar("UPDATE dbo.companies SET accesstoken = NULL");
+        await db.Scalar("UPDATE dbo.companies SET accesstoken = NULL WHERE id = 1");
         var since = await Gateways.LastId();
 
         var otp = await Get("api/ABDM/MobilOTP?Mobil=" + mobile);
