@@ -1,10 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 using TellaNex.Administration.Entities;
 using TellaNex.LABENTRY;
-using TellaNex.SweetAlerts;
-using TellaNex.Web.Common;
 using TellaNex.Web.Modules.Administration;
-using TellaNex.Web.Modules.HealthCare.PatientRegistration;
 using Newtonsoft.Json;
 using Serenity;
 using Serenity.Data;
@@ -146,7 +143,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
 
                     d.loginId = RSAEncrypt(((companyData)s).Company.loginId, Aadhar);
@@ -218,7 +215,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.loginId = RSAEncrypt(((companyData)s).Company.loginId, DL);
                     d.loginHint = ((companyData)s).Company.loginDL;
@@ -307,7 +304,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.txnId = trid.TRID;
                     d.scope = new List<string> { ((companyData)s).Company.scopemob1, ((companyData)s).Company.scopemob2 };
@@ -383,7 +380,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.txnId = trid.TRID;
                     d.scope = new List<string> { ((companyData)s).Company.scopemob1, ((companyData)s).Company.scopemob2 };
@@ -457,7 +454,7 @@ namespace TellaNex
                 if (((companyData)x).Company.token == null)
                 {
                     await Task.Delay(10000);
-                    Abdmsessions();
+                    await Abdmsessions();
                     dynamic s = GetData();
                     d.loginId = RSAEncrypt(((companyData)s).Company.loginId, Mobil);
                     d.loginHint = ((companyData)s).Company.loginmobil;
@@ -608,7 +605,7 @@ namespace TellaNex
                         photo = $"{abdmrow.ABHAProfile.photo}",
                         mobile = $"{abdmrow.ABHAProfile.mobile}",
                         email = $"{abdmrow.ABHAProfile.email?.ToString()}",
-                        phrAddress = $"{abdmrow.ABHAProfile.phrAddress?.ToString()}",
+                        phrAddress = string.Join(",", abdmrow.ABHAProfile.phrAddress ?? new List<string>()),
                         address = $"{abdmrow.ABHAProfile.address}",
                         districtCode = $"{abdmrow.ABHAProfile.districtCode}",
                         abhaType = $"{abdmrow.ABHAProfile.abhaType}",

@@ -25,6 +25,10 @@ public class Program
         builder.Services.AddSingleton<IUserRetrieveService, UserRetrieveService>();
         builder.Services.AddScoped<ICompanyGetDefaultCurrencyHandler, CompanyGetDefaultCurrencyHandler>();
         AddHandlers(builder.Services);
+        builder.Services.AddSingleton<WTelegramService>();
+        builder.Services.AddHostedService(s => s.GetRequiredService<WTelegramService>());
+        SMSController.SmsGatewayUrl = builder.Configuration["Gateways:Sms"];
+        SMSController.WhatsAppUrl = builder.Configuration["Gateways:WhatsApp"];
 
         builder.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme)
             .AddCookie(o =>
