@@ -133,7 +133,27 @@ namespace Serenity.Data
 
         public override int ExecuteNonQuery() { Sync(); return inner.ExecuteNonQuery(); }
         public override object ExecuteScalar() { Sync(); return inner.ExecuteScalar(); }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Sync(); return inner.ExecuteReader(behavior); }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Sync(); return Buffered(inner.ExecuteReader(behavior)); }
+
+        /// <summary>
+        /// SQL Server with MultipleActiveResultSets lets a reader stay open while its connection runs
+        /// other commands; Npgsql doesn't, so each result is read whole and handed out as a copy.
+        /// </summary>
+        private static DbDataReader Buffered(DbDataReader reader)
+        {
+            var tables = new List<DataTable>();
+            using (reader)
+                do
+                {
+                    var table = new DataTable();
+                    for (var i = 0; i < reader.FieldCount; i++)
+                        table.Columns.Add(table.Columns.Contains(reader.GetName(i)) ? reader.GetName(i) + i : reader.GetName(i), reader.GetFieldType(i));
+                    var values = new object[reader.FieldCount];
+                    while (reader.Read()) { reader.GetValues(values); table.Rows.Add(values); }
+                    tables.Add(table);
+                } while (reader.NextResult());
+            return new DataTableReader(tables.ToArray());
+        }
         protected override void Dispose(bool disposing) { if (disposing) inner.Dispose(); base.Dispose(disposing); }
     }
 
