@@ -1,5 +1,5 @@
 namespace TellaNex.IPD;
-using MyRow = Entities.TransHostBillingChargeDetailRow;
+using MyRow = TransHostBillingChargeDetailRow;
 
 /// <summary>
 /// The interface lets callers resolve the delete service through dependency injection.

@@ -1,6 +1,6 @@
 namespace TellaNex.IPD;
 using Serenity.ComponentModel;
-using MyRow = Entities.TransHostBillingChargeDetailRow;
+using MyRow = TransHostBillingChargeDetailRow;
 
 /// <summary>
 /// The list service is injected through this interface.

@@ -1,7 +1,7 @@
 namespace TellaNex.IPD;
 
 using Serenity.Services;
-using MyRow = Entities.TransHostBillingChargeDetailRow;
+using MyRow = TransHostBillingChargeDetailRow;
 
 /// <summary>
 /// Controllers depend on this interface to fetch one record.

@@ -1,7 +1,7 @@
 namespace TellaNex.IPD;
 
 using Serenity.Services;
-using MyRow = Entities.TransHostBillingChargeDetailRow;
+using MyRow = TransHostBillingChargeDetailRow;
 
 /// <summary>
 /// A single handler serves both create and update requests.

@@ -3,6 +3,8 @@ using Serenity.Services;
 
 namespace TellaNex.IPD;
 
+public interface ITransHostBillingChargeEntryDeleteHandler : IDeleteHandler<TransHostBillingChargeEntryRow, DeleteRequest, DeleteResponse> { }
+
 /// <summary>
 /// Deletes a billing charge entry through the Serenity base handler; the voucher series counter is
 /// left unchanged.

@@ -5,6 +5,8 @@ using Serenity.Services;
 
 namespace TellaNex.IPD;
 
+public interface ITransHostBillingChargeEntryListHandler : IListHandler<TransHostBillingChargeEntryRow, ListRequest, ListResponse<TransHostBillingChargeEntryRow>> { }
+
 /// <summary>
 /// Lists billing charge entries using the Serenity base handler, with no extra filtering, sorting
 /// or column logic.

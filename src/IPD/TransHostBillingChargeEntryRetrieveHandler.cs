@@ -2,6 +2,8 @@ using Microsoft.Extensions.Configuration;
 using Serenity.Services;
 namespace TellaNex.IPD;
 
+public interface ITransHostBillingChargeEntryRetrieveHandler : IRetrieveHandler<TransHostBillingChargeEntryRow, RetrieveRequest, RetrieveResponse<TransHostBillingChargeEntryRow>> { }
+
 /// <summary>
 /// Retrieves a single billing charge entry by id through the Serenity base handler, unchanged.
 /// </summary>

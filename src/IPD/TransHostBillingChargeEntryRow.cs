@@ -66,7 +66,7 @@ namespace TellaNex.IPD
         /// Because the join is a left join, an id with no matching registration row still loads,
         /// but all IpdDoc* values come back null.
         /// </summary>
-        [DisplayName("Ipd Doc"), Column("IPDDocID"), LookupInclude, LookupEditor(typeof(IPDBillchargLookup), AutoComplete = true), NotNull]
+        [DisplayName("Ipd Doc"), Column("IPDDocID"), LookupInclude, LookupEditor("IPDBillchargLookup", AutoComplete = true), NotNull]
         [ForeignKey("[dbo].[Trans_Host_IPDRegistration]", "DocId"), LeftJoin("jIpdDoc"), TextualField("IpdDocVType")]
         public Int64? IpdDocId
         {
@@ -136,11 +136,11 @@ namespace TellaNex.IPD
         /// Line items are not stored in this table. Serenity's master-detail behavior saves them to
         /// the detail row's table with ThbDocid set to this entry's DocId and loads them back by
         /// that key. Only the columns listed in IncludeColumns are pulled in when reading the list,
-        /// so a new detail column shown in the editor must also be added there. The column spelling
-        /// "Quntity" has to match the detail row as written.
+        /// so a new detail column shown in the editor must also be added there, by the detail row's
+        /// property name.
         /// </summary>
         [DisplayName("Line Items"), NotMapped]
-        [MasterDetailRelation(foreignKey: "ThbDocid", IncludeColumns = "Name,Quntity,UnitPrice,Total")]
+        [MasterDetailRelation(foreignKey: "ThbDocid", IncludeColumns = "ChargeCodeChargeName,DoctorCodeDoctorName")]
         public List<TransHostBillingChargeDetailRow> LineItems
         {
             get { return fields.LineItems[this]; }
@@ -307,10 +307,9 @@ namespace TellaNex.IPD
         }
 
         /// <summary>
-        /// This reads the same expression as UhidPatientName and has the same display name, so both
-        /// always carry the same value.
+        /// The patient's PatientName1, its display line, as the sibling rows read it.
         /// </summary>
-        [DisplayName("Uhid Patient Name"), Expression("jUhid.[PatientName]")]
+        [DisplayName("Uhid Patient Name"), Expression("jUhid.[PatientName1]")]
         public String UhidPatientName1
         {
             get { return fields.UhidPatientName1[this]; }

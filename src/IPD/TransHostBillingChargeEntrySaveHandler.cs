@@ -9,6 +9,8 @@ using TellaNex.LABENTRY;
 using TellaNex.Administration.Entities;
 namespace TellaNex.IPD;
 
+public interface ITransHostBillingChargeEntrySaveHandler : ISaveHandler<TransHostBillingChargeEntryRow, SaveRequest<TransHostBillingChargeEntryRow>, SaveResponse> { }
+
 public class TransHostBillingChargeEntrySaveHandler : SaveRequestHandler<TransHostBillingChargeEntryRow, SaveRequest<TransHostBillingChargeEntryRow>, SaveResponse>, ITransHostBillingChargeEntrySaveHandler
 {
     protected override void BeforeSave()

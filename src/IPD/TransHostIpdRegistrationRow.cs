@@ -90,7 +90,7 @@ public sealed class TransHostIpdRegistrationRow : LoggingRow<TransHostIpdRegistr
     /// TextualField RoomCodeRoomNo is the text a grid shows in place of the number.
     /// </summary>
     [DisplayName("Room Code"), NotNull, ForeignKey("[dbo].[Master_Host_Room]", "RoomCode"), LeftJoin("jRoomCode"), TextualField("RoomCodeRoomNo"), LookupInclude]
-    [LookupEditor(typeof(TellaNex.Lookups.Roomookup),AutoComplete = true)]
+    [LookupEditor("Roomookup",AutoComplete = true)]
     public long? RoomCode
     {
         get => fields.RoomCode[this];

@@ -1,8 +1,9 @@
 namespace TellaNex.IPD;
 
-using Microsoft.Data.SqlClient;
 using TellaNex.Lookups;
 using System.Security.Claims;
+
+public interface ITransHostRoomChangeDeleteHandler : IDeleteHandler<TransHostRoomChangeRow, DeleteRequest, DeleteResponse> { }
 
 /// <summary>
 /// Delete runs the stock handler for the parent room-change document.

@@ -1,8 +1,9 @@
 namespace TellaNex.IPD;
 
-using Microsoft.Data.SqlClient;
 using TellaNex.Lookups;
 using System.Security.Claims;
+
+public interface ITransHostRoomChangeDetalDeleteHandler : IDeleteHandler<TransHostRoomChangeDetalRow, DeleteRequest, DeleteResponse> { }
 
 /// <summary>
 /// Delete runs the stock Serenity handler for room-change lines, with no custom checks.

@@ -1,6 +1,7 @@
 namespace TellaNex.IPD;
-using Microsoft.Data.SqlClient;
 using TellaNex.Lookups;
+
+public interface ITransHostRoomChangeDetalListHandler : IListHandler<TransHostRoomChangeDetalRow, ListRequest, ListResponse<TransHostRoomChangeDetalRow>> { }
 
 /// <summary>
 /// List runs the stock Serenity handler, so filters and paging come from the request.

@@ -1,8 +1,9 @@
 namespace TellaNex.IPD;
 
-using Microsoft.Data.SqlClient;
 using TellaNex.Lookups;
 using System.Security.Claims;
+
+public interface ITransHostRoomChangeDetalRetrieveHandler : IRetrieveHandler<TransHostRoomChangeDetalRow, RetrieveRequest, RetrieveResponse<TransHostRoomChangeDetalRow>> { }
 
 /// <summary>
 /// Retrieve runs the stock Serenity handler and returns one room-change line by Id.

@@ -1,7 +1,6 @@
 namespace TellaNex.IPD;
 
 using Administration;
-using Microsoft.Data.SqlClient;
 using Serenity;
 using Serenity.ComponentModel;
 using Serenity.Data;
@@ -46,7 +45,7 @@ using TellaNex.Lookups;
 			set => fields.SrNo[this] = value;
 		}
 
-		[DisplayName("Old Room Code")]
+		[DisplayName("Old Room Code"), LeftJoin("jr1"), ForeignKey("[dbo].[Master_Host_Room]", "RoomCode")]
 		public Int64? OldRoomCode
 		{
 			get => fields.OldRoomCode[this];
@@ -75,7 +74,7 @@ using TellaNex.Lookups;
 		/// The jr2 join matches on NewRoomCode, which is where the room number shown for this line
 		/// comes from.
 		/// </summary>
-		[DisplayName("New Room Code"), LeftJoin("jr2"), ForeignKey("[dbo].[Master_Host_Room]", "RoomCode"), LookupEditor(typeof(Roomookup), AutoComplete = true), LookupInclude]
+		[DisplayName("New Room Code"), LeftJoin("jr2"), ForeignKey("[dbo].[Master_Host_Room]", "RoomCode"), LookupEditor("Roomookup", AutoComplete = true), LookupInclude]
 		public Int64? NewRoomCode
 		{
 			get => fields.NewRoomCode[this];
@@ -195,10 +194,9 @@ using TellaNex.Lookups;
 		}
 
 		/// <summary>
-		/// This uses the same jr2 join as NewRoomNo, and jr2 is keyed by NewRoomCode. So it shows
-		/// the new room's number, and OldRoomCode has no join of its own.
+		/// Read through the jr1 join on OldRoomCode, the room the patient left.
 		/// </summary>
-		[DisplayName("OLD Room No"), Expression("jr2.[RoomNo]"), Updatable(false)]
+		[DisplayName("OLD Room No"), Expression("jr1.[RoomNo]"), Updatable(false)]
 		public string OLDRoomNo
 		{
 			get => fields.OLDRoomNo[this];

@@ -1,8 +1,9 @@
 namespace TellaNex.IPD;
 
-using Microsoft.Data.SqlClient;
 using TellaNex.Lookups;
 using System.Security.Claims;
+
+public interface ITransHostRoomChangeDetalSaveHandler : ISaveHandler<TransHostRoomChangeDetalRow, SaveRequest<TransHostRoomChangeDetalRow>, SaveResponse> { }
 
 /// <summary>
 /// Save runs the stock handler. Row attributes such as NotNull and Size are its only checks.

@@ -1,6 +1,7 @@
 namespace TellaNex.IPD;
-using Microsoft.Data.SqlClient;
 using TellaNex.Lookups;
+
+public interface ITransHostRoomChangeListHandler : IListHandler<TransHostRoomChangeRow, ListRequest, ListResponse<TransHostRoomChangeRow>> { }
 
 /// <summary>
 /// List runs the stock handler for the parent room-change documents.

@@ -1,7 +1,8 @@
 namespace TellaNex.IPD;
 using Administration;
-using Microsoft.Data.SqlClient;
 using TellaNex.Lookups;
+
+public interface ITransHostRoomChangeRetrieveHandler : IRetrieveHandler<TransHostRoomChangeRow, RetrieveRequest, RetrieveResponse<TransHostRoomChangeRow>> { }
 
 /// <summary>
 /// Retrieve runs the stock handler and returns one parent room-change document by Id.

@@ -53,7 +53,7 @@ public sealed class TransHostRoomChangeRow : LoggingRow<TransHostRoomChangeRow.R
     /// row matches, leaving those fields null.
     /// </summary>
     [DisplayName("Ipd Doc"), Column("IPDDocId"), ForeignKey("[dbo].[Trans_Host_IPDRegistration]", "DocId"), LeftJoin("jIpdDoc"), TextualField("IpdDocUhidno")]
-    [LookupEditor(typeof(TellaNex.Lookups.IPDINLookup), AutoComplete = true)]
+    [LookupEditor("IPDINLookup", AutoComplete = true)]
     [Serenity.Data.Mapping.LookupInclude]
     public long? IpdDocId
     {
@@ -76,9 +76,9 @@ public sealed class TransHostRoomChangeRow : LoggingRow<TransHostRoomChangeRow.R
     /// <summary>
     /// Not a table column: Serenity loads and saves these detail rows through the Docid foreign key
     /// on the detail table, and only the listed columns are fetched with the master. Column names
-    /// must match the detail row exactly, including the spelling Quntity.
+    /// must match the detail row's property names exactly.
     /// </summary>
-    [DisplayName("Line Items"), NotMapped, MasterDetailRelation(foreignKey: "Docid", IncludeColumns = "Name,Quntity,UnitPrice,Total")]
+    [DisplayName("Line Items"), NotMapped, MasterDetailRelation(foreignKey: "Docid", IncludeColumns = "NewRoomNo,OLDRoomNo")]
     public List<TransHostRoomChangeDetalRow> LineItems
     {
         get { return fields.LineItems[this]; }

@@ -5,9 +5,10 @@ using Serenity.Data;
 using TellaNex.IPD;
 using TellaNex.Administration.Entities;
 using TellaNex.LABENTRY;
-using Microsoft.Data.SqlClient;
 
 namespace TellaNex.IPD;
+
+public interface ITransHostRoomChangeSaveHandler : ISaveHandler<TransHostRoomChangeRow, SaveRequest<TransHostRoomChangeRow>, SaveResponse> { }
 
 public class TransHostRoomChangeSaveHandler : SaveRequestHandler<TransHostRoomChangeRow>, ITransHostRoomChangeSaveHandler {
 
@@ -137,20 +138,20 @@ public class TransHostRoomChangeSaveHandler : SaveRequestHandler<TransHostRoomCh
                 .Select("NewDate")
                 .Select("NewTime")
                 .Select("id")
-             .Where("Doc_id=" + Row.Id.ToString());
+             .Where("Doc_id=" + Row.Id.ToString()).OrderBy("id", true);
 
                 using (IDataReader reader = SqlHelper.ExecuteReader(Connection, sq))
                 {
                     DataTable oDataTable = new DataTable();
                     oDataTable.Load(reader);
                     // The document must have at least one detail row; Rows[0] throws on an empty
-                    // result. Row 0 supplies the target room, and its id is SDocNo, which is the
-                    // detail row updated below.
+                    // result. Row 0, the latest line, supplies the target room, and its id is
+                    // SDocNo, which is the detail row updated below.
                     room= oDataTable.Rows[0][0].ToString();
                     NewDate= oDataTable.Rows[0][1].ToString();
                     NewTime = oDataTable.Rows[0][2].ToString();
                     SDocNo = oDataTable.Rows[0][3].ToString();
-                    // When a second detail row exists, its new room, date and time replace the
+                    // When an earlier line exists, its new room, date and time replace the
                     // registration values as the old room, date and time.
                     if (oDataTable.Rows.Count > 1)
                     {
@@ -172,10 +173,10 @@ public class TransHostRoomChangeSaveHandler : SaveRequestHandler<TransHostRoomCh
                 {
                     while (reader.Read())
                     {
-                        // A room counts as free only when IPDNo reads "0". If several rows share
-                        // the code, the last one decides. An unknown room code leaves vFlag false,
-                        // so the move is refused.
-                        if (reader[0].ToString() == "0")
+                        // A room counts as free when IPDNo reads "0" or is empty, as the room
+                        // lookup offers it. If several rows share the code, the last one decides.
+                        // An unknown room code leaves vFlag false, so the move is refused.
+                        if (reader[0].ToString() == "0" || reader[0].ToString() == "")
                         {
                             vFlag = true;
                         }
@@ -247,7 +248,7 @@ public class TransHostRoomChangeSaveHandler : SaveRequestHandler<TransHostRoomCh
                 .Select("NewDate")
                 .Select("NewTime")
                 .Select("id")
-             .Where("Doc_id=" + Row.Id.ToString());
+             .Where("Doc_id=" + Row.Id.ToString()).OrderBy("id", true);
 
                 using (IDataReader reader = SqlHelper.ExecuteReader(Connection, sq))
                 {
@@ -277,7 +278,8 @@ public class TransHostRoomChangeSaveHandler : SaveRequestHandler<TransHostRoomCh
                 {
                     while (reader.Read())
                     {
-                        if (reader[0].ToString() == "0")
+                        // Free, or already this admission's room (the create took it).
+                        if (reader[0].ToString() == "0" || reader[0].ToString() == "" || reader[0].ToString() == Row.IpdDocId.ToString())
                         {
                             vFlag = true;
                         }

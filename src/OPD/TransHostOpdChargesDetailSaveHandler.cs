@@ -2,6 +2,8 @@ using Serenity.Services;
 
 namespace TellaNex.OPD;
 
+public interface ITransHostOpdChargesDetailSaveHandler : ISaveHandler<TransHostOpdChargesDetailRow, SaveRequest<TransHostOpdChargesDetailRow>, SaveResponse> { }
+
 /// <summary>
 /// The base handler handles both create and update, with no extra validation here.
 /// </summary>

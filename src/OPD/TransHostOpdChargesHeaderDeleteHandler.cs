@@ -3,6 +3,8 @@ using Serenity.Data;
 using Serenity.Services;
 
 namespace TellaNex.OPD;
+public interface ITransHostOpdChargesHeaderDeleteHandler : IDeleteHandler<TransHostOpdChargesHeaderRow, DeleteRequest, DeleteResponse> { }
+
 public class TransHostOpdChargesHeaderDeleteHandler(IRequestContext context) : DeleteRequestHandler<TransHostOpdChargesHeaderRow,
     DeleteRequest, DeleteResponse>(context), ITransHostOpdChargesHeaderDeleteHandler
 {

@@ -3,6 +3,8 @@ using Serenity.Data;
 using Serenity.Services;
 
 namespace TellaNex.OPD;
+public interface ITransHostOpdChargesHeaderListHandler : IListHandler<TransHostOpdChargesHeaderRow, ListRequest, ListResponse<TransHostOpdChargesHeaderRow>> { }
+
 /// <summary>
 /// Lists bills with the default Serenity list behaviour.
 /// </summary>

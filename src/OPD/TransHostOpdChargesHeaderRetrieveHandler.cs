@@ -3,6 +3,8 @@ using Serenity.Data;
 using Serenity.Services;
 
 namespace TellaNex.OPD;
+public interface ITransHostOpdChargesHeaderRetrieveHandler : IRetrieveHandler<TransHostOpdChargesHeaderRow, RetrieveRequest, RetrieveResponse<TransHostOpdChargesHeaderRow>> { }
+
 /// <summary>
 /// Retrieves one bill with the default Serenity retrieve behaviour.
 /// </summary>

@@ -377,11 +377,11 @@ namespace TellaNex.OPD;
 
         /// <summary>
         /// Not a column. It is loaded and saved through the master-detail behavior, which matches
-        /// detail rows whose ChDocid equals this DocId. IncludeColumns must use the detail row's
-        /// own property names, spelled as they are (Quntity).
+        /// detail rows whose ChDocid equals this DocId. IncludeColumns names the detail row's joined
+        /// charge and doctor names that the line editor shows.
         /// </summary>
         [DisplayName("Line Items"), NotMapped]
-        [MasterDetailRelation("ChDocid", IncludeColumns = "Name,Quntity,UnitPrice,Total")]
+        [MasterDetailRelation("ChDocid", IncludeColumns = "ChargeCodeChargeName,DoctorCodeDoctorName")]
         public List<TransHostOpdChargesDetailRow> LineItems
         {
             get { return fields.LineItems[this]; }

@@ -5,6 +5,8 @@ using System;
 using System.Data;
 
 namespace TellaNex.OPD;
+public interface ITransHostOpdChargesHeaderSaveHandler : ISaveHandler<TransHostOpdChargesHeaderRow, SaveRequest<TransHostOpdChargesHeaderRow>, SaveResponse> { }
+
 public class TransHostOpdChargesHeaderSaveHandler(IRequestContext context) : SaveRequestHandler<TransHostOpdChargesHeaderRow,
     SaveRequest<TransHostOpdChargesHeaderRow>, SaveResponse>(context), ITransHostOpdChargesHeaderSaveHandler
 {
@@ -73,7 +75,7 @@ public class TransHostOpdChargesHeaderSaveHandler(IRequestContext context) : Sav
         string BaseURL = "";
         string url = "";
         string logo = "";
-        string EncryKey = "YOUR_32_CHARACTER_ENCRYPTION_KEY";
+        string EncryKey = "REPLACE_WITH_32_CHARACTER_KEY_00";
         base.AfterSave();
         if (IsCreate)
         {

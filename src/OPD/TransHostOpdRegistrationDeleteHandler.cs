@@ -7,6 +7,8 @@ using MyRow = TellaNex.OPD.TransHostOpdRegistrationRow;
 
 namespace TellaNex.OPD;
 
+public interface ITransHostOpdRegistrationDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> { }
+
 /// <summary>
 /// Runs after a registration is deleted and texts the same notice to the patient and to both
 /// company doctor numbers.

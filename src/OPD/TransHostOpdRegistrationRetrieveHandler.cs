@@ -3,6 +3,8 @@ using MyRow = TellaNex.OPD.TransHostOpdRegistrationRow;
 
 namespace TellaNex.OPD;
 
+public interface ITransHostOpdRegistrationRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> { }
+
 /// <summary>
 /// Plain single-record retrieve for OPD registrations.
 /// </summary>

@@ -9,6 +9,8 @@ using MyRow = TellaNex.OPD.TransHostOpdRegistrationRow;
 
 namespace TellaNex.OPD;
 
+public interface ITransHostOpdRegistrationSaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> { }
+
 /// <summary>
 /// Assigns voucher numbers on create, builds the encrypted bill link and texts patient and doctors
 /// after every save.
@@ -68,7 +70,7 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
         string burl = "";
         string url = "";
         string encdata = "";
-        string key = "REPLACE_WITH_32_CHAR_SECRET_KEY!";
+        string key = "REPLACE_WITH_32_CHARACTER_KEY_00";
 
         base.AfterSave();
 

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Refund.TransHostRefundRow;
 
 namespace TellaNex.Refund;
 
+public interface ITransHostRefundDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> { }
+
 public class TransHostRefundDeleteHandler : DeleteRequestHandler<MyRow>, ITransHostRefundDeleteHandler
 {
     public TransHostRefundDeleteHandler(IRequestContext context)

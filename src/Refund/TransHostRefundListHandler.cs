@@ -4,6 +4,8 @@ using MyRow = TellaNex.Refund.TransHostRefundRow;
 
 namespace TellaNex.Refund;
 
+public interface ITransHostRefundListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> { }
+
 public class TransHostRefundListHandler : ListRequestHandler<MyRow>, ITransHostRefundListHandler
 {
     public TransHostRefundListHandler(IRequestContext context)

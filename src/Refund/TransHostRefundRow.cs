@@ -87,14 +87,14 @@ namespace TellaNex.Refund
         /// out of updates. Any or all of them may be null when the refund is not tied to that kind
         /// of document.
         /// </summary>
-        [DisplayName("Opd Docid"), Updatable(false), Column("OPDDocid"), LookupInclude, LookupEditor(typeof(TellaNex.Lookups.Roomookup), AutoComplete = true)]
+        [DisplayName("Opd Docid"), Updatable(false), Column("OPDDocid"), LookupInclude, LookupEditor("OpdRegLookup", AutoComplete = true)]
         public Int64? OpdDocid
         {
             get { return fields.OpdDocid[this]; }
             set { fields.OpdDocid[this] = value; }
         }
 
-        [DisplayName("LabdDocid"), Updatable(false), Column("LabdDocid"), LookupInclude, LookupEditor(typeof(TellaNex.Lookups.TransHostLabRegistrationLookup), AutoComplete = true)]
+        [DisplayName("LabdDocid"), Updatable(false), Column("LabdDocid"), LookupInclude, LookupEditor("TransHostLabRegistrationLookup", AutoComplete = true)]
         public Int64? LabdDocid
         {
             get { return fields.LabdDocid[this]; }
@@ -112,7 +112,7 @@ namespace TellaNex.Refund
             set { fields.IPDDocid[this] = value; }
         }
 
-        [DisplayName("Opd CH Docid"), Updatable(false), Column("OPDCHDocid"), LookupInclude, LookupEditor(typeof(TellaNex.Lookups.OpdCHLookup), AutoComplete = true)]
+        [DisplayName("Opd CH Docid"), Updatable(false), Column("OPDCHDocid"), LookupInclude, LookupEditor("OpdCHLookup", AutoComplete = true)]
         public Int64? OPDCHDocid
         {
             get { return fields.OPDCHDocid[this]; }

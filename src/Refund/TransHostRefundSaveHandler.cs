@@ -4,9 +4,10 @@ using TellaNex.LABENTRY;
 using MyRow = TellaNex.Refund.TransHostRefundRow;
 using System;
 using System.Data;
-using Serenity.Web.Providers.MDC;
 
 namespace TellaNex.Refund;
+
+public interface ITransHostRefundSaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> { }
 
 public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostRefundSaveHandler
 {
@@ -46,7 +47,7 @@ public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostR
         string qrvalue = "";
         string mobunburl = "";
         string refundQR = "";
-        string KYY = "PLACEHOLDER_KEY_0000000000000000";
+        string KYY = "REPLACE_WITH_32_CHARACTER_KEY_00";
         base.AfterSave();
 
         if (IsCreate)

@@ -9,7 +9,7 @@ using System.ComponentModel;
 /// renaming either side without the other fails.
 /// </summary>
 [ColumnsScript("IPD.TransHostBillingChargeDetail")]
-[BasedOnRow(typeof(Entities.TransHostBillingChargeDetailRow), CheckNames = true)]
+[BasedOnRow(typeof(TransHostBillingChargeDetailRow), CheckNames = true)]
 public class TransHostBillingChargeDetailColumns
 {
     [DisplayName("Db.Shared.RecordId"), AlignRight]

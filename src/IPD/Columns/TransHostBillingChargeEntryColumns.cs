@@ -8,7 +8,7 @@ using System.ComponentModel;
 /// Property names must match TransHostBillingChargeEntryRow fields because CheckNames is on.
 /// </summary>
 [ColumnsScript("IPD.TransHostBillingChargeEntry")]
-[BasedOnRow(typeof(Entities.TransHostBillingChargeEntryRow), CheckNames = true)]
+[BasedOnRow(typeof(TransHostBillingChargeEntryRow), CheckNames = true)]
 public class TransHostBillingChargeEntryColumns
 {
     /// <summary>

@@ -8,7 +8,7 @@ using System.ComponentModel;
 /// CheckNames ties these names to TransHostIpdRegistrationRow fields.
 /// </summary>
 [ColumnsScript("IPD.TransHostIpdRegistration")]
-[BasedOnRow(typeof(Entities.TransHostIpdRegistrationRow), CheckNames = true)]
+[BasedOnRow(typeof(TransHostIpdRegistrationRow), CheckNames = true)]
 public class TransHostIpdRegistrationColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

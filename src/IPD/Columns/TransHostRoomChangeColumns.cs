@@ -8,7 +8,7 @@ using System.ComponentModel;
 /// CheckNames ties these to TransHostRoomChangeRow; this class also shapes the Excel export.
 /// </summary>
 [ColumnsScript("IPD.TransHostRoomChange")]
-[BasedOnRow(typeof(Entities.TransHostRoomChangeRow), CheckNames = true)]
+[BasedOnRow(typeof(TransHostRoomChangeRow), CheckNames = true)]
 public class TransHostRoomChangeColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]

@@ -9,7 +9,7 @@ using System.ComponentModel;
 /// stay.
 /// </summary>
 [ColumnsScript("IPD.TransHostRoomChangeDetal")]
-[BasedOnRow(typeof(Entities.TransHostRoomChangeDetalRow), CheckNames = true)]
+[BasedOnRow(typeof(TransHostRoomChangeDetalRow), CheckNames = true)]
 public class TransHostRoomChangeDetalColumns
 {
     [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight]
