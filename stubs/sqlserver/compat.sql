@@ -15,7 +15,8 @@
 --                                      the string is converted to the number's type
 --   bit <op> int (=, <>)               boolean compared as 0/1
 --   assignment of text to int/bigint/smallint/numeric/float/date/timestamp/boolean
---                                      columns (UPDATE ... SET intcol = @textparam)
+--                                      columns (UPDATE ... SET intcol = @textparam;
+--                                      '' gives 0 in a number, 1900-01-01 in a date column)
 --   assignment of an int to a boolean (bit) column
 -- SubString, Left, Right, Cast(x As Numeric), Max, LTRIM, RTRIM, REPLACE, UPPER,
 -- LOWER, COALESCE are built into PostgreSQL and need nothing here.
@@ -222,6 +223,15 @@ CREATE OR REPLACE FUNCTION public.tsql_to_int2(s text) RETURNS smallint
 LANGUAGE sql IMMUTABLE STRICT PARALLEL SAFE
 AS $$ SELECT CASE WHEN btrim(s, ' ') = '' THEN 0::smallint ELSE int2in(btrim(s, ' ')::cstring) END $$;
 
+-- string -> date, datetime: '' is 1900-01-01, SQL Server's zero date.
+CREATE OR REPLACE FUNCTION public.tsql_to_timestamp(s text) RETURNS timestamp
+LANGUAGE sql STABLE STRICT PARALLEL SAFE
+AS $$ SELECT CASE WHEN btrim(s, ' ') = '' THEN timestamp '1900-01-01' ELSE timestamp_in(s::cstring, 0, -1) END $$;
+
+CREATE OR REPLACE FUNCTION public.tsql_to_date(s text) RETURNS date
+LANGUAGE sql STABLE STRICT PARALLEL SAFE
+AS $$ SELECT CASE WHEN btrim(s, ' ') = '' THEN date '1900-01-01' ELSE date_in(s::cstring) END $$;
+
 -- string -> numeric: '' is an error, as in SQL Server.
 CREATE OR REPLACE FUNCTION public.tsql_to_numeric(s text) RETURNS numeric
 LANGUAGE sql IMMUTABLE STRICT PARALLEL SAFE
@@ -320,8 +330,8 @@ BEGIN
         ('text', 'numeric',  'public.tsql_to_numeric(text)'),
         ('text', 'double precision', NULL),
         ('text', 'real', NULL),
-        ('text', 'date', NULL),
-        ('text', 'timestamp without time zone', NULL),
+        ('text', 'date', 'public.tsql_to_date(text)'),
+        ('text', 'timestamp without time zone', 'public.tsql_to_timestamp(text)'),
         ('text', 'boolean', NULL),
         ('character varying', 'smallint', 'public.tsql_to_int2(text)'),
         ('character varying', 'integer',  'public.tsql_to_int4(text)'),
@@ -329,12 +339,15 @@ BEGIN
         ('character varying', 'numeric',  'public.tsql_to_numeric(text)'),
         ('character varying', 'double precision', NULL),
         ('character varying', 'real', NULL),
-        ('character varying', 'date', NULL),
-        ('character varying', 'timestamp without time zone', NULL),
+        ('character varying', 'date', 'public.tsql_to_date(text)'),
+        ('character varying', 'timestamp without time zone', 'public.tsql_to_timestamp(text)'),
         ('character varying', 'boolean', NULL)) v(src, dst, fn)
     LOOP
+        -- (a cast made WITH INOUT where a function is now named is made again)
         IF NOT EXISTS (SELECT 1 FROM pg_cast
-                       WHERE castsource = d.src::regtype AND casttarget = d.dst::regtype) THEN
+                       WHERE castsource = d.src::regtype AND casttarget = d.dst::regtype
+                         AND (d.fn IS NULL OR castmethod = 'f')) THEN
+            EXECUTE format('DROP CAST IF EXISTS (%s AS %s)', d.src, d.dst);
             IF d.fn IS NULL THEN
                 EXECUTE format('CREATE CAST (%s AS %s) WITH INOUT AS ASSIGNMENT', d.src, d.dst);
             ELSE
