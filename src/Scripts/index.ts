@@ -5,12 +5,15 @@ import * as corelib from "@serenity-is/corelib";
 import * as sleekgrid from "@serenity-is/sleekgrid";
 import Modal from "bootstrap/js/dist/modal";
 import "./texts";
+import "./EditTimeEditor";
 import { exposeRegisteredTypes } from "./globals";
 
 // Each module's index exports its grids and dialogs; every class registers itself under its
 // global name (static [Symbol.typeInfo] = this.registerClass("TellaNex.<Module>.<Name>")).
 // A new module: add src/Modules/<Module>/index.ts and one import line here.
 import "../Modules/Common";
+import "../Modules/LAB";
+import "../Modules/LABENTRY";
 import "./Membership/LoginPanel";
 
 // Q, Serenity and Slick globals for the views; Bootstrap's Modal for corelib's message dialogs.

@@ -28,6 +28,25 @@ public class PageTests(AppFixture app)
         Assert.Contains("tellanex.js", html);
     }
 
+    [Theory]
+    [InlineData("LAB/DrSpecialisation")]
+    [InlineData("LAB/MasterDepartment")]
+    [InlineData("LAB/MasterDoctor")]
+    [InlineData("LAB/MasterHostCategory")]
+    [InlineData("LAB/MasterSubDivision")]
+    [InlineData("LAB/MasterHostTest")]
+    [InlineData("LAB/MasterHostTestSub")]
+    [InlineData("LAB/MasterHostWidalTest")]
+    [InlineData("LABENTRY/TransHostPatient")]
+    [InlineData("LABENTRY/TransHostLabRegistration")]
+    [InlineData("LABENTRY/TransHostLabRegistrationDetail")]
+    public async Task LabPageReturnsItsGridView(string url)
+    {
+        var response = await app.Admin.GetAsync(url);
+        Assert.Equal(200, (int)response.StatusCode);
+        Assert.Contains("new TellaNex." + url.Replace('/', '.') + "Grid($('#GridDiv'), {}).init()", await response.Content.ReadAsStringAsync());
+    }
+
     [Fact]
     public async Task FormAndColumnsDescribeTheirClasses()
     {
