@@ -5,6 +5,7 @@ import * as corelib from "@serenity-is/corelib";
 import * as sleekgrid from "@serenity-is/sleekgrid";
 import Modal from "bootstrap/js/dist/modal";
 import "./texts";
+import "./EditTimeEditor";
 import { exposeRegisteredTypes } from "./globals";
 
 // Each module's index exports its grids and dialogs; every class registers itself under its
@@ -13,6 +14,8 @@ import { exposeRegisteredTypes } from "./globals";
 import "../Modules/Common";
 import "../Modules/ClintList";
 import "../Modules/Message";
+import "../Modules/LAB";
+import "../Modules/LABENTRY";
 import "./Membership/LoginPanel";
 
 // Q, Serenity and Slick globals for the views; Bootstrap's Modal for corelib's message dialogs.
