@@ -11,6 +11,10 @@ import { exposeRegisteredTypes } from "./globals";
 // global name (static [Symbol.typeInfo] = this.registerClass("TellaNex.<Module>.<Name>")).
 // A new module: add src/Modules/<Module>/index.ts and one import line here.
 import "../Modules/Common";
+import "../Modules/Opdmaster";
+import "../Modules/Ipdmaster";
+import "../Modules/MedicalMaster";
+import "../Modules/Accounts";
 import "./Membership/LoginPanel";
 
 // Q, Serenity and Slick globals for the views; Bootstrap's Modal for corelib's message dialogs.

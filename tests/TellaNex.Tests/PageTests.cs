@@ -28,6 +28,33 @@ public class PageTests(AppFixture app)
         Assert.Contains("tellanex.js", html);
     }
 
+    [Theory]
+    [InlineData("Opdmaster/MasterCase", "TellaNex.Opdmaster.MasterCaseGrid")]
+    [InlineData("Opdmaster/MasterHostCharge", "TellaNex.Opdmaster.MasterHostChargeGrid")]
+    [InlineData("Opdmaster/MasterHostChargeGroup", "TellaNex.Opdmaster.MasterHostChargeGroupGrid")]
+    [InlineData("Ipdmaster/MasterHostNursingStation", "TellaNex.Ipdmaster.MasterHostNursingStationGrid")]
+    [InlineData("Ipdmaster/MasterHostRoomCategory", "TellaNex.Ipdmaster.MasterHostRoomCategoryGrid")]
+    [InlineData("Ipdmaster/MasterHostRoom", "TellaNex.Ipdmaster.MasterHostRoomGrid")]
+    [InlineData("MedicalMaster/MasterMedCategory", "TellaNex.MedicalMaster.MasterMedCategoryGrid")]
+    [InlineData("MedicalMaster/MasterMedCompany", "TellaNex.MedicalMaster.MasterMedCompanyGrid")]
+    [InlineData("MedicalMaster/MasterMedComposition", "TellaNex.MedicalMaster.MasterMedCompositionGrid")]
+    [InlineData("MedicalMaster/MasterMedGroup", "TellaNex.MedicalMaster.MasterMedGroupGrid")]
+    [InlineData("MedicalMaster/MasterMedItem", "TellaNex.MedicalMaster.MasterMedItemGrid")]
+    [InlineData("Accounts/CashAdjustment", "TellaNex.Accounts.CashAdjustmentGrid")]
+    [InlineData("Accounts/ContraVoucher", "TellaNex.Accounts.ContraVoucherGrid")]
+    [InlineData("Accounts/CreditVoucher", "TellaNex.Accounts.CreditVoucherGrid")]
+    [InlineData("Accounts/CustomerReceive", "TellaNex.Accounts.CustomerReceiveGrid")]
+    [InlineData("Accounts/DebitVoucher", "TellaNex.Accounts.DebitVoucherGrid")]
+    [InlineData("Accounts/JournalVoucher", "TellaNex.Accounts.JournalVoucherGrid")]
+    [InlineData("Accounts/SupplierPayment", "TellaNex.Accounts.SupplierPaymentGrid")]
+    [InlineData("Accounts/OpeningBalance", "TellaNex.Accounts.OpeningBalanceDialog")]
+    public async Task MasterAndAccountsPagesReturnTheirViews(string url, string globalName)
+    {
+        var response = await app.Admin.GetAsync(url);
+        Assert.Equal(200, (int)response.StatusCode);
+        Assert.Contains("new " + globalName + "(", await response.Content.ReadAsStringAsync());
+    }
+
     [Fact]
     public async Task FormAndColumnsDescribeTheirClasses()
     {

@@ -1,0 +1,12 @@
+import { EntityDialogBase } from "../../../Scripts/EntityDialogBase";
+
+export class MasterHostRoomDialog extends EntityDialogBase {
+    static override [Symbol.typeInfo] = this.registerClass("TellaNex.Ipdmaster.MasterHostRoomDialog");
+
+    protected override getFormKey() { return "Ipdmaster.MasterHostRoom"; }
+    protected override getIdProperty() { return "RoomCode"; }
+    protected override getNameProperty() { return "RoomNo"; }
+    protected override getLocalTextPrefix() { return "Ipdmaster.MasterHostRoom"; }
+    protected override getService() { return "Ipdmaster/MasterHostRoom"; }
+    protected override getLookupKey() { return "IPD.MasterHostRoom"; }
+}
