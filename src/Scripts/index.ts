@@ -16,6 +16,10 @@ import "../Modules/ClintList";
 import "../Modules/Message";
 import "../Modules/LAB";
 import "../Modules/LABENTRY";
+import "../Modules/Opdmaster";
+import "../Modules/Ipdmaster";
+import "../Modules/MedicalMaster";
+import "../Modules/Accounts";
 import "./Membership/LoginPanel";
 
 // Q, Serenity and Slick globals for the views; Bootstrap's Modal for corelib's message dialogs.

@@ -29,24 +29,43 @@ public class PageTests(AppFixture app)
     }
 
     [Theory]
-    [InlineData("ClintList/ClintList")]
-    [InlineData("Message/Message")]
-    [InlineData("LAB/DrSpecialisation")]
-    [InlineData("LAB/MasterDepartment")]
-    [InlineData("LAB/MasterDoctor")]
-    [InlineData("LAB/MasterHostCategory")]
-    [InlineData("LAB/MasterSubDivision")]
-    [InlineData("LAB/MasterHostTest")]
-    [InlineData("LAB/MasterHostTestSub")]
-    [InlineData("LAB/MasterHostWidalTest")]
-    [InlineData("LABENTRY/TransHostPatient")]
-    [InlineData("LABENTRY/TransHostLabRegistration")]
-    [InlineData("LABENTRY/TransHostLabRegistrationDetail")]
-    public async Task ModulePageReturnsItsGridView(string url)
+    [InlineData("ClintList/ClintList", "TellaNex.ClintList.ClintListGrid")]
+    [InlineData("Message/Message", "TellaNex.Message.MessageGrid")]
+    [InlineData("LAB/DrSpecialisation", "TellaNex.LAB.DrSpecialisationGrid")]
+    [InlineData("LAB/MasterDepartment", "TellaNex.LAB.MasterDepartmentGrid")]
+    [InlineData("LAB/MasterDoctor", "TellaNex.LAB.MasterDoctorGrid")]
+    [InlineData("LAB/MasterHostCategory", "TellaNex.LAB.MasterHostCategoryGrid")]
+    [InlineData("LAB/MasterSubDivision", "TellaNex.LAB.MasterSubDivisionGrid")]
+    [InlineData("LAB/MasterHostTest", "TellaNex.LAB.MasterHostTestGrid")]
+    [InlineData("LAB/MasterHostTestSub", "TellaNex.LAB.MasterHostTestSubGrid")]
+    [InlineData("LAB/MasterHostWidalTest", "TellaNex.LAB.MasterHostWidalTestGrid")]
+    [InlineData("LABENTRY/TransHostPatient", "TellaNex.LABENTRY.TransHostPatientGrid")]
+    [InlineData("LABENTRY/TransHostLabRegistration", "TellaNex.LABENTRY.TransHostLabRegistrationGrid")]
+    [InlineData("LABENTRY/TransHostLabRegistrationDetail", "TellaNex.LABENTRY.TransHostLabRegistrationDetailGrid")]
+    [InlineData("Opdmaster/MasterCase", "TellaNex.Opdmaster.MasterCaseGrid")]
+    [InlineData("Opdmaster/MasterHostCharge", "TellaNex.Opdmaster.MasterHostChargeGrid")]
+    [InlineData("Opdmaster/MasterHostChargeGroup", "TellaNex.Opdmaster.MasterHostChargeGroupGrid")]
+    [InlineData("Ipdmaster/MasterHostNursingStation", "TellaNex.Ipdmaster.MasterHostNursingStationGrid")]
+    [InlineData("Ipdmaster/MasterHostRoomCategory", "TellaNex.Ipdmaster.MasterHostRoomCategoryGrid")]
+    [InlineData("Ipdmaster/MasterHostRoom", "TellaNex.Ipdmaster.MasterHostRoomGrid")]
+    [InlineData("MedicalMaster/MasterMedCategory", "TellaNex.MedicalMaster.MasterMedCategoryGrid")]
+    [InlineData("MedicalMaster/MasterMedCompany", "TellaNex.MedicalMaster.MasterMedCompanyGrid")]
+    [InlineData("MedicalMaster/MasterMedComposition", "TellaNex.MedicalMaster.MasterMedCompositionGrid")]
+    [InlineData("MedicalMaster/MasterMedGroup", "TellaNex.MedicalMaster.MasterMedGroupGrid")]
+    [InlineData("MedicalMaster/MasterMedItem", "TellaNex.MedicalMaster.MasterMedItemGrid")]
+    [InlineData("Accounts/CashAdjustment", "TellaNex.Accounts.CashAdjustmentGrid")]
+    [InlineData("Accounts/ContraVoucher", "TellaNex.Accounts.ContraVoucherGrid")]
+    [InlineData("Accounts/CreditVoucher", "TellaNex.Accounts.CreditVoucherGrid")]
+    [InlineData("Accounts/CustomerReceive", "TellaNex.Accounts.CustomerReceiveGrid")]
+    [InlineData("Accounts/DebitVoucher", "TellaNex.Accounts.DebitVoucherGrid")]
+    [InlineData("Accounts/JournalVoucher", "TellaNex.Accounts.JournalVoucherGrid")]
+    [InlineData("Accounts/SupplierPayment", "TellaNex.Accounts.SupplierPaymentGrid")]
+    [InlineData("Accounts/OpeningBalance", "TellaNex.Accounts.OpeningBalanceDialog")]
+    public async Task ModulePageReturnsItsView(string url, string globalName)
     {
         var response = await app.Admin.GetAsync(url);
         Assert.Equal(200, (int)response.StatusCode);
-        Assert.Contains("new TellaNex." + url.Replace('/', '.') + "Grid($('#GridDiv'), {}).init()", await response.Content.ReadAsStringAsync());
+        Assert.Contains("new " + globalName + "(", await response.Content.ReadAsStringAsync());
     }
 
     [Fact]
