@@ -27,9 +27,14 @@ namespace Serenity.Web
             {
                 var title = rowType.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? rowType.Name;
                 var module = rowType.GetCustomAttribute<Serenity.ComponentModel.ModuleAttribute>()?.Value;
-                texts["Db." + module + "." + rowType.Name[..^(rowType.Name.EndsWith("Row") ? 3 : 0)] + ".EntityPlural"] = title;
+                var prefix = "Db." + module + "." + rowType.Name[..^(rowType.Name.EndsWith("Row") ? 3 : 0)];
+                texts[prefix + ".EntityPlural"] = title;
+                texts[prefix + ".EntitySingular"] = title;
             }
         }
+
+        /// <summary>Every entity's texts, for the browser client's grids and dialogs.</summary>
+        public IReadOnlyDictionary<string, string> Texts => texts;
 
         public string Get(string key)
         {
