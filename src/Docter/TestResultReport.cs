@@ -4,6 +4,7 @@ using TellaNex.Administration.Entities;
 using TellaNex.LAB;
 using TellaNex.LAB.Entities;
 using TellaNex.LABENTRY;
+using TellaNex.TestResult;
 using System.Collections.Generic;
 using System.Data;
 

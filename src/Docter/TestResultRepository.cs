@@ -6,6 +6,7 @@ using MyRow = TellaNex.Docter.TestResultRow;
 
 namespace TellaNex.Docter
 {
+    public interface ITestResultSaveHandler : ISaveHandler<TestResultRow, SaveRequest<TestResultRow>, SaveResponse> { }
     public interface ITestResultDeleteHandler : IDeleteHandler<TestResultRow, DeleteRequest, DeleteResponse> { }
     public interface ITestResultRetrieveHandler : IRetrieveHandler<TestResultRow, RetrieveRequest, RetrieveResponse<TestResultRow>> { }
     public interface ITestResultListHandler : IListHandler<TestResultRow, ListRequest, ListResponse<TestResultRow>> { }

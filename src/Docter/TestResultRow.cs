@@ -4,6 +4,7 @@ using Serenity.Data;
 using Serenity.Data.Mapping;
 using TellaNex.LAB;
 using TellaNex.LABENTRY;
+using TellaNex.TestResult;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

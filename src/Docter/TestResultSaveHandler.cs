@@ -1,4 +1,3 @@
-using Microsoft.Data.SqlClient;
 using Serenity;
 using Serenity.Data;
 using Serenity.Services;

@@ -6,6 +6,8 @@ using MySaveHandler = Serenity.Services.SaveRequestHandler<TellaNex.TestResult.T
 
 namespace TellaNex.TestResult
 {
+    public interface ITestResultDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> {}
+
     /// <summary>
     /// Uses the default Serenity delete with no changes; it does nothing to the detail lines.
     /// </summary>

@@ -1,13 +1,7 @@
-using TellaNex.JALNETRA;
-using TellaNex.JALNETRA.Admin;
-using TellaNex.JALNETRA.Admin.Forms;
-using TellaNex.JALNETRA.CRM;
-using TellaNex.JALNETRA.CRM.Forms;
-using TellaNex.JALNETRA.Entities;
-
-
 namespace TellaNex.TestResult
 {
+    public interface ITestResultDetailListHandler : IListHandler<TestResultDetailRow, ListRequest, ListResponse<TestResultDetailRow>> {}
+
     public class TestResultDetailListHandler : ListRequestHandler<TestResultDetailRow>, ITestResultDetailListHandler
     {
         public TestResultDetailListHandler(IRequestContext context)

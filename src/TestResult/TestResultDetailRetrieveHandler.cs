@@ -1,12 +1,7 @@
-using TellaNex.JALNETRA;
-using TellaNex.JALNETRA.Admin;
-using TellaNex.JALNETRA.Admin.Forms;
-using TellaNex.JALNETRA.CRM;
-using TellaNex.JALNETRA.CRM.Forms;
-using TellaNex.JALNETRA.Entities;
-
 namespace TellaNex.TestResult
 {
+    public interface ITestResultDetailRetrieveHandler : IRetrieveHandler<TestResultDetailRow, RetrieveRequest, RetrieveResponse<TestResultDetailRow>> {}
+
     public class TestResultDetailRetrieveHandler : RetrieveRequestHandler<TestResultDetailRow>, ITestResultDetailRetrieveHandler
     {
         public TestResultDetailRetrieveHandler(IRequestContext context)

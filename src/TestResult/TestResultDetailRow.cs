@@ -4,7 +4,6 @@ using Serenity.Data.Mapping;
 using System;
 using System.ComponentModel;
 using System.IO;
-using Microsoft.Data.SqlClient;
 using System.Web;
 using System.Net.Http;
 
@@ -348,6 +347,11 @@ namespace TellaNex.TestResult
             public const string Create = "TestResult:TransHostTestResultWidalTestDetail:Create";
             public const string Update = "TestResult:TransHostTestResultWidalTestDetail:Update";
             public const string Delete = "TestResult:TransHostTestResultWidalTestDetail:Delete";
+
+            /// <summary>
+            /// The one key TransHostTestResultWidalTestDetailRow names for reading and changing its rows.
+            /// </summary>
+            public const string Access = "TestResult:TransHostTestResultWidalTestDetail";
         }
     }
 }

@@ -1,15 +1,11 @@
-using TellaNex.JALNETRA;
-using TellaNex.JALNETRA.Admin;
-using TellaNex.JALNETRA.Admin.Forms;
-using TellaNex.JALNETRA.CRM;
-using TellaNex.JALNETRA.CRM.Forms;
-using TellaNex.JALNETRA.Entities;
 using System;
 using System.Linq;
 
 
 namespace TellaNex.TestResult
 {
+    public interface ITestResultDetailSaveHandler : ISaveHandler<TestResultDetailRow, SaveRequest<TestResultDetailRow>, SaveResponse> {}
+
     public class TestResultDetailSaveHandler : SaveRequestHandler<TestResultDetailRow>, ITestResultDetailSaveHandler
     {
         protected override void BeforeSave()

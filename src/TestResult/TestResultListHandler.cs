@@ -5,6 +5,8 @@ using MyRow = TellaNex.TestResult.TestResultRow;
 
 namespace TellaNex.TestResult
 {
+    public interface ITestResultListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> {}
+
     public class TestResultListHandler : ListRequestHandler<MyRow, ListRequest, ListResponse<MyRow>>, ITestResultListHandler
     {
         public TestResultListHandler(IRequestContext context) : base(context)

@@ -5,6 +5,8 @@ using MyRow = TellaNex.TestResult.TestResultRow;
 
 namespace TellaNex.TestResult
 {
+    public interface ITestResultRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> {}
+
     /// <summary>
     /// Uses the default Serenity retrieve, so unlike the list, it will still return results with
     /// Labestatuscode 1.

@@ -50,7 +50,7 @@ namespace TellaNex.TestResult
         /// dropdown text shows PatientName through the LJP join.
         /// </summary>
         [DisplayName("LAB"), Column("LabID"), NotNull, ForeignKey("[dbo].[Trans_HostLabRegistration]", "Id"), LeftJoin("LJP"), TextualField("PatientName")]
-        [LookupEditor(typeof(TellaNex.Lookups.LabRegistrationLookup), AutoComplete = true)]
+        [LookupEditor("LabRegistrationLookup", AutoComplete = true)]
         [SortOrder(5,true)]
         [LookupInclude]
         public long? LabId { get => fields.LabId[this]; set => fields.LabId[this] = value; }

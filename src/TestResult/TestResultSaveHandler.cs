@@ -7,6 +7,8 @@ using MySaveHandler = Serenity.Services.SaveRequestHandler<TellaNex.TestResult.T
 
 namespace TellaNex.TestResult
 {
+    public interface ITestResultSaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> {}
+
     public class TestResultSaveHandler : SaveRequestHandler<TestResultRow, SaveRequest<TestResultRow>, SaveResponse>, ITestResultSaveHandler
     {
         /// <summary>

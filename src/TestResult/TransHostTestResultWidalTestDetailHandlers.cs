@@ -5,6 +5,11 @@ using MyRow = TellaNex.TestResult.TransHostTestResultWidalTestDetailRow;
 
 namespace TellaNex.TestResult
 {
+    public interface ITransHostTestResultWidalTestDetailSaveHandler : ISaveHandler<MyRow, SaveRequest<MyRow>, SaveResponse> {}
+    public interface ITransHostTestResultWidalTestDetailDeleteHandler : IDeleteHandler<MyRow, DeleteRequest, DeleteResponse> {}
+    public interface ITransHostTestResultWidalTestDetailRetrieveHandler : IRetrieveHandler<MyRow, RetrieveRequest, RetrieveResponse<MyRow>> {}
+    public interface ITransHostTestResultWidalTestDetailListHandler : IListHandler<MyRow, ListRequest, ListResponse<MyRow>> {}
+
     /// <summary>
     /// Standard create and update for agglutination result rows, using the default Serenity save
     /// behaviour.

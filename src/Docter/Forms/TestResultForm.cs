@@ -36,8 +36,8 @@ public class TestResultForm
     /// <summary>
     /// The details are edited in place here and sent with the master in one save request.
     /// </summary>
-    [TestResultDetailEditor]
-    public List<TestResultDetailRow> LineItems1 { get; set; }
+    [TestResult.TestResultDetailEditor]
+    public List<TestResult.TestResultDetailRow> LineItems1 { get; set; }
 
     [Hidden]
     public string FilePath { get; set; }

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
 using Serenity;
-using Microsoft.Data.SqlClient;
 
 
 namespace TellaNex.TestResult.Pages;
