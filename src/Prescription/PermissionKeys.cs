@@ -42,6 +42,11 @@ public class PermissionKeys
         public const string Create = "Prescription:PrescriptionExamination:Create";
         public const string Update = "Prescription:PrescriptionExamination:Update";
         public const string Delete = "Prescription:PrescriptionExamination:Delete";
+
+        /// <summary>
+        /// The one key PrescriptionExaminationRow names for reading and changing its rows.
+        /// </summary>
+        public const string Access = "Prescription:PrescriptionExamination";
     }
 
     [DisplayName("Family History")]
@@ -51,6 +56,11 @@ public class PermissionKeys
         public const string Create = "Prescription:PrescriptionFamilyHistory:Create";
         public const string Update = "Prescription:PrescriptionFamilyHistory:Update";
         public const string Delete = "Prescription:PrescriptionFamilyHistory:Delete";
+
+        /// <summary>
+        /// The one key PrescriptionFamilyHistoryRow names for reading and changing its rows.
+        /// </summary>
+        public const string Access = "Prescription:PrescriptionFamilyHistory";
     }
 
     /// <summary>
@@ -76,6 +86,11 @@ public class PermissionKeys
         public const string Create = "Prescription:PrescriptionVitels:Create";
         public const string Update = "Prescription:PrescriptionVitels:Update";
         public const string Delete = "Prescription:PrescriptionVitels:Delete";
+
+        /// <summary>
+        /// The one key PrescriptionVitelsRow names for reading and changing its rows.
+        /// </summary>
+        public const string Access = "Prescription:PrescriptionVitels";
     }
 
     /// <summary>
@@ -89,6 +104,11 @@ public class PermissionKeys
         public const string Create = "Prescription:PrescriptionMedAdvice:Create";
         public const string Update = "Prescription:PrescriptionMedAdvice:Update";
         public const string Delete = "Prescription:PrescriptionMedAdvice:Delete";
+
+        /// <summary>
+        /// The one key PrescriptionMedAdviceRow names for reading and changing its rows.
+        /// </summary>
+        public const string Access = "Prescription:PrescriptionMedAdvice";
     }
 
     /// <summary>
@@ -101,5 +121,32 @@ public class PermissionKeys
         public const string Create = "Prescription:TransHostPrescription:Create";
         public const string Update = "Prescription:TransHostPrescription:Update";
         public const string Delete = "Prescription:TransHostPrescription:Delete";
+    }
+
+    /// <summary>
+    /// The one key PrescriptioncomplantE1Row names for reading and changing its rows.
+    /// </summary>
+    [DisplayName("Complant E1")]
+    public class PrescriptioncomplantE1
+    {
+        public const string Access = "Prescription:PrescriptioncomplantE1";
+    }
+
+    /// <summary>
+    /// The one key PrescriptionExaminationE1Row names for reading and changing its rows.
+    /// </summary>
+    [DisplayName("Examination E1")]
+    public class PrescriptionExaminationE1
+    {
+        public const string Access = "Prescription:PrescriptionExaminationE1";
+    }
+
+    /// <summary>
+    /// The one key PrescriptionFamilyHistoryE1Row names for reading and changing its rows.
+    /// </summary>
+    [DisplayName("Family History E1")]
+    public class PrescriptionFamilyHistoryE1
+    {
+        public const string Access = "Prescription:PrescriptionFamilyHistoryE1";
     }
 }

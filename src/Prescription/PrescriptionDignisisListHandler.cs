@@ -4,6 +4,8 @@ using MyRequest = Serenity.Services.ListRequest;
 using MyResponse = Serenity.Services.ListResponse<PrescriptionDignisisRow>;
 using MyRow = PrescriptionDignisisRow;
 
+public interface IPrescriptionDignisisListHandler : IListHandler<PrescriptionDignisisRow, ListRequest, ListResponse<PrescriptionDignisisRow>> {}
+
 /// <summary>
 /// Lists diagnosis rows with paging, sorting and filtering supplied entirely by the Serenity base
 /// handler.

@@ -4,6 +4,8 @@ using MyRequest = Serenity.Services.ListRequest;
 using MyResponse = Serenity.Services.ListResponse<PrescriptionExaminationE1Row>;
 using MyRow = PrescriptionExaminationE1Row;
 
+public interface IPrescriptionExaminationE1ListHandler : IListHandler<PrescriptionExaminationE1Row, ListRequest, ListResponse<PrescriptionExaminationE1Row>> {}
+
 /// <summary>
 /// Lists prescription examination items; filtering by PId must be supplied by the caller's request
 /// criteria.

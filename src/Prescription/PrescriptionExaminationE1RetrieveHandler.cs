@@ -4,6 +4,8 @@ using MyRequest = Serenity.Services.RetrieveRequest;
 using MyResponse = Serenity.Services.RetrieveResponse<PrescriptionExaminationE1Row>;
 using MyRow = PrescriptionExaminationE1Row;
 
+public interface IPrescriptionExaminationE1RetrieveHandler : IRetrieveHandler<PrescriptionExaminationE1Row, RetrieveRequest, RetrieveResponse<PrescriptionExaminationE1Row>> {}
+
 /// <summary>
 /// Fetches one prescription examination item by id, using the row's read permission for access
 /// control.

@@ -4,6 +4,8 @@ using MyRequest = Serenity.Services.RetrieveRequest;
 using MyResponse = Serenity.Services.RetrieveResponse<PrescriptionExaminationRow>;
 using MyRow = PrescriptionExaminationRow;
 
+public interface IPrescriptionExaminationRetrieveHandler : IRetrieveHandler<PrescriptionExaminationRow, RetrieveRequest, RetrieveResponse<PrescriptionExaminationRow>> {}
+
 /// <summary>
 /// Retrieves one examination master entry by id under the row's read permission.
 /// </summary>

@@ -4,6 +4,8 @@ using MyRequest = Serenity.Services.DeleteRequest;
 using MyResponse = Serenity.Services.DeleteResponse;
 using MyRow = PrescriptionFamilyHistoryRow;
 
+public interface IPrescriptionFamilyHistoryDeleteHandler : IDeleteHandler<PrescriptionFamilyHistoryRow, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes a family-history master entry under the row's modify permission; dependent items are not
 /// checked here.

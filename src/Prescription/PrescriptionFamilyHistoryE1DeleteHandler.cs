@@ -4,6 +4,8 @@ using MyRequest = Serenity.Services.DeleteRequest;
 using MyResponse = Serenity.Services.DeleteResponse;
 using MyRow = PrescriptionFamilyHistoryE1Row;
 
+public interface IPrescriptionFamilyHistoryE1DeleteHandler : IDeleteHandler<PrescriptionFamilyHistoryE1Row, DeleteRequest, DeleteResponse> {}
+
 /// <summary>
 /// Deletes a prescription family-history item, gated by the row's modify permission.
 /// </summary>

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionFamilyHistoryRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionFamilyHistoryListHandler : IListHandler<PrescriptionFamilyHistoryRow, ListRequest, ListResponse<PrescriptionFamilyHistoryRow>> {}
+
   /// <summary>
   /// Lists PrescriptionFamilyHistoryRow records using the stock Serenity list behaviour, with no
   /// custom filtering or sorting.

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionFamilyHistoryRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionFamilyHistoryRetrieveHandler : IRetrieveHandler<PrescriptionFamilyHistoryRow, RetrieveRequest, RetrieveResponse<PrescriptionFamilyHistoryRow>> {}
+
   /// <summary>
   /// Loads one PrescriptionFamilyHistoryRow by id using the stock Serenity retrieve behaviour, with
   /// no extra checks.

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionFamilyHistoryRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionFamilyHistorySaveHandler : ISaveHandler<PrescriptionFamilyHistoryRow, SaveRequest<PrescriptionFamilyHistoryRow>, SaveResponse> {}
+
   /// <summary>
   /// Inserts or updates PrescriptionFamilyHistoryRow records using the stock Serenity save
   /// behaviour, with no custom validation.

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionFrequencyRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionFrequencyDeleteHandler : IDeleteHandler<PrescriptionFrequencyRow, DeleteRequest, DeleteResponse> {}
+
   /// <summary>
   /// Deletes a PrescriptionFrequencyRow under the row's Delete permission, with no custom checks.
   /// </summary>

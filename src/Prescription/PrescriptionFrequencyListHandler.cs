@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionFrequencyRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionFrequencyListHandler : IListHandler<PrescriptionFrequencyRow, ListRequest, ListResponse<PrescriptionFrequencyRow>> {}
+
   /// <summary>
   /// Lists PrescriptionFrequencyRow records under the row's View permission, using the stock
   /// behaviour.

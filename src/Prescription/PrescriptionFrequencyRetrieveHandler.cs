@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionFrequencyRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionFrequencyRetrieveHandler : IRetrieveHandler<PrescriptionFrequencyRow, RetrieveRequest, RetrieveResponse<PrescriptionFrequencyRow>> {}
+
   /// <summary>
   /// Loads one PrescriptionFrequencyRow by id under the row's View permission, using the stock
   /// behaviour.

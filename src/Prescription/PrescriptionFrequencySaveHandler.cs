@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionFrequencyRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionFrequencySaveHandler : ISaveHandler<PrescriptionFrequencyRow, SaveRequest<PrescriptionFrequencyRow>, SaveResponse> {}
+
   /// <summary>
   /// Saves PrescriptionFrequencyRow records under the Create or Update permission, using the stock
   /// behaviour.

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionMedAdviceRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionMedAdviceDeleteHandler : IDeleteHandler<PrescriptionMedAdviceRow, DeleteRequest, DeleteResponse> {}
+
   /// <summary>
   /// Deletes a PrescriptionMedAdviceRow, checked against the row's single ModifyPermission key.
   /// </summary>

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionMedAdviceRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionMedAdviceListHandler : IListHandler<PrescriptionMedAdviceRow, ListRequest, ListResponse<PrescriptionMedAdviceRow>> {}
+
   /// <summary>
   /// Lists PrescriptionMedAdviceRow records, checked against the row's single ReadPermission key.
   /// </summary>

@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionMedAdviceRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionMedAdviceRetrieveHandler : IRetrieveHandler<PrescriptionMedAdviceRow, RetrieveRequest, RetrieveResponse<PrescriptionMedAdviceRow>> {}
+
   /// <summary>
   /// Loads one PrescriptionMedAdviceRow by id, checked against the row's ReadPermission key.
   /// </summary>

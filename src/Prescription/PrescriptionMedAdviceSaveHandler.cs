@@ -5,6 +5,8 @@ using MyRow = TellaNex.Prescription.PrescriptionMedAdviceRow;
 
 namespace TellaNex.Prescription
 {
+  public interface IPrescriptionMedAdviceSaveHandler : ISaveHandler<PrescriptionMedAdviceRow, SaveRequest<PrescriptionMedAdviceRow>, SaveResponse> {}
+
   /// <summary>
   /// Saves PrescriptionMedAdviceRow records, checked against the row's single ModifyPermission key.
   /// </summary>

@@ -64,7 +64,7 @@ public sealed class TransHostPrescriptionRow : LoggingRow<TransHostPrescriptionR
         set => fields.LineItems1[this] = value;
     }
 
-    [DisplayName("Med Advice"), MasterDetailRelation("Pid", IncludeColumns = "SrNo,Temp,Height,BpLow"), NotMapped]
+    [DisplayName("Med Advice"), MasterDetailRelation("Pid", IncludeColumns = "SrNo"), NotMapped]
     public List<PrescriptionMedAdviceRow> LineItems2
     {
         get => fields.LineItems2[this];

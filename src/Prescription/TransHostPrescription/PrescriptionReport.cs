@@ -111,7 +111,7 @@ public class PrescriptionReport(ISqlConnections sqlConnections) : IReport, ICust
         var ti = PrescriptionVitelsRow.Fields;
         data.Vitels = connection.List<PrescriptionVitelsRow>(q => q
         .SelectTableFields()
-        .Select(pr.Id)
+        .Select(ti.Id)
         .Where(ti.Pid == pid && ti.IsActive == 1));
 
         var Me = PrescriptionMedAdviceRow.Fields;
@@ -152,25 +152,4 @@ public class PrescriptionReport(ISqlConnections sqlConnections) : IReport, ICust
         // The printed prescription is laid out for A4 paper.
         options.PageSize = "A4";
     }
-}
-
-public class PrescriptionReportData
-{
-
-    public TransHostPrescriptionRow Prescription { get; set; }
-    public CompaniesRow Company { get; set; }
-    public TransHostOpdRegistrationRow OPD { get; set; }
-    public List<MasterHostTestRow> Test { get; set; }
-    public List<PrescriptioncomplantE1Row> Complanet { get; set; }
-    public List<PrescriptioncomplantRow> Complanet1 { get; set; }
-    public List<PrescriptionDignisisRow> Dignosis { get; set; }
-    public List<PrescriptionExaminationE1Row> Examination { get; set; }
-    public List<PrescriptionExaminationRow> Examination1 { get; set; }
-    public List<PrescriptionFamilyHistoryE1Row> FamliHistry { get; set; }
-    public List<PrescriptionFamilyHistoryRow> FamliHistry1 { get; set; }
-    public List<TransHostPatientRow> PasentHistry { get; set; }
-    public List<PrescriptionVitelsRow> Vitels { get; set; }
-    public List<PrescriptionMedAdviceRow> MedAdvice { get; set; }
-    public MasterDoctorRow docter { get; set; }
-    public MasterDepartmentRow Department { get; set; }
 }
