@@ -22,7 +22,7 @@ public class TransHostPrescriptionForm
     /// <summary>
     /// A new record opens with today's date.
     /// </summary>
-    [MediumQuarterWidth, DefaultValue("now"), DateEditor, DisplayFormat("dd-mm-yyyy")]
+    [MediumQuarterWidth, DefaultValue("now"), DateEditor, DisplayFormat("dd-MM-yyyy")]
     public DateTime PDate { get; set; } = default!;
     [MediumQuarterWidth]
     public Boolean Wtmessage { get; set; } = default!;
