@@ -111,13 +111,14 @@ public class PrescriptionTests
     {
         var fields = entity switch
         {
-            "PrescriptionVitels" => new Dictionary<string, object> { ["Pid"] = 1, ["SrNo"] = 1, ["BpLow"] = "80", ["Spo2"] = "98" },
+            // the lines and links name prescription 0, which there is none of
+            "PrescriptionVitels" => new Dictionary<string, object> { ["Pid"] = 0, ["SrNo"] = 1, ["BpLow"] = "80", ["Spo2"] = "98" },
             "PrescriptionMedAdvice" => new()
             {
-                ["Pid"] = 1, ["ItemCode"] = 1, ["FreqCode"] = 1, ["CategCode"] = 1, ["CompositionCode"] = 1, ["Dose"] = 1.5, ["Days"] = 5
+                ["Pid"] = 0, ["ItemCode"] = 1, ["FreqCode"] = 1, ["CategCode"] = 1, ["CompositionCode"] = 1, ["Dose"] = 1.5, ["Days"] = 5
             },
-            "PrescriptionExaminationE1" or "PrescriptionFamilyHistoryE1" => new() { ["PId"] = 1 },
-            "PrescriptioncomplantE1" or "PrescriptionDignisis" => new() { ["Pid"] = 1 },
+            "PrescriptionExaminationE1" or "PrescriptionFamilyHistoryE1" => new() { ["PId"] = 0 },
+            "PrescriptioncomplantE1" or "PrescriptionDignisis" => new() { ["Pid"] = 0 },
             "PrescriptionFrequency" => new() { ["Dose"] = 2, ["FrTime"] = "8 AM" },
             _ => new()
         };
