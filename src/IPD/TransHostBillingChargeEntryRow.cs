@@ -66,7 +66,7 @@ namespace TellaNex.IPD
         /// Because the join is a left join, an id with no matching registration row still loads,
         /// but all IpdDoc* values come back null.
         /// </summary>
-        [DisplayName("Ipd Doc"), Column("IPDDocID"), LookupInclude, LookupEditor("IPDBillchargLookup", AutoComplete = true), NotNull]
+        [DisplayName("Ipd Doc"), Column("IPDDocID"), LookupInclude, LookupEditor(typeof(IPDBillchargLookup), AutoComplete = true), NotNull]
         [ForeignKey("[dbo].[Trans_Host_IPDRegistration]", "DocId"), LeftJoin("jIpdDoc"), TextualField("IpdDocVType")]
         public Int64? IpdDocId
         {

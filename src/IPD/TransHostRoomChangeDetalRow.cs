@@ -74,7 +74,7 @@ using TellaNex.Lookups;
 		/// The jr2 join matches on NewRoomCode, which is where the room number shown for this line
 		/// comes from.
 		/// </summary>
-		[DisplayName("New Room Code"), LeftJoin("jr2"), ForeignKey("[dbo].[Master_Host_Room]", "RoomCode"), LookupEditor("Roomookup", AutoComplete = true), LookupInclude]
+		[DisplayName("New Room Code"), LeftJoin("jr2"), ForeignKey("[dbo].[Master_Host_Room]", "RoomCode"), LookupEditor(typeof(Roomookup), AutoComplete = true), LookupInclude]
 		public Int64? NewRoomCode
 		{
 			get => fields.NewRoomCode[this];

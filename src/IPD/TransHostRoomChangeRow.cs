@@ -53,7 +53,7 @@ public sealed class TransHostRoomChangeRow : LoggingRow<TransHostRoomChangeRow.R
     /// row matches, leaving those fields null.
     /// </summary>
     [DisplayName("Ipd Doc"), Column("IPDDocId"), ForeignKey("[dbo].[Trans_Host_IPDRegistration]", "DocId"), LeftJoin("jIpdDoc"), TextualField("IpdDocUhidno")]
-    [LookupEditor("IPDINLookup", AutoComplete = true)]
+    [LookupEditor(typeof(TellaNex.Lookups.IPDINLookup), AutoComplete = true)]
     [Serenity.Data.Mapping.LookupInclude]
     public long? IpdDocId
     {
