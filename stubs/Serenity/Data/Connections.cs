@@ -1,7 +1,13 @@
 // Stand-in for Serenity's connection layer (Serenity.Data) over PostgreSQL, which stands in for
 // SQL Server: every command's text passes SqlDialect.Translate, which turns bracket-quoted T-SQL
 // names into lower-case quoted PostgreSQL names; stubs/sqlserver/compat.sql supplies the T-SQL
-// functions and operators.
+// functions and operators. Translate also rewrites the two T-SQL forms that PostgreSQL's parser
+// rejects before any function is looked up:
+//   CONVERT(varchar[(n)], x ...) and CONVERT(nvarchar, x ...) (varchar is a PostgreSQL keyword;
+//       a bare nvarchar is no call) -> CONVERT(nvarchar(n), x ...), which compat.sql defines,
+//       with n = 30 when none is given, as T-SQL's CONVERT takes it;
+//   a string literal used as a column alias, after AS or right after ')' or ']' and followed
+//   by ',' or FROM (x AS 'Date', a.[Discount] 'DC') -> a quoted name ("Date", "DC").
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,9 +23,18 @@ namespace Serenity.Data
     public static class SqlDialect
     {
         private static readonly Regex Bracketed = new(@"\[([^\[\]]*)\]", RegexOptions.Compiled);
+        private static readonly Regex ConvertVarchar = new(@"\bCONVERT\s*\(\s*n?varchar\s*(?:\(\s*(\d+)\s*\))?\s*,",
+            RegexOptions.Compiled | RegexOptions.IgnoreCase);
+        private static readonly Regex LiteralAlias = new(@"(\bAS\s+|(?<=[\)\]])\s*)'(\w+)'(?=\s*(?:,|\bFROM\b))",
+            RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
-        public static string Translate(string sql) =>
-            sql == null ? null : Bracketed.Replace(sql, m => "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
+        public static string Translate(string sql)
+        {
+            if (sql == null) return null;
+            sql = ConvertVarchar.Replace(sql, m => "CONVERT(nvarchar(" + (m.Groups[1].Success ? m.Groups[1].Value : "30") + "),");
+            sql = LiteralAlias.Replace(sql, m => m.Groups[1].Value + "\"" + m.Groups[2].Value + "\"");
+            return Bracketed.Replace(sql, m => "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
+        }
 
         public static string Table(string table) => table;
 
