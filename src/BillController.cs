@@ -13,7 +13,6 @@ using Serenity.Extensions.Entities;
 using Serenity.Localization;
 using Serenity.Reporting;
 using Serenity.Web;
-using Microsoft.Data.SqlClient;
 using Serenity.Services;
 
 namespace TellaNex
@@ -35,7 +34,7 @@ namespace TellaNex
         public ActionResult Bill(string url)
         {
             int Id = 0;
-            if (url.Length > 2)
+            if (url?.Length > 2)
             {
               dstring = StringCipher.DecryptString(passkey, url);
                 // select string

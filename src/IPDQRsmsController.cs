@@ -2,11 +2,8 @@ using Microsoft.AspNetCore.Mvc;
 using Serenity.Data;
 using Serenity.Reporting;
 using TellaNex.Administration.Entities;
-using TellaNex.FrontDesk.IPDBill;
 using TellaNex.IPD;
 using TellaNex.LABENTRY;
-using TellaNex.Master;
-using TellaNex.Master.Pages;
 
 namespace TellaNex;
 
@@ -23,7 +20,7 @@ public class IPDQRsmsController(ISqlConnections sqlConnections) : Controller, IC
     {
         int Id = 0;
 
-        if (url.Length > 2)
+        if (url?.Length > 2)
         {
             dstring = StringCipher.DecryptString(passkey, url);
             var Splitdstring = dstring.Split("|");
@@ -37,7 +34,7 @@ public class IPDQRsmsController(ISqlConnections sqlConnections) : Controller, IC
 
             var rowPatient = TransHostPatientRow.Fields;
             
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q=> q.Where(rowPatient.Id == model.IPD.Uhidno.Value)) ?? new();
+            model.Patient = connection.TryFirst<TransHostPatientRow>(q=> q.SelectTableFields().Where(rowPatient.Id == model.IPD.Uhidno.Value)) ?? new();
 
             var rowCompany = CompaniesRow.Fields;
             model.Company = connection.TryFirst<CompaniesRow>(q => q.SelectTableFields().Select(rowCompany.CurrencyCurrencySymbol).Where(rowCompany.Id > 0 )) ?? new();
@@ -47,7 +44,7 @@ public class IPDQRsmsController(ISqlConnections sqlConnections) : Controller, IC
         }
         else
         {
-            RefundBillData refundBillData = new RefundBillData();
+            IPDBillData refundBillData = new IPDBillData();
             return View("~/Billview/IPDview.cshtml", refundBillData);
         }
 

@@ -2,8 +2,6 @@ using Microsoft.AspNetCore.Mvc;
 using Serenity.Data;
 using Serenity.Reporting;
 using TellaNex.Administration.Entities;
-using TellaNex.BarCodeScan;
-using TellaNex.BarCodeScan.Pages;
 using TellaNex.LABENTRY;
 using TellaNex.OPD;
 
@@ -22,7 +20,7 @@ public class OpdChargesController(ISqlConnections sqlConnections) : Controller, 
     {
         int Id = 0;
 
-        if (url.Length > 2)
+        if (url?.Length > 2)
         {
             dstring = StringCipher.DecryptString(passkey, url);
             var Splitdstring = dstring.Split("|");
@@ -44,7 +42,7 @@ public class OpdChargesController(ISqlConnections sqlConnections) : Controller, 
             .Where(rowDetail.ChDocid == Id));
 
             var rowPatient = TransHostPatientRow.Fields;            
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.Where(rowPatient.Id == model.Order.Uhid.Value));
+            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Order.Uhid.Value));
             model.Patient ??= new();
 
             var rowCompany = CompaniesRow.Fields;

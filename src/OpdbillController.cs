@@ -2,9 +2,6 @@ using Microsoft.AspNetCore.Mvc;
 using Serenity.Data;
 using Serenity.Reporting;
 using TellaNex.Administration.Entities;
-using TellaNex.FrontDesk.IPDBill;
-using TellaNex.BarCodeScan;
-using TellaNex.BarCodeScan.Pages;
 using TellaNex.LABENTRY;
 using TellaNex.OPD;
 
@@ -23,7 +20,7 @@ public class OpdbillController(ISqlConnections sqlConnections) : Controller, ICu
     {
         int Id = 0;
 
-        if (url.Length > 2)
+        if (url?.Length > 2)
         {
             dstring = StringCipher.DecryptString(passkey, url);
             var Splitdstring = dstring.Split("|");
@@ -36,7 +33,7 @@ public class OpdbillController(ISqlConnections sqlConnections) : Controller, ICu
             model.Order ??= new();
 
             var rowPatient = TransHostPatientRow.Fields;
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.Where(rowPatient.Id == model.Order.Uhidno.Value));
+            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Order.Uhidno.Value));
             model.Patient ??= new();
 
             var rowCompany = CompaniesRow.Fields;

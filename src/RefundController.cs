@@ -2,8 +2,6 @@ using Microsoft.AspNetCore.Mvc;
 using Serenity.Data;
 using Serenity.Reporting;
 using TellaNex.Administration.Entities;
-using TellaNex.BarCodeScan;
-using TellaNex.BarCodeScan.Pages;
 using TellaNex.LABENTRY;
 using TellaNex.Refund;
 
@@ -22,7 +20,7 @@ public class RefundController(ISqlConnections sqlConnections) : Controller, ICus
     {
         int Id = 0;
 
-        if (url.Length > 2)
+        if (url?.Length > 2)
         {
             dstring = StringCipher.DecryptString(passkey, url);
             var Splitdstring = dstring.Split("|");
@@ -36,7 +34,7 @@ public class RefundController(ISqlConnections sqlConnections) : Controller, ICus
 
             var rowPatient = TransHostPatientRow.Fields;
             
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.Where(rowPatient.Id == model.Refund.RegNo.Value)) ?? new();
+            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Refund.RegNo.Value)) ?? new();
 
             var rowCompany = CompaniesRow.Fields;
             model.Company = connection.TryFirst<CompaniesRow>(q => q.SelectTableFields().Select(rowCompany.CurrencyCurrencySymbol).Where(rowCompany.Id > 0 )) ?? new();

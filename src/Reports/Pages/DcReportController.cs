@@ -77,7 +77,6 @@ namespace TellaNex.Reports.Pages
             }
            var List= GetData1(st,end);
             var stream = new MemoryStream();
-            ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
             using (var package = new ExcelPackage(stream))
             {
                 var workSheet = package.Workbook.Worksheets.Add("DC");
