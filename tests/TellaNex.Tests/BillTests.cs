@@ -42,6 +42,14 @@ internal static class BillJobs
         finally { db.Execute("UPDATE dbo.companies SET currencyid = @currency WHERE id = 1", new { currency = (long?)saved.currencyid }); }
     }
 
+    /// <summary>The record's VNo, which must be there for a page to show it.</summary>
+    public static string VNo(JsonNode row)
+    {
+        var vno = row["VNo"]?.ToString();
+        Assert.False(string.IsNullOrEmpty(vno), "no VNo: " + row.ToJsonString());
+        return vno;
+    }
+
     public static async Task<string> Name(HttpClient admin, string svc, long id, string field) =>
         (string)(await LabJobs.Get(admin, svc, id))[field];
 
@@ -108,7 +116,7 @@ public class BillTests
             var row = await LabJobs.Get(Admin, svc, id);
 
             var html = await BillJobs.Page(app.NewClient(), BillJobs.Local((string)row["QRURL"]));
-            Assert.Contains("Registration No: <b>" + row["VNo"] + "</b>", html);
+            Assert.Contains("Registration No: <b>" + BillJobs.VNo(row) + "</b>", html);
             Assert.Contains(disease, html);
             Assert.Contains(BillJobs.Symbol + " 280", html);
             Assert.Contains(name, html);
@@ -132,7 +140,7 @@ public class BillTests
             var row = await LabJobs.Get(Admin, svc, id);
 
             var html = await BillJobs.Page(app.NewClient(), BillJobs.Local((string)row["QRURL"]));
-            Assert.Contains("Bill No: <b>" + row["VNo"] + "</b>", html);
+            Assert.Contains("Bill No: <b>" + BillJobs.VNo(row) + "</b>", html);
             Assert.Contains("<td>" + await BillJobs.Name(Admin, "Services/Opdmaster/MasterHostCharge/", charge, "ChargeName") + "</td>", html);
             Assert.Contains(BillJobs.Symbol + " 150", html);
             Assert.Contains(name, html);
@@ -152,7 +160,7 @@ public class BillTests
             var row = await LabJobs.Get(Admin, svc, id);
 
             var html = await BillJobs.Page(app.NewClient(), BillJobs.Local((string)row["QRURL"]));
-            Assert.Contains("Refund No: <b>" + row["VNo"] + "</b>", html);
+            Assert.Contains("Refund No: <b>" + BillJobs.VNo(row) + "</b>", html);
             Assert.Contains(remark, html);
             Assert.Contains(BillJobs.Symbol + " 120", html);
             Assert.Contains(name, html);
@@ -173,15 +181,15 @@ public class BillTests
         var complaint = AppFixture.Unique("cough ");
         var id = await LabJobs.Create(Admin, svc, new
         {
-            Uhidno = patient, VDate = "2026-02-01", VTime = "11:00", RoomCode = await HospitalJobs.Room(Admin), CaseCode = await HospitalJobs.Case(Admin),
+            Uhidno = patient, VNo = AppFixture.Unique("IP"), VDate = "2026-02-01", VTime = "11:00", RoomCode = await HospitalJobs.Room(Admin), CaseCode = await HospitalJobs.Case(Admin),
             DoctorCode = doctor, RefDoctorCode = doctor, Complaint = complaint, Disease = "fever", Discharge = 0
         });
         var row = await LabJobs.Get(Admin, svc, id);
         Assert.Null(row["QRURL"]);
 
-        var url = "/IPDQRsms/IPDQRsms/IPDQRsms?url=" + StringCipher.EncryptString(HospitalJobs.BillKey, row["VNo"] + "|" + id);
+        var url = "/IPDQRsms/IPDQRsms/IPDQRsms?url=" + StringCipher.EncryptString(HospitalJobs.BillKey, BillJobs.VNo(row) + "|" + id);
         var html = await BillJobs.Page(app.NewClient(), url);
-        Assert.Contains("IPD No: <b>" + row["VNo"] + "</b>", html);
+        Assert.Contains("IPD No: <b>" + BillJobs.VNo(row) + "</b>", html);
         Assert.Contains(complaint, html);
         Assert.Contains(name, html);
         Assert.Contains(CompanyName(), html);

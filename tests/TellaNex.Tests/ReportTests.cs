@@ -67,7 +67,7 @@ public class ReportTests
                 Uhidno = patient, VDate = "2026-02-01", VTime = "10:15", CaseCode = await HospitalJobs.Case(Admin), DoctorCode = doctor,
                 RefDoctorCode = doctor, Disease = disease, TotAmount = 300, DiscountAmount = 20, FinalAmount = 280
             });
-            var vno = (string)(await LabJobs.Get(Admin, svc, id))["VNo"];
+            var vno = BillJobs.VNo(await LabJobs.Get(Admin, svc, id));
             await Report("OPD.TransHostOpdRegistrationReport", id, company, name, "Registration No: <b>" + vno + "</b>", disease, BillJobs.Symbol + " 280");
 
             var charge = await HospitalJobs.Charge(Admin);
@@ -77,7 +77,7 @@ public class ReportTests
                 Uhid = patient, VDate = "2026-02-01", FinalAmount = 150, DiscountAmount = 0,
                 LineItems = new[] { new { ChargeCode = charge, DoctorCode = doctor, Unit = 1, Rate = 150, Amount = 150 } }
             });
-            vno = (string)(await LabJobs.Get(Admin, svc, id))["VNo"];
+            vno = BillJobs.VNo(await LabJobs.Get(Admin, svc, id));
             await Report("OPD.TransHostOpdChargesHeaderReport", id, company, name, "Bill No: <b>" + vno + "</b>",
                 "<td>" + await BillJobs.Name(Admin, "Services/Opdmaster/MasterHostCharge/", charge, "ChargeName") + "</td>",
                 "<td>" + await BillJobs.Name(Admin, "Services/LAB/MasterDoctor/", doctor, "DoctorName") + "</td>", BillJobs.Symbol + " 150");
@@ -95,16 +95,16 @@ public class ReportTests
             var svc = "Services/IPD/TransHostIpdRegistration/";
             var id = await LabJobs.Create(Admin, svc, new
             {
-                Uhidno = patient, VDate = "2026-02-01", VTime = "11:00", RoomCode = await HospitalJobs.Room(Admin), CaseCode = await HospitalJobs.Case(Admin),
+                Uhidno = patient, VNo = AppFixture.Unique("IP"), VDate = "2026-02-01", VTime = "11:00", RoomCode = await HospitalJobs.Room(Admin), CaseCode = await HospitalJobs.Case(Admin),
                 DoctorCode = doctor, RefDoctorCode = doctor, Complaint = complaint, Disease = "fever", Discharge = 0
             });
-            var vno = (string)(await LabJobs.Get(Admin, svc, id))["VNo"];
+            var vno = BillJobs.VNo(await LabJobs.Get(Admin, svc, id));
             await Report("IPD.TransHostIPDReport", id, company, name, "IPD No: <b>" + vno + "</b>", complaint);
 
             var remark = AppFixture.Unique("refund ");
             svc = "Services/Refund/TransHostRefund/";
             id = await LabJobs.Create(Admin, svc, new { VDate = "2026-02-06", Type = "OPD", RegNo = patient, Amount = 120, PaymentMode = 1, Remark = remark });
-            vno = (await LabJobs.Get(Admin, svc, id))["VNo"].ToString();
+            vno = BillJobs.VNo(await LabJobs.Get(Admin, svc, id));
             await Report("Refund.TransHostRefundReport", id, company, name, "Refund No: <b>" + vno + "</b>", remark, BillJobs.Symbol + " 120");
         });
     }
@@ -143,7 +143,7 @@ public class ReportTests
             LineItems = new[] { new { TestCode = test, TestName = testName, FromValue = 5.5m } },
             LineItems1 = new[] { new { SrNo = 1, TestCode = "W1", WidalTestName = "S. typhi O", WidalTstCol1 = "1:80" } }
         });
-        var vno = (string)(await LabJobs.Get(Admin, svc, id))["VNo"];
+        var vno = BillJobs.VNo(await LabJobs.Get(Admin, svc, id));
         var shows = new[] { "Result No: <b>" + vno + "</b>", "<td>" + testName + "</td>", "5.5", "mg/dl", doctorName };
         await Report("TestResult.TestResult", id, await Company(), name, [.. shows, "<th>S. typhi O</th><td>1:80</td>"]);
         Assert.DoesNotContain("S. typhi O", await Report("Docter.TestResult", id, await Company(), name, shows));
@@ -188,9 +188,9 @@ public class ReportTests
         var html = await Post("Reports/DailyColectionReport", new() { ["StartDate"] = day, ["EndDate"] = day });
         var date = "<td>" + DateTime.Parse(day).ToString("dd-MM-yyyy") + "</td>";
         Assert.Contains("<tr><td>" + labVNo + "</td>" + date, html);
-        Assert.Contains("<tr><td>" + (await LabJobs.Get(Admin, "Services/OPD/TransHostOpdRegistration/", opd))["VNo"] + "</td>" + date, html);
-        Assert.Contains("<tr><td>" + (await LabJobs.Get(Admin, "Services/OPD/TransHostOpdChargesHeader/", charges))["VNo"] + "</td>" + date, html);
-        Assert.Contains("<tr><td>" + (await LabJobs.Get(Admin, "Services/Refund/TransHostRefund/", refund))["VNo"] + "</td>" + date, html);
+        Assert.Contains("<tr><td>" + BillJobs.VNo(await LabJobs.Get(Admin, "Services/OPD/TransHostOpdRegistration/", opd)) + "</td>" + date, html);
+        Assert.Contains("<tr><td>" + BillJobs.VNo(await LabJobs.Get(Admin, "Services/OPD/TransHostOpdChargesHeader/", charges)) + "</td>" + date, html);
+        Assert.Contains("<tr><td>" + BillJobs.VNo(await LabJobs.Get(Admin, "Services/Refund/TransHostRefund/", refund)) + "</td>" + date, html);
         Assert.Equal(4, html.Split(name).Length - 1);
         Assert.Contains("<td>admin</td>", html);
         Assert.Contains("Net: <b>", html);
