@@ -1,4 +1,4 @@
-import { PropertyItem, PropertyItemsData, ToolButton, Widget } from "@serenity-is/corelib";
+import { Fluent, PropertyItem, PropertyItemsData, ToolButton, Widget } from "@serenity-is/corelib";
 import { EntityGridBase } from "./EntityGridBase";
 import { GridEditorDialog, GridEditorDialogOptions, lineKey } from "./GridEditorDialog";
 
@@ -10,7 +10,8 @@ import { GridEditorDialog, GridEditorDialogOptions, lineKey } from "./GridEditor
  * server saves the lines through the detail's handlers.
  *
  * A subclass registers itself under the Key of its C# editor attribute and overrides
- * getColumnsKey(), and getFormKey() when the detail has a Form class.
+ * getColumnsKey(), and getFormKey() when the detail has a Form class. The editor triggers "change"
+ * whenever its lines change, so the master's dialog can follow them (e.g. to total them).
  */
 export class GridEditorBase<TItem = any, P = {}> extends EntityGridBase<TItem, P> {
     private nextKey = 0;
@@ -18,6 +19,7 @@ export class GridEditorBase<TItem = any, P = {}> extends EntityGridBase<TItem, P
     constructor(props: any) {
         super(props);
         this.domNode.classList.add("s-GridEditor");
+        this.view.onRowsOrCountChanged.subscribe(() => Fluent.trigger(this.domNode, "change"));
     }
 
     /** The detail's form key ([FormScript] of its Form class); null builds the form from the columns. */
@@ -26,6 +28,8 @@ export class GridEditorBase<TItem = any, P = {}> extends EntityGridBase<TItem, P
     protected getShownColumns(): string[] { return null; }
     /** The line's name, for the New button and the dialog title. */
     protected override getItemName(): string { return "Line"; }
+    /** The line number field the server doesn't fill: the lines are numbered 1, 2, ... as listed. */
+    protected getSrNoProperty(): string { return null; }
     /** Called with each line its dialog saved, e.g. to fill a joined name the grid shows. */
     protected prepareLine(line: TItem): void { }
 
@@ -73,7 +77,14 @@ export class GridEditorBase<TItem = any, P = {}> extends EntityGridBase<TItem, P
 
     /** The lines, without the editor's own line keys. */
     public get value(): TItem[] {
-        return this.view.getItems().map(x => { const line: any = { ...x }; delete line[lineKey]; return line; });
+        const srNo = this.getSrNoProperty();
+        return this.view.getItems().map((x, i) => {
+            const line: any = { ...x };
+            delete line[lineKey];
+            if (srNo)
+                line[srNo] = i + 1;
+            return line;
+        });
     }
 
     public set value(lines: TItem[]) {

@@ -1,4 +1,4 @@
-import { DeleteResponse, EntityDialog, getColumnsData, getFormData, PropertyItem, PropertyItemsData, SaveResponse, ServiceOptions, ToolButton } from "@serenity-is/corelib";
+import { DeleteResponse, EntityDialog, getColumnsData, getFormData, LookupEditor, PropertyItem, PropertyItemsData, SaveResponse, ServiceOptions, ToolButton, tryGetWidget } from "@serenity-is/corelib";
 
 /** The client-only key a grid editor gives each of its lines (a new line has no Id yet); never sent. */
 export const lineKey = "__lineKey";
@@ -27,6 +27,8 @@ export class GridEditorDialog<TItem = any, P extends GridEditorDialogOptions = G
     protected override getFormKey() { return this.options.formKey ?? null; }
     protected override getEntitySingular() { return this.options.itemName ?? ""; }
     protected override getLocalTextPrefix() { return this.options.formKey ?? this.options.columnsKey; }
+    /** The editor of a form field, e.g. to follow its changes or set it from another. */
+    protected editor<T = any>(name: string): T { return tryGetWidget<any>(this.findById(name)); }
 
     protected override getPropertyItemsData(): PropertyItemsData {
         if (this.getFormKey())
@@ -36,6 +38,17 @@ export class GridEditorDialog<TItem = any, P extends GridEditorDialogOptions = G
             .filter(c => c.visible !== false && !c.editLink)
             .map(c => ({ name: c.name, title: c.title, editorType: this.editorFor(c) }));
         return { items, additionalItems: [] };
+    }
+
+    // a line keeps a lookup value that its lookup doesn't list (an option not defined here, a room
+    // taken since): it is added to the editor, so opening and saving the line doesn't lose it
+    protected override beforeLoadEntity(entity: TItem): void {
+        super.beforeLoadEntity(entity);
+        for (const item of this.propertyItemsData?.items ?? []) {
+            const editor = tryGetWidget(this.findById(item.name), LookupEditor), id = (entity as any)?.[item.name];
+            if (editor && id != null && id !== "" && !Array.isArray(id) && !editor.items.some(x => x.id == id))
+                editor.addItem({ id: String(id), text: String(id) });
+        }
     }
 
     protected editorFor(column: PropertyItem): string {

@@ -20,6 +20,11 @@ import "../Modules/Opdmaster";
 import "../Modules/Ipdmaster";
 import "../Modules/MedicalMaster";
 import "../Modules/Accounts";
+import "../Modules/IPD";
+import "../Modules/Refund";
+import "../Modules/Prescription";
+import "../Modules/TestResult";
+import "../Modules/Docter";
 import "./Membership/LoginPanel";
 
 // Q, Serenity and Slick globals for the views; Bootstrap's Modal for corelib's message dialogs.
