@@ -102,7 +102,7 @@ public sealed class TransHostIpdRegistrationRow : LoggingRow<TransHostIpdRegistr
     /// case row is later gone; the CaseCode* values then read as null.
     /// </summary>
     [DisplayName("Case Code"),Required, ForeignKey("[dbo].[Master_Case]", "CaseCode"), LeftJoin("jCaseCode"), TextualField("CaseCodeCaseName")]
-    [LookupEditor(typeof(TellaNex.Opdmaster.MasterCaseRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1",DialogType = "Opdmaster.case")]
+    [LookupEditor(typeof(TellaNex.Opdmaster.MasterCaseRow), InplaceAdd = true, FilterField = "IsActive", FilterValue = "1",DialogType = "Opdmaster.MasterCase")]
     public long? CaseCode
     {
         get => fields.CaseCode[this];

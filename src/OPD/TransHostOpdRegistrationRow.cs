@@ -97,7 +97,7 @@ public sealed class TransHostOpdRegistrationRow : LoggingRow<TransHostOpdRegistr
     /// The picker lists only cases with IsActive 1. The join alias jCaseCode feeds the CaseCode*
     /// expressions, and Required makes a case mandatory on save.
     /// </summary>
-    [LookupEditor(typeof(Opdmaster.MasterCaseRow), InplaceAdd = true, FilterField = nameof(Opdmaster.MasterCaseRow.IsActive), FilterValue = "1", DialogType = "Opdmaster.case")]
+    [LookupEditor(typeof(Opdmaster.MasterCaseRow), InplaceAdd = true, FilterField = nameof(Opdmaster.MasterCaseRow.IsActive), FilterValue = "1", DialogType = "Opdmaster.MasterCase")]
     [DisplayName("Case Code"), ForeignKey("[dbo].[Master_Case]", "CaseCode"), LeftJoin("jCaseCode"), TextualField("CaseCodeCaseName"), Required]
     public long? CaseCode
     {

@@ -11,10 +11,9 @@ export class TransHostIpdRegistrationDialog extends EntityDialogBase {
     protected override getLookupKey() { return "IPD.TransHostIpdRegistration"; }
 
     // a new admission is in hospital (IPDstatusKind.Admitted): the admissions lookups of bills and
-    // room changes list only those (Discharge is hidden on the form, without a default); the case's
-    // in-place add opens the case dialog (the row names its type "Opdmaster.case", which is none)
+    // room changes list only those (Discharge is hidden on the form, without a default)
     protected override getItemPatches() {
-        return { Discharge: { defaultValue: 0 }, CaseCode: { editorParams: { dialogType: "Opdmaster.MasterCase" } } };
+        return { Discharge: { defaultValue: 0 } };
     }
 
     // the rooms lookup lists only free rooms: the admission's own room is added
