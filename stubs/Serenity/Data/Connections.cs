@@ -200,7 +200,7 @@ namespace Serenity.Data
 
         public static IDataReader ExecuteReader(IDbConnection connection, string sql, IDictionary<string, object> parameters)
         {
-            var cmd = NewCommand(connection, sql, parameters);
+            using var cmd = NewCommand(connection, sql, parameters);
             return cmd.ExecuteReader();
         }
 
@@ -233,7 +233,7 @@ namespace Serenity.Data
     public static class ConnectionExtensions
     {
         public static IDbConnection NewFor<TRow>(this ISqlConnections connections) where TRow : class, IRow, new() =>
-            connections.NewByKey("Default");
+            connections.NewFor<TRow>();
 
         internal static SqlQuery QueryFor<TRow>() where TRow : class, IRow, new() =>
             new SqlQuery().FromRow(RowExtensions.FieldsOf(typeof(TRow)));

@@ -99,6 +99,17 @@ namespace Serenity.Data
             return this;
         }
 
+        /// <summary>Leaves out the records a soft delete marked (IsActive -1) when the row has them.</summary>
+        internal SqlQuery WhereNotDeleted()
+        {
+            if (RowExtensions.NewRow(fromFields.RowType) is IIsActiveDeletedRow act)
+            {
+                var isActive = fromFields.AllFields[act.IsActiveField.Index].Expression;
+                Where(new Criteria(isActive + " IS NULL OR " + isActive + " <> -1"));
+            }
+            return this;
+        }
+
         public SqlQuery OrderBy(Field field, bool desc = false) => OrderBy(field.Expression, desc);
 
         public SqlQuery OrderBy(string expression, bool desc = false)

@@ -379,9 +379,8 @@ namespace Serenity.Services
         protected virtual void ApplyFilters(SqlQuery query)
         {
             var f = query.FromFields;
-            if (new TRow() is IIsActiveDeletedRow act && !Request.IncludeDeleted)
-                query.Where(new Criteria(f.AllFields[act.IsActiveField.Index].Expression + " IS NULL OR " +
-                    f.AllFields[act.IsActiveField.Index].Expression + " <> -1"));
+            if (!Request.IncludeDeleted)
+                query.WhereNotDeleted();
 
             if (!string.IsNullOrWhiteSpace(Request.ContainsText))
             {

@@ -38,9 +38,7 @@ namespace Serenity.Services
             if (allFields) query.SelectAllFields(); else query.Select(df.IdField);
             query.Where(df.FindField(field.meta.MasterDetail.ForeignKey) == key).OrderBy(df.IdField);
             // as the detail list would: lines deleted by marking them (IsActive -1) are left out
-            if (RowExtensions.NewRow(ItemType(field)) is IIsActiveDeletedRow act)
-                query.Where(new Criteria(df.AllFields[act.IsActiveField.Index].Expression + " IS NULL OR " +
-                    df.AllFields[act.IsActiveField.Index].Expression + " <> -1"));
+            query.WhereNotDeleted();
             return LoadRows(connection, ItemType(field), query);
         }
 

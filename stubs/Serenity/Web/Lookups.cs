@@ -39,9 +39,7 @@ namespace Serenity.Web
             foreach (var field in f.AllFields.Where(x => x.IsSelectable &&
                 (x.LookupInclude || x.PropertyName == IdField || x.PropertyName == TextField)))
                 query.Select(field);
-            if (new TRow() is IIsActiveDeletedRow act)
-                query.Where(new Criteria(f.AllFields[act.IsActiveField.Index].Expression + " IS NULL OR " +
-                    f.AllFields[act.IsActiveField.Index].Expression + " <> -1"));
+            query.WhereNotDeleted();
         }
 
         protected virtual void ApplyOrder(SqlQuery query)
