@@ -86,8 +86,8 @@ public class AdministrationTests(AppFixture app)
         await Admin.Ok(typeSvc + "Update", new { EntityId = typeId, Entity = new { VTypeNumberingMethod = "AUTO" } });
         Assert.Equal("AUTO", (string)(await Admin.Ok(typeSvc + "Retrieve", new { EntityId = typeId }))["Entity"]["VTypeNumberingMethod"]);
         Assert.Equal(1, (int)(await Admin.Ok(typeSvc + "List", new { ContainsText = vtype }))["TotalCount"]);
-        var lookup = await (await Admin.GetAsync("DynamicData/Lookup.Administration.SystemVoucherType")).Content.ReadAsStringAsync();
-        Assert.Contains(JsonNode.Parse(lookup)["Items"].AsArray(), x => (long)x["Id"] == typeId && (int)x["IsActive"] == 1);
+        var lookup = await Admin.Lookup("Administration.SystemVoucherType");
+        Assert.Contains(lookup["Items"].AsArray(), x => (long)x["Id"] == typeId && (int)x["IsActive"] == 1);
 
         var prefixSvc = "Services/Administration/SystemVoucherPrefix/";
         var prefixId = (long)(await Admin.Ok(prefixSvc + "Create", new { Entity = new { VTypeCode = "C" + vtype,

@@ -36,6 +36,14 @@ public static class HttpExtensions
         return ((int)response.StatusCode, string.IsNullOrEmpty(text) ? null : JsonNode.Parse(text));
     }
 
+    /// <summary>A lookup script as the browser fetches it: its Params and Items.</summary>
+    public static async Task<JsonNode> Lookup(this HttpClient client, string key)
+    {
+        var response = await client.GetAsync("DynamicData/Lookup." + key);
+        Assert.Equal(200, (int)response.StatusCode);
+        return JsonNode.Parse(await response.Content.ReadAsStringAsync());
+    }
+
     public static async Task<JsonNode> Ok(this HttpClient client, string url, object request)
     {
         var (status, body) = await client.Call(url, request);

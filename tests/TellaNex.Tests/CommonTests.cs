@@ -8,13 +8,6 @@ public class CommonTests(AppFixture app)
 {
     private HttpClient Admin => app.Admin;
 
-    private async Task<JsonNode> Lookup(string key)
-    {
-        var response = await Admin.GetAsync("DynamicData/Lookup." + key);
-        Assert.Equal(200, (int)response.StatusCode);
-        return JsonNode.Parse(await response.Content.ReadAsStringAsync());
-    }
-
     [Theory]
     [InlineData("OptAgeType", "Common.OptAgeType")]
     [InlineData("OptDepartmentNeacher", "Common.OptDepartmentNeacher")]
@@ -56,7 +49,7 @@ public class CommonTests(AppFixture app)
         }
 
         if (lookupKey != null)
-            Assert.Contains((await Lookup(lookupKey))["Items"].AsArray(), x => (string)x["FieldOPtion"] == code + "b");
+            Assert.Contains((await Admin.Lookup(lookupKey))["Items"].AsArray(), x => (string)x["FieldOPtion"] == code + "b");
 
         await Admin.Ok(svc + "Delete", new { EntityId = code + "a" });
         await Admin.Ok(svc + "Delete", new { EntityId = code + "b" });
@@ -75,7 +68,7 @@ public class CommonTests(AppFixture app)
 
         foreach (var (key, group) in new[] { ("", 1), ("17", 17), ("18", 18) })
         {
-            var items = (await Lookup("Common.AllFieldOPtionOPDOPTION" + key))["Items"].AsArray()
+            var items = (await Admin.Lookup("Common.AllFieldOPtionOPDOPTION" + key))["Items"].AsArray()
                 .Where(x => ((string)x["FieldOPtion"]).StartsWith(code)).ToList();
             Assert.Equal(code + group, (string)Assert.Single(items)["FieldOPtion"]);
         }
@@ -89,7 +82,7 @@ public class CommonTests(AppFixture app)
         Assert.Equal(value, (string)saved["EntityId"]);
         var row = (await Admin.Ok("Services/Common/GeneralOptionyn/Retrieve", new { EntityId = value }))["Entity"];
         Assert.Equal(value, (string)row["Option"]);
-        Assert.Contains((await Lookup("Common.GeneralOptionyn"))["Items"].AsArray(), x => (string)x["Option"] == value);
+        Assert.Contains((await Admin.Lookup("Common.GeneralOptionyn"))["Items"].AsArray(), x => (string)x["Option"] == value);
         await Admin.Ok("Services/Common/GeneralOptionyn/Delete", new { EntityId = value });
     }
 
@@ -102,11 +95,11 @@ public class CommonTests(AppFixture app)
         var row = (await Admin.Ok(svc + "Retrieve", new { EntityId = id }))["Entity"];
         Assert.Equal(1, (int)row["IsActive"]);
         Assert.NotNull(row["InsertDate"]);
-        Assert.Contains((await Lookup("Common.MasterHostPamentmode"))["Items"].AsArray(), x => (long)x["Id"] == id);
+        Assert.Contains((await Admin.Lookup("Common.MasterHostPamentmode"))["Items"].AsArray(), x => (long)x["Id"] == id);
 
         await Admin.Ok(svc + "Delete", new { EntityId = id });
         Assert.Equal(0, (int)(await Admin.Ok(svc + "List", new { ContainsText = name }))["TotalCount"]);
-        Assert.DoesNotContain((await Lookup("Common.MasterHostPamentmode"))["Items"].AsArray(), x => (long)x["Id"] == id);
+        Assert.DoesNotContain((await Admin.Lookup("Common.MasterHostPamentmode"))["Items"].AsArray(), x => (long)x["Id"] == id);
         Assert.Equal(-1, (int)(await Admin.Ok(svc + "Retrieve", new { EntityId = id }))["Entity"]["IsActive"]);
     }
 

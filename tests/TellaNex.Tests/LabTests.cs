@@ -9,13 +9,6 @@ namespace TellaNex.Tests;
 /// </summary>
 internal static class LabJobs
 {
-    public static async Task<JsonNode> Lookup(HttpClient client, string key)
-    {
-        var response = await client.GetAsync("DynamicData/Lookup." + key);
-        Assert.Equal(200, (int)response.StatusCode);
-        return JsonNode.Parse(await response.Content.ReadAsStringAsync());
-    }
-
     public static async Task<long> Create(HttpClient client, string svc, object entity) =>
         (long)(await client.Ok(svc + "Create", new { Entity = entity }))["EntityId"];
 
@@ -50,12 +43,12 @@ internal static class LabJobs
         Assert.Equal(id, (long)list["Entities"][0]["Id"]);
         if (excel)
             Assert.Contains(await ExcelCells(client, svc, "{\"ContainsText\":\"" + search + "\"}"), c => c.Contains(search));
-        Assert.Contains((await Lookup(client, lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
+        Assert.Contains((await client.Lookup(lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
 
         await client.Ok(svc + "Delete", new { EntityId = id });
         Assert.Equal(0, (int)(await client.Ok(svc + "List", new { ContainsText = search }))["TotalCount"]);
         Assert.Equal(-1, (int)(await Get(client, svc, id))["IsActive"]);
-        Assert.DoesNotContain((await Lookup(client, lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
+        Assert.DoesNotContain((await client.Lookup(lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
 
         if (undelete)
         {

@@ -19,9 +19,7 @@ public class LookupTests(AppFixture app)
     [InlineData("OpdRegLookup", "DocId", "UhidnoOptPat")]
     public async Task LookupAnswersItsRows(string key, string idField, string textField)
     {
-        var response = await app.Admin.GetAsync("DynamicData/Lookup." + key);
-        Assert.Equal(200, (int)response.StatusCode);
-        var lookup = JsonNode.Parse(await response.Content.ReadAsStringAsync());
+        var lookup = await app.Admin.Lookup(key);
         Assert.Equal(idField, (string)lookup["Params"]["idField"]);
         Assert.Equal(textField, (string)lookup["Params"]["textField"]);
         Assert.All(lookup["Items"].AsArray(), item => Assert.NotNull(item[idField]));

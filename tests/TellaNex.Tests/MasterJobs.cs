@@ -8,13 +8,6 @@ namespace TellaNex.Tests;
 /// </summary>
 public static class MasterJobs
 {
-    public static async Task<JsonArray> Lookup(this HttpClient client, string key)
-    {
-        var response = await client.GetAsync("DynamicData/Lookup." + key);
-        Assert.Equal(200, (int)response.StatusCode);
-        return JsonNode.Parse(await response.Content.ReadAsStringAsync())["Items"].AsArray();
-    }
-
     /// <summary>
     /// Creates a row named by a unique text in nameField, renames it, retrieves, lists, exports and
     /// looks it up, then deletes it: the row stays, marked IsActive = -1, out of list and lookup.
@@ -50,11 +43,11 @@ public static class MasterJobs
             Assert.StartsWith(name, sheet.Cells[2, 2].Text);
         }
 
-        Assert.Contains(await admin.Lookup(lookupKey), x => (long)x[idField] == id);
+        Assert.Contains((await admin.Lookup(lookupKey))["Items"].AsArray(), x => (long)x[idField] == id);
 
         await admin.Ok(svc + "Delete", new { EntityId = id });
         Assert.Equal(0, (int)(await admin.Ok(svc + "List", new { ContainsText = name }))["TotalCount"]);
-        Assert.DoesNotContain(await admin.Lookup(lookupKey), x => (long)x[idField] == id);
+        Assert.DoesNotContain((await admin.Lookup(lookupKey))["Items"].AsArray(), x => (long)x[idField] == id);
         Assert.Equal(-1, (int)(await admin.Ok(svc + "Retrieve", new { EntityId = id }))["Entity"]["IsActive"]);
         return row;
     }

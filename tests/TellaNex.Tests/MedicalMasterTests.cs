@@ -43,8 +43,7 @@ public class MedicalMasterTests(AppFixture app)
         var id = await Create("MasterMedItem", item);
         var listed = (await Admin.Ok("Services/MedicalMaster/MasterMedItem/List", new { ContainsText = name }))["Entities"][0];
         Assert.Equal(name + " - " + composition, (string)listed["ItemName1"]);
-        var response = await Admin.GetAsync("DynamicData/Lookup.MedicalMaster.MasterMedItem");
-        var lookup = JsonNode.Parse(await response.Content.ReadAsStringAsync());
+        var lookup = await Admin.Lookup("MedicalMaster.MasterMedItem");
         Assert.Equal("ItemName1", (string)lookup["Params"]["textField"]);
         Assert.Equal(name + " - " + composition, (string)lookup["Items"].AsArray().Single(x => (long)x["Id"] == id)["ItemName1"]);
     }

@@ -33,13 +33,13 @@ internal static class ClinicJobs
         var cells = await LabJobs.ExcelCells(admin, svc, "{\"ContainsText\":\"" + text + "\"}");
         Assert.Contains(text, cells);
         if (lookupKey != null)
-            Assert.Contains((await LabJobs.Lookup(admin, lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
+            Assert.Contains((await admin.Lookup(lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
 
         await admin.Ok(svc + "Delete", new { EntityId = id });
         Assert.Equal(0, (int)(await admin.Ok(svc + "List", new { ContainsText = text }))["TotalCount"]);
         Assert.Equal(-1, (int)(await LabJobs.Get(admin, svc, id))["IsActive"]);
         if (lookupKey != null)
-            Assert.DoesNotContain((await LabJobs.Lookup(admin, lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
+            Assert.DoesNotContain((await admin.Lookup(lookupKey))["Items"].AsArray(), x => (long)x["Id"] == id);
         return id;
     }
 
@@ -186,7 +186,7 @@ public class PrescriptionTests
         var listed = Assert.Single(list["Entities"].AsArray());
         Assert.Equal(new[] { history.ToString() }, listed["LineItems5"].AsArray().Select(x => (string)x));
         Assert.Contains(name + " 2", await LabJobs.ExcelCells(Admin, Prescriptions, "{\"ContainsText\":\"" + name + "\"}"));
-        Assert.Contains((await LabJobs.Lookup(Admin, "Prescription.TransHostPrescription"))["Items"].AsArray(), x => (long)x["Id"] == id);
+        Assert.Contains((await Admin.Lookup("Prescription.TransHostPrescription"))["Items"].AsArray(), x => (long)x["Id"] == id);
 
         await Admin.Ok(Prescriptions + "Delete", new { EntityId = id });
         Assert.Equal(0, (int)(await Admin.Ok(Prescriptions + "List", new { ContainsText = name }))["TotalCount"]);

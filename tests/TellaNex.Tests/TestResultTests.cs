@@ -102,7 +102,7 @@ public class TestResultTests
 
         Assert.Equal(id, (long)Assert.Single((await List(Results, lab))["Entities"].AsArray())["Id"]);
         Assert.Contains(vno, await LabJobs.ExcelCells(Admin, Results, "{\"EqualityFilter\":{\"LabId\":" + lab + "}}"));
-        Assert.Contains((await LabJobs.Lookup(Admin, "TestResult.TestResult"))["Items"].AsArray(), x => (long)x["Id"] == id);
+        Assert.Contains((await Admin.Lookup("TestResult.TestResult"))["Items"].AsArray(), x => (long)x["Id"] == id);
 
         await Admin.Ok(Results + "Delete", new { EntityId = id });
         Assert.Equal(0, (int)(await List(Results, lab))["TotalCount"]);
