@@ -50,13 +50,8 @@ namespace Serenity.Services
             return EntityFields.IdField.ConvertValue(id);
         }
 
-        protected static TRow LoadById(IDbConnection connection, object id, bool allFields)
-        {
-            var query = ConnectionExtensions.QueryFor<TRow>();
-            if (allFields) query.SelectAllFields(); else query.SelectTableFields();
-            query.Where(EntityFields.IdField == id);
-            return ConnectionExtensions.Load<TRow>(connection, query).FirstOrDefault();
-        }
+        protected static TRow LoadById(IDbConnection connection, object id, bool allFields) =>
+            connection.TryById<TRow>(id, q => { if (allFields) q.SelectAllFields(); else q.SelectTableFields(); });
 
         protected static string IdColumn => SqlDialect.Column(EntityFields.IdField.ColumnName);
 

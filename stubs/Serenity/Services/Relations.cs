@@ -104,8 +104,7 @@ namespace Serenity.Services
                 var lf = RowExtensions.FieldsOf(ls.RowType);
                 var thisKey = lf.FindField(ls.ThisKey).ColumnName;
                 var id = master.IdValue();
-                SqlHelper.ExecuteNonQuery(uow.Connection, "DELETE FROM " + lf.TableName + " WHERE " + SqlDialect.Column(thisKey) + " = @id",
-                    new Dictionary<string, object> { ["@id"] = id });
+                DeleteLinks(uow, field, id);
                 foreach (var item in (IEnumerable)master.GetValue(field) ?? Array.Empty<object>())
                 {
                     var link = RowExtensions.NewRow(ls.RowType);
@@ -128,12 +127,15 @@ namespace Serenity.Services
                     DeleteDetail(uow, ItemType(field), old.GetValue(df.IdField), context);
             }
             foreach (var field in LinkingSets(master.GetFields()))
-            {
-                var lf = RowExtensions.FieldsOf(field.meta.LinkingSet.RowType);
-                SqlHelper.ExecuteNonQuery(uow.Connection, "DELETE FROM " + lf.TableName + " WHERE " +
-                    SqlDialect.Column(lf.FindField(field.meta.LinkingSet.ThisKey).ColumnName) + " = @id",
-                    new Dictionary<string, object> { ["@id"] = master.IdValue() });
-            }
+                DeleteLinks(uow, field, master.IdValue());
+        }
+
+        private static void DeleteLinks(IUnitOfWork uow, Field field, object masterId)
+        {
+            var lf = RowExtensions.FieldsOf(field.meta.LinkingSet.RowType);
+            SqlHelper.ExecuteNonQuery(uow.Connection, "DELETE FROM " + lf.TableName + " WHERE " +
+                SqlDialect.Column(lf.FindField(field.meta.LinkingSet.ThisKey).ColumnName) + " = @id",
+                new Dictionary<string, object> { ["@id"] = masterId });
         }
 
         private static void DeleteDetail(IUnitOfWork uow, Type detailType, object id, IRequestContext context) =>
