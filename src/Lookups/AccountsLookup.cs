@@ -204,7 +204,7 @@ namespace TellaNex.Lookups
                 .Select(o.PatientName).Select(o.TotalAmount)
                 .Where(o.TotalAmount > 0 & o.IsActive == 1);
 
-            query.Where(o.VNo.NotIn(query.SubQuery().From(x).Select(x.RegNo).Where(x.LabdDocid > 0 & x.IsActive == 1)));
+            query.Where(o.Patientid.NotIn(query.SubQuery().From(x).Select(x.RegNo).Where(x.LabdDocid > 0 & x.IsActive == 1)));
         }
 
         protected override void ApplyOrder(SqlQuery query)

@@ -194,4 +194,30 @@ public class IpdTests
         Assert.Equal(new long[] { first, second }, lines.Select(x => (long)x["OldRoomCode"]));
         Assert.Equal("09:00", (string)lines[1]["OldTime"]);
     }
+
+    /// <summary>
+    /// An admission takes its room (IPDNo the admission, RegNo the patient): the room lookup no
+    /// longer offers it and a room change into it is refused; deleting the admission frees it.
+    /// </summary>
+    [Fact]
+    public async Task AdmissionTakesItsRoomAndItsDeleteFreesIt()
+    {
+        var patient = await HospitalJobs.Patient(Admin, "0");
+        var room = await HospitalJobs.Room(Admin);
+        var admission = await LabJobs.Create(Admin, Admissions, await Admission(patient, room));
+        Assert.Equal(admission.ToString(), (string)(await Room(room))["IpdNo"]);
+        Assert.Equal(patient, (long)(await Room(room))["RegNo"]);
+        Assert.DoesNotContain((await Admin.Lookup("Roomookup"))["Items"].AsArray(), x => (long)x["RoomCode"] == room);
+
+        var other = await HospitalJobs.Patient(Admin, "0");
+        var otherAdmission = await LabJobs.Create(Admin, Admissions, await Admission(other, await HospitalJobs.Room(Admin)));
+        var (status, body) = await Admin.Call(RoomChanges + "Create",
+            new { Entity = new { IpdDocId = otherAdmission, RegNo = other, LineItems = new object[] { new { NewRoomCode = room } } } });
+        Assert.Equal(400, status);
+        Assert.StartsWith("Room No Not Aublabel", (string)body["Error"]["Message"]);
+
+        await Admin.Ok(Admissions + "Delete", new { EntityId = admission });
+        Assert.Equal("0", (string)(await Room(room))["IpdNo"]);
+        Assert.Contains((await Admin.Lookup("Roomookup"))["Items"].AsArray(), x => (long)x["RoomCode"] == room);
+    }
 }

@@ -188,6 +188,19 @@ public class LabTests(AppFixture app)
         Assert.StartsWith("01HOJ", await NewCode(AppFixture.Unique("j")));
     }
 
+    /// <summary>The required check runs before the code makers take the name's first letter.</summary>
+    [Theory]
+    [InlineData("MasterDoctor", "Doctor Name")]
+    [InlineData("DrSpecialisation", "Specialisation")]
+    [InlineData("MasterSubDivision", "Sub Division Name")]
+    [InlineData("MasterHostTest", "Test Name")]
+    public async Task EmptyNameIsRefusedAsRequired(string entity, string title)
+    {
+        var (status, body) = await Admin.Call("Services/LAB/" + entity + "/Create", new { Entity = new { Nature = "OPD" } });
+        Assert.Equal(400, status);
+        Assert.Equal("'" + title + "' is required.", (string)body["Error"]["Message"]);
+    }
+
     [Fact]
     public async Task StaleRowVersionIsRefused()
     {

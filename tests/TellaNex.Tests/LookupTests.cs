@@ -24,4 +24,21 @@ public class LookupTests(AppFixture app)
         Assert.Equal(textField, (string)lookup["Params"]["textField"]);
         Assert.All(lookup["Items"].AsArray(), item => Assert.NotNull(item[idField]));
     }
+
+    /// <summary>A lab registration stops being offered for a refund once its patient has a lab refund.</summary>
+    [Fact]
+    public async Task RefundedLabRegistrationIsNotOffered()
+    {
+        var patient = await HospitalJobs.Patient(app.Admin, "0");
+        var registration = await LabJobs.Create(app.Admin, "Services/LABENTRY/TransHostLabRegistration/", new
+        {
+            VType = "L", VNo = AppFixture.Unique("L"), VDate = "2026-02-06", VTime = "10:30", Patientid = patient,
+            ConsultantCode = await HospitalJobs.Doctor(app.Admin), GrossAmount = 500, TotalAmount = 500, PaymentMode = 1
+        });
+        Assert.Contains((await app.Admin.Lookup("TransHostLabRegistrationLookup"))["Items"].AsArray(), x => (long)x["Id"] == registration);
+
+        await LabJobs.Create(app.Admin, "Services/Refund/TransHostRefund/",
+            new { VDate = "2026-02-07", Type = "LAB", RegNo = patient, LabdDocid = registration, Amount = 500, PaymentMode = 1 });
+        Assert.DoesNotContain((await app.Admin.Lookup("TransHostLabRegistrationLookup"))["Items"].AsArray(), x => (long)x["Id"] == registration);
+    }
 }

@@ -16,6 +16,7 @@ public class MastersMeetingTests(AppFixture app)
     [InlineData("Masters/Locations", "Name")]
     [InlineData("Meeting/Meetings", "MeetingName")]
     [InlineData("Meeting/AgendaItems", "Title")]
+    [InlineData("Banks/Banks", "BankName")]
     public async Task RecordIsMaintainedDeletedAndRestored(string entity, string field)
     {
         await ServiceChecks.SoftDeleteLifecycle(Admin, "Services/" + entity + "/", field);

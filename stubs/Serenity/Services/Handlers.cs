@@ -112,9 +112,9 @@ namespace Serenity.Services
                 row.SetValue(f.IdField, id);
             }
 
+            ValidateRequest();
             SetInternalFields();
             BeforeSave();
-            ValidateRequest();
             if (IsCreate) ExecuteInsert(); else ExecuteUpdate();
             Relations.Save(UnitOfWork, row, Old, IsCreate, Context);
             AfterSave();
@@ -151,13 +151,19 @@ namespace Serenity.Services
 
         private protected virtual bool IsVersion(Field field) => false;
 
+        /// <summary>
+        /// Runs before SetInternalFields and BeforeSave, so on create it leaves to them what they
+        /// fill: default values, IsActive, and a key the database doesn't number; and the row version.
+        /// </summary>
         protected virtual void ValidateRequest()
         {
             var row = (IRow)Row;
             foreach (var field in EntityFields.AllFields.Where(x => x.IsTableField))
             {
                 var value = row.GetValue(field);
-                if (field.NotNullFlag && !field.IsIdentity && (IsCreate || row.IsAssigned(field))
+                var filledLater = IsCreate && (field.DefaultValue != null || ReferenceEquals(field, EntityFields.IdField)
+                    || Row is IIsActiveDeletedRow act && ReferenceEquals(field, act.IsActiveField)) || IsVersion(field);
+                if (field.NotNullFlag && !field.IsIdentity && !filledLater && (IsCreate || row.IsAssigned(field))
                     && (value == null || (value is string s && s.Trim().Length == 0)))
                     throw new ValidationError("Required", field.PropertyName, "'" + field.Title + "' is required.");
                 if (value is string str && field.Size > 0 && str.Length > field.Size)
