@@ -1,3 +1,4 @@
+import type { ToolButton } from "@serenity-is/corelib";
 import type { GridOptions } from "@serenity-is/sleekgrid";
 import { EntityGridBase } from "../../../Scripts/EntityGridBase";
 import { MasterHostTestSubDialog } from "./MasterHostTestSubDialog";
@@ -10,6 +11,12 @@ export class MasterHostTestSubGrid extends EntityGridBase {
     protected override getIdProperty() { return "Id"; }
     protected override getLocalTextPrefix() { return "LAB.MasterHostTestSub"; }
     protected override getService() { return "LAB/MasterHostTestSub"; }
+
+    // no New here: a sub-test needs its test (TestCode, hidden on the form); sub-tests are added
+    // in the test's dialog
+    protected override getButtons(): ToolButton[] {
+        return super.getButtons().filter(b => b.action !== "add");
+    }
 
     // many columns: each keeps its own width and the grid scrolls sideways
     protected override getSlickOptions(): GridOptions {

@@ -1,5 +1,6 @@
 import { getLookup } from "@serenity-is/corelib";
 import { GridEditorBase } from "../../../Scripts/GridEditorBase";
+import { TransHostLabRegistrationDetailLineDialog } from "./TransHostLabRegistrationDetailLineDialog";
 
 /** The registration's tests (TransHostLabRegistrationRow.LineItems), edited in its dialog. */
 export class TransHostLabRegistrationDetailEditor extends GridEditorBase {
@@ -7,6 +8,7 @@ export class TransHostLabRegistrationDetailEditor extends GridEditorBase {
 
     protected override getColumnsKey() { return "LABENTRY.TransHostLabRegistrationDetail"; }
     protected override getFormKey() { return "LABENTRY.TransHostLabRegistrationDetail"; }
+    protected override getDialogType() { return TransHostLabRegistrationDetailLineDialog; }
     protected override getItemName() { return "Test"; }
     protected override getShownColumns() { return ["TestName", "Rate", "Qty", "TAmt", "DiscAmt", "TgTotal"]; }
 

@@ -9,4 +9,15 @@ export class MasterMedItemDialog extends EntityDialogBase {
     protected override getLocalTextPrefix() { return "MedicalMaster.MasterMedItem"; }
     protected override getService() { return "MedicalMaster/MasterMedItem"; }
     protected override getLookupKey() { return "MedicalMaster.MasterMedItem"; }
+
+    // CGST and SGST are half the GST each, IGST all of it (the three are read-only on the form)
+    protected override afterInit() {
+        super.afterInit();
+        this.editor("Gst").change(() => {
+            const gst = Number(this.editor("Gst").value ?? 0);
+            this.editor("Cgst").value = gst / 2;
+            this.editor("Sgst").value = gst / 2;
+            this.editor("Igst").value = gst;
+        });
+    }
 }
