@@ -62,7 +62,9 @@ namespace TellaNex
                         .Where(od.LabId == Id));
 
                     var p = TransHostPatientRow.Fields;
-                    Labbill.Patient = connection.TryFirst<TransHostPatientRow>(p.Id == Labbill.Order.Patientid.Value)
+                    Labbill.Patient = (Labbill.Order.Patientid.HasValue
+                        ? connection.TryFirst<TransHostPatientRow>(p.Id == Labbill.Order.Patientid.Value)
+                        : null)
                         ?? new TransHostPatientRow();
 
                     var c = CompaniesRow.Fields;
