@@ -62,20 +62,20 @@ namespace TellaNex.Docter
 
             var o = TransHostLabRegistrationRow.Fields;
             // Each lookup here depends on the one before: result, then order, then patient, then
-            // doctors. A null LabId, Patientid, DoctorCode or RefDoctorCode throws on .Value
-            // rather than giving an empty row.
+            // doctors. A null LabId or Patientid throws on .Value rather than giving an empty row;
+            // a null DoctorCode or RefDoctorCode gives an empty doctor row.
             data.Order = connection.TryFirst<TransHostLabRegistrationRow>(o.Id == data.TestResult.LabId.Value) ?? new TransHostLabRegistrationRow();
 
             var d = TransHostPatientRow.Fields;
             data.Patient = connection.TryFirst<TransHostPatientRow>(d.Id == data.Order.Patientid.Value) ?? new TransHostPatientRow();
 
             var dr = MasterDoctorRow.Fields;
-            data.docter = connection.TryFirst<MasterDoctorRow>(dr.Id == data.Patient.DoctorCode.Value) ?? new MasterDoctorRow();
+            data.docter = (data.Patient.DoctorCode == null ? null : connection.TryFirst<MasterDoctorRow>(dr.Id == data.Patient.DoctorCode.Value)) ?? new MasterDoctorRow();
 
             var drr = MasterDoctorRow.Fields;
             // The referring doctor is read from the same doctor table as the treating doctor, only
             // keyed by RefDoctorCode.
-            data.refdocter = connection.TryFirst<MasterDoctorRow>(drr.Id == data.Patient.RefDoctorCode.Value) ?? new MasterDoctorRow();
+            data.refdocter = (data.Patient.RefDoctorCode == null ? null : connection.TryFirst<MasterDoctorRow>(drr.Id == data.Patient.RefDoctorCode.Value)) ?? new MasterDoctorRow();
 
 
 
