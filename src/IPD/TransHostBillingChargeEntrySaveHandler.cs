@@ -28,7 +28,7 @@ public class TransHostBillingChargeEntrySaveHandler : SaveRequestHandler<TransHo
             }
             // The series is looked up by the type code found above; if none matched, VTypeCode
             // stays empty and the criteria match on an empty code.
-            var SqlNO = new SqlQuery().From("dbo.SystemVoucherPrefix").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == VTypeCode);
+            var SqlNO = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == VTypeCode);
             using (var reader = SqlHelper.ExecuteReader(Connection, SqlNO))
             {
                                  while (reader.Read())

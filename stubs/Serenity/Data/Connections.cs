@@ -7,7 +7,9 @@
 //       a bare nvarchar is no call) -> CONVERT(nvarchar(n), x ...), which compat.sql defines,
 //       with n = 30 when none is given, as T-SQL's CONVERT takes it;
 //   a string literal used as a column alias, after AS or right after ')' or ']' and followed
-//   by ',' or FROM (x AS 'Date', a.[Discount] 'DC') -> a quoted name ("Date", "DC").
+//   by ',' or FROM (x AS 'Date', a.[Discount] 'DC') -> a quoted name ("Date", "DC");
+//   the table hint FROM t WITH (UPDLOCK, HOLDLOCK), which holds the rows read against other
+//   writers until the transaction ends -> LOCK TABLE t IN EXCLUSIVE MODE before the statement.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -27,10 +29,15 @@ namespace Serenity.Data
             RegexOptions.Compiled | RegexOptions.IgnoreCase);
         private static readonly Regex LiteralAlias = new(@"(\bAS\s+|(?<=[\)\]])\s*)'(\w+)'(?=\s*(?:,|\bFROM\b))",
             RegexOptions.Compiled | RegexOptions.IgnoreCase);
+        private static readonly Regex LockHint = new(@"\bFROM\s+([\w\.]+)(\s+WITH\s*\(\s*UPDLOCK\s*,\s*HOLDLOCK\s*\))",
+            RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
         public static string Translate(string sql)
         {
             if (sql == null) return null;
+            var hint = LockHint.Match(sql);
+            if (hint.Success)
+                sql = "LOCK TABLE " + hint.Groups[1].Value + " IN EXCLUSIVE MODE; " + sql.Remove(hint.Groups[2].Index, hint.Groups[2].Length);
             sql = ConvertVarchar.Replace(sql, m => "CONVERT(nvarchar(" + (m.Groups[1].Success ? m.Groups[1].Value : "30") + "),");
             sql = LiteralAlias.Replace(sql, m => m.Groups[1].Value + "\"" + m.Groups[2].Value + "\"");
             return Bracketed.Replace(sql, m => "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"");
