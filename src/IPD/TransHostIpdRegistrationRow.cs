@@ -16,7 +16,7 @@ namespace TellaNex.IPD;
 [DisplayName("Trans Host Ipd Registration"), InstanceName("Trans Host Ipd Registration")]
 [ReadPermission("IPD:TransHostIpdRegistration")]
 [ModifyPermission("IPD:TransHostIpdRegistration")]
-[LookupScript("IPD.TransHostIpdRegistration", Permission = "*")]
+[LookupScript("IPD.TransHostIpdRegistration", Permission = "IPD:TransHostIpdRegistration")]
 public sealed class TransHostIpdRegistrationRow : LoggingRow<TransHostIpdRegistrationRow.RowFields>, IIdRow, INameRow
 {
     /// <summary>
