@@ -9,7 +9,7 @@ namespace TellaNex.LABENTRY
 {
     /// <summary>
     /// Maps to Trans_Host_LabRegistrationDetail, with one permission key per operation. The lookup
-    /// script uses its own Permission of "*" rather than the View key.
+    /// script uses the View key.
     /// </summary>
     [ConnectionKey("Default"), Module("LABENTRY"), TableName("[dbo].[Trans_Host_LabRegistrationDetail]")]
     [DisplayName("Trans Host Lab Registration Detail"), InstanceName("Trans Host Lab Registration Detail")]
@@ -17,7 +17,7 @@ namespace TellaNex.LABENTRY
     [InsertPermission(PermissionKeys.TransHostLabRegistrationDetail.Create)]
     [UpdatePermission(PermissionKeys.TransHostLabRegistrationDetail.Update)]
     [DeletePermission(PermissionKeys.TransHostLabRegistrationDetail.Delete)]
-    [LookupScript("LABENTRY.TransHostLabRegistrationDetail", Permission = "*")]
+    [LookupScript("LABENTRY.TransHostLabRegistrationDetail", Permission = PermissionKeys.TransHostLabRegistrationDetail.View)]
     public sealed class TransHostLabRegistrationDetailRow : LoggingRow<TransHostLabRegistrationDetailRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>
