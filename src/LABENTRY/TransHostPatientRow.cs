@@ -47,7 +47,7 @@ public sealed class TransHostPatientRow : LoggingRow<TransHostPatientRow.RowFiel
     /// <summary>
     /// Search and display text built in SQL from Uhid, OptPat, name, age, age type and sex.
     /// </summary>
-    [DisplayName("Patient Name"), Size(100), QuickSearch, NameProperty, LookupInclude, Expression("(Convert(nvarchar(100),T0.[Uhid]) + ' - ' + T0.[OptPat]  + ' - ' + T0.[PatientName] + ' - ' + Convert(nvarchar(100),T0.[Age])+ ' - ' + T0.[AgeType] + ' - ' + T0.[Sex])")]
+    [DisplayName("Patient Name"), Size(100), QuickSearch, NameProperty, LookupInclude, Expression("(Convert(nvarchar(100),T0.[Uhid]) + ' - ' + ISNULL(T0.[OptPat], '')  + ' - ' + T0.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),T0.[Age]), '')+ ' - ' + ISNULL(T0.[AgeType], '') + ' - ' + ISNULL(T0.[Sex], ''))")]
     public string PatientName1
     {
         get { return fields.PatientName1[this]; }
