@@ -24,7 +24,7 @@ public class TransHostPatientSaveHandler : SaveRequestHandler<TransHostPatientRo
         if (IsCreate)
         {
             var query = new SqlQuery()
-                .From("dbo.TransHostPatient")
+                .From("dbo.TransHostPatient WITH (UPDLOCK, HOLDLOCK)")
                 .Select("Max(UHID) As tCode");
 
             using (var reader = SqlHelper.ExecuteReader(Connection, query))
