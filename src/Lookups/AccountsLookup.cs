@@ -59,7 +59,7 @@ namespace TellaNex.Lookups
             var x = MasterHostRoomRow.Fields.As("OR1");
             query.Distinct(true).From(x)
                 .Select(x.RoomCode).Select(x.RoomNo).Select(x.RoomDesc).Select(x.RegNo).Select(x.IpdNo)
-                .Where(x.RegNo < 1 | x.IpdNo < 1 | x.RegNo.IsNull() | x.IpdNo.IsNull()&x.IsActive == 1);
+                .Where((x.RegNo < 1 | x.IpdNo < 1 | x.RegNo.IsNull() | x.IpdNo.IsNull()) & x.IsActive == 1);
         }
         protected override void ApplyOrder(SqlQuery query)
         {
