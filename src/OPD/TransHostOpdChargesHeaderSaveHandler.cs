@@ -36,7 +36,7 @@ public class TransHostOpdChargesHeaderSaveHandler(IRequestContext context) : Sav
             }
             SqlQuery mxqury;
 
-            mxqury = new SqlQuery().From("dbo.SystemVoucherPrefix").Select("VoucherSeries As vsCode")
+            mxqury = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode")
                   .Select("StartSrlNo As tCode")
                  .Where(new Criteria("VTypeCode") == str);
 
@@ -79,8 +79,8 @@ public class TransHostOpdChargesHeaderSaveHandler(IRequestContext context) : Sav
         base.AfterSave();
         if (IsCreate)
         {
-            // Stores the number just used as the last issued serial; two creates between read and
-            // write can get the same number.
+            // Stores the number just used as the last issued serial; the prefix row stays locked
+            // from the read in BeforeSave until the save commits.
             UpQuery = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@StartSrlNo WHERE [VoucherSeries]=@VoucherSeries";
             this.Connection.Execute(UpQuery, new { StartSrlNo = Row.VNo, VoucherSeries = Row.VType });
         }
