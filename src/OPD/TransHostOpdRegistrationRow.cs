@@ -2,7 +2,7 @@ namespace TellaNex.OPD;
 
 /// <summary>
 /// Maps the OPD registration table. The four permission keys gate the list, create, update and
-/// delete endpoints separately. The lookup script's "*" permission lets any signed-in user load the
+/// delete endpoints separately. The lookup script's "?" permission lets any signed-in user load the
 /// cached lookup, whatever their View right.
 /// </summary>
 [ConnectionKey("Default"), Module("OPD"), TableName("[dbo].[Trans_Host_OPDRegistration]")]
@@ -11,7 +11,7 @@ namespace TellaNex.OPD;
 [InsertPermission("OPD:TransHostOpdRegistration:Create")]
 [UpdatePermission("OPD:TransHostOpdRegistration:Update")]
 [DeletePermission("OPD:TransHostOpdRegistration:Delete")]
-[LookupScript("OPD.TransHostOpdRegistation", Permission = "*")]
+[LookupScript("OPD.TransHostOpdRegistation", Permission = "?")]
 public sealed class TransHostOpdRegistrationRow : LoggingRow<TransHostOpdRegistrationRow.RowFields>, IIdRow, INameRow
 {
     /// <summary>
