@@ -36,7 +36,7 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
 
             }
 
-            var connStr1 = new SqlQuery().From("dbo.SystemVoucherPrefix").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == vtypeCode);
+            var connStr1 = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == vtypeCode);
             using var sqlreader1 = SqlHelper.ExecuteReader(Connection, connStr1);
             while (sqlreader1.Read())
             {
@@ -82,8 +82,8 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
             {
                 // pupdate Voucher No
                 string connStr = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@VNo WHERE [VoucherSeries]=@VType";
-                // The counter is written after the insert, so two saves at the same time can read
-                // the same StartSrlNo and get the same number.
+                // The counter is written after the insert; the prefix row stays locked from the read
+                // in BeforeSave until the transaction ends.
                 Connection.Execute(connStr, new { VNo = Row.VNo, VType = Row.VType });
 
                 // URL generation start
