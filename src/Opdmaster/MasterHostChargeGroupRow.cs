@@ -19,7 +19,7 @@ namespace TellaNex.Opdmaster
     [InsertPermission("Opdmaster:MasterHostChargeGroup:Create")]
     [UpdatePermission("Opdmaster:MasterHostChargeGroup:Update")]
     [DeletePermission("Opdmaster:MasterHostChargeGroup:Delete")]
-    [LookupScript("Opdmaster.MasterHostChargeGroup", Permission = "Inventory:Product:View")]
+    [LookupScript("Opdmaster.MasterHostChargeGroup", Permission = "Opdmaster:MasterHostChargeGroup:View")]
     public sealed class MasterHostChargeGroupRow : LoggingRow<MyRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>
