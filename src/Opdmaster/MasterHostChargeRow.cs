@@ -8,7 +8,7 @@ namespace TellaNex.Opdmaster
 {
     /// <summary>
     /// Rows map to the Master_Host_Charge table; every read, insert, update and delete is gated by
-    /// the permission keys below, while the lookup script uses a separate permission.
+    /// the permission keys below, and the lookup script uses the same view permission.
     /// </summary>
     [ConnectionKey("Default"), Module("Opdmaster"), TableName("[dbo].[Master_Host_Charge]")]
     [DisplayName("Master Host Charge"), InstanceName("Master Host Charge")]
@@ -16,7 +16,7 @@ namespace TellaNex.Opdmaster
     [InsertPermission("Opdmaster:MasterHostCharge:Create")]
     [UpdatePermission("Opdmaster:MasterHostCharge:Update")]
     [DeletePermission("Opdmaster:MasterHostCharge:Delete")]
-    [LookupScript("Opdmaster.MasterHostCharge", Permission = "Inventory:Product:View")]
+    [LookupScript("Opdmaster.MasterHostCharge", Permission = "Opdmaster:MasterHostCharge:View")]
     public sealed class MasterHostChargeRow : LoggingRow<MasterHostChargeRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>
