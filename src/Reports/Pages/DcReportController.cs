@@ -162,7 +162,7 @@ namespace TellaNex.Reports.Pages
                         data.Lab = connection.List<TransHostLabRegistrationRow>(
                              q => q.SelectTableFields()
                                    .Select(o.PatientName).Select(o.DoctorName).Select(o.reDoctorName)
-                                   .Where(o.VDate >= startDate.Value && o.VDate <= endDate.Value && o.IsActive == 1 && o.SubDivisionName == doc)
+                                   .Where(o.VDate >= startDate.Value && o.VDate <= endDate.Value && o.IsActive == 1 && (string.IsNullOrEmpty(doc) ? Criteria.Empty : o.SubDivisionName == doc))
                          .OrderBy(o.DoctorName)
                          .OrderBy(o.VDate)) ?? new List<TransHostLabRegistrationRow>();
                         }

@@ -43,6 +43,9 @@ namespace Serenity.Data
 
         public Criteria(IField field) { expression = ((Field)field).Expression; }
 
+        /// <summary>No condition: joined with another criteria it gives the other.</summary>
+        public static readonly BaseCriteria Empty = null;
+
         public override string ToSql(IDictionary<string, object> parameters) => expression;
 
         private BaseCriteria Compare(string op, object value)
