@@ -123,10 +123,8 @@ public class SMSController : ControllerBase
     [SupportedOSPlatform("windows")]
     internal static Image byteArrayToImage(byte[] bytes)
     {
-        using (var ms = new MemoryStream(bytes, 0, bytes.Length))
-        {
-            return Image.FromStream(ms, true);
-        }
+        var ms = new MemoryStream(bytes, 0, bytes.Length);
+        return Image.FromStream(ms, true);
     }
 
 }
