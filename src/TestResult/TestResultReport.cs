@@ -112,9 +112,9 @@ namespace TellaNex.TestResult
                 var ref1 = MasterDoctorRow.Fields;
                 // The doctor stored as ReferredByCode goes into "docter", and the consultant goes
                 // into "refdocter". The view reads them by these property names.
-                data.docter = connection.TryFirst<MasterDoctorRow>(ref1.Id == data.Order.ReferredByCode.Value) ?? new MasterDoctorRow();
+                data.docter = (data.Order.ReferredByCode == null ? null : connection.TryFirst<MasterDoctorRow>(ref1.Id == data.Order.ReferredByCode.Value)) ?? new MasterDoctorRow();
                 var ref2= MasterDoctorRow.Fields;
-                data.refdocter = connection.TryFirst<MasterDoctorRow>(ref2.Id == data.Order.ConsultantCode.Value) ?? new MasterDoctorRow();
+                data.refdocter = (data.Order.ConsultantCode == null ? null : connection.TryFirst<MasterDoctorRow>(ref2.Id == data.Order.ConsultantCode.Value)) ?? new MasterDoctorRow();
 
                 var od2 = CompaniesRow.Fields;
                 // No company is tied to the order here. This takes the first row with a positive
