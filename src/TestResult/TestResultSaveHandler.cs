@@ -160,6 +160,7 @@ namespace TellaNex.TestResult
             {
                 Message = "Update Labe Registation No" + Laberow.VNo + " Pasent Name:-" + Patientrow.PatientName + "Lab Sr no" + Row.VNo + "Lab Status:-" + Row.Labestatuscode.ToString();
 
+                if (Row.LineItems != null)
                 foreach (var Item in Row.LineItems)
                 {
                     Message += "Test Name :" + Item.TestName;
