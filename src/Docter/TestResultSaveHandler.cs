@@ -35,7 +35,7 @@ namespace TellaNex.Docter
                 }
 
 
-                SqlQuery q = new SqlQuery().From("dbo.SystemVoucherPrefix").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == LVoucherType);
+                SqlQuery q = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == LVoucherType);
 
                 using (IDataReader tvv = SqlHelper.ExecuteReader(Connection, q))
                 {
@@ -62,9 +62,8 @@ namespace TellaNex.Docter
                 Row.VNo = Convert.ToInt32(LvoucherStartno).ToString();
                 Row.VType = vSeriesCode; 
 
-                // Writes the issued number back so the next result gets the one after it; the read
-                // and this write are separate statements, so two saves that overlap can read the
-                // same StartSrlNo.
+                // Writes the issued number back so the next result gets the one after it; the
+                // prefix row stays locked from the read above until the save commits.
                 string q1 = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@StartSrlNo WHERE [VoucherSeries]=@VoucherSeries";
                 SqlMapper.Execute(Connection, q1, new { StartSrlNo = Row.VNo, VoucherSeries = Row.VType });
             }

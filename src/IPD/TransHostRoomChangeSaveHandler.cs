@@ -41,7 +41,7 @@ public class TransHostRoomChangeSaveHandler : SaveRequestHandler<TransHostRoomCh
 
             sq = new SqlQuery()
 
-              .From("dbo.SystemVoucherPrefix")
+              .From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)")
               .Select("VoucherSeries As vsCode")
               .Select("StartSrlNo As tCode")
               .Where(new Criteria("VTypeCode") == Vtype);

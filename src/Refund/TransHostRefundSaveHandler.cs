@@ -28,7 +28,7 @@ public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostR
             using (IDataReader dataReader = Connection.ExecuteReader(sqlQuery))
                 while (dataReader.Read())
                     text2 = dataReader[0].ToString();
-            SqlQuery prefixQuery = new SqlQuery().From("dbo.SystemVoucherPrefix").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == text2);
+            SqlQuery prefixQuery = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == text2);
             using (IDataReader dataReader = Connection.ExecuteReader(prefixQuery))
                 while (dataReader.Read())
                 {

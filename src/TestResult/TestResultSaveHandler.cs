@@ -46,7 +46,7 @@ namespace TellaNex.TestResult
                 }
 
                 var query1 = new SqlQuery()
-               .From("dbo.SystemVoucherPrefix")
+               .From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)")
 
                .Select("VoucherSeries As vsCode")
                .Select("StartSrlNo As tCode")
@@ -85,8 +85,7 @@ namespace TellaNex.TestResult
                 Row.VType = Vseries;
 
                 // This writes back the number just used, so the next create gets one more. The
-                // read and this write are separate statements, so two saves at the same time can
-                // end up with the same number.
+                // prefix row stays locked from the read above until the save commits.
                 string Query = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@StartSrlNo WHERE [VoucherSeries]=@VoucherSeries";
                 SqlMapper.Execute(Connection, Query, new { StartSrlNo = Row.VNo, VoucherSeries = Row.VType }, null, null, null);
 
