@@ -110,7 +110,7 @@ namespace TellaNex.Docter
         /// Built by string concatenation, so if any joined patient part is NULL the whole label can
         /// come out NULL, for example when Age or Sex is missing.
         /// </summary>
-        [DisplayName("Patient Name"), Expression("(Convert(nvarchar(100),cd1.[Uhid]) + ' - ' + cd1.[OptPat]  + ' - ' + cd1.[PatientName] + ' - ' + Convert(nvarchar(100),cd1.[Age])+ ' - ' + cd1.[AgeType] + ' - ' + cd1.[Sex])")]
+        [DisplayName("Patient Name"), Expression("(Convert(nvarchar(100),cd1.[Uhid]) + ' - ' + ISNULL(cd1.[OptPat], '')  + ' - ' + cd1.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),cd1.[Age]), '')+ ' - ' + ISNULL(cd1.[AgeType], '') + ' - ' + ISNULL(cd1.[Sex], ''))")]
         public string PatientName { get => fields.PatientName[this]; set => fields.PatientName[this] = value; }
 
         [Hidden, DisplayName("Age"), Expression("cd1.[Age]")]

@@ -292,7 +292,7 @@ namespace TellaNex.IPD
         /// Uhid 1203, OptPat "OPD", name "Ravi", Age 34, AgeType "Y" and Sex "M" give "1203 - OPD -
         /// Ravi - 34 - Y - M".
         /// </summary>
-        [DisplayName("Uhid Opt Pat"), Expression("(Convert(nvarchar(100),jUhid.[Uhid]) + ' - ' + jUhid.[OptPat]  + ' - ' + jUhid.[PatientName] + ' - ' + Convert(nvarchar(100),jUhid.[Age])+ ' - ' + jUhid.[AgeType] + ' - ' + jUhid.[Sex])")]
+        [DisplayName("Uhid Opt Pat"), Expression("(Convert(nvarchar(100),jUhid.[Uhid]) + ' - ' + ISNULL(jUhid.[OptPat], '')  + ' - ' + jUhid.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),jUhid.[Age]), '')+ ' - ' + ISNULL(jUhid.[AgeType], '') + ' - ' + ISNULL(jUhid.[Sex], ''))")]
         public String UhidOptPat
         {
             get { return fields.UhidOptPat[this]; }

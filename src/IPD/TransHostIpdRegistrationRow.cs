@@ -166,7 +166,7 @@ public sealed class TransHostIpdRegistrationRow : LoggingRow<TransHostIpdRegistr
     /// converted to nvarchar first, because adding a number to a string would fail or try numeric
     /// addition. Example: parts 105, "Mr", "A", 40, "Y", "M" give "105 - Mr - A - 40 - Y - M".
     /// </summary>
-    [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhidno.[Uhid]) + ' - ' + jUhidno.[OptPat]  + ' - ' + jUhidno.[PatientName] + ' - ' + Convert(nvarchar(100),jUhidno.[Age])+ ' - ' + jUhidno.[AgeType] + ' - ' + jUhidno.[Sex])")]
+    [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhidno.[Uhid]) + ' - ' + ISNULL(jUhidno.[OptPat], '')  + ' - ' + jUhidno.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),jUhidno.[Age]), '')+ ' - ' + ISNULL(jUhidno.[AgeType], '') + ' - ' + ISNULL(jUhidno.[Sex], ''))")]
     public string UhidnoOptPat
     {
         get => fields.UhidnoOptPat[this];

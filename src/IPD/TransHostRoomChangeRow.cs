@@ -228,7 +228,7 @@ public sealed class TransHostRoomChangeRow : LoggingRow<TransHostRoomChangeRow.R
     /// "1001 - &lt;OptPat&gt; - &lt;name&gt; - 34 - &lt;AgeType&gt; - &lt;Sex&gt;". Uhid and Age
     /// are converted because adding a number to text would otherwise attempt numeric addition.
     /// </summary>
-    [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhidno.[Uhid]) + ' - ' + jUhidno.[OptPat]  + ' - ' + jUhidno.[PatientName] + ' - ' + Convert(nvarchar(100),jUhidno.[Age])+ ' - ' + jUhidno.[AgeType] + ' - ' + jUhidno.[Sex])")]
+    [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhidno.[Uhid]) + ' - ' + ISNULL(jUhidno.[OptPat], '')  + ' - ' + jUhidno.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),jUhidno.[Age]), '')+ ' - ' + ISNULL(jUhidno.[AgeType], '') + ' - ' + ISNULL(jUhidno.[Sex], ''))")]
     public String UhidnoOptPat
     {
         get { return fields.UhidnoOptPat[this]; }

@@ -114,12 +114,11 @@ namespace TellaNex.LABENTRY
         }
 
         /// <summary>
-        /// Built by SQL string concatenation of patient columns and this row's V_No; under SQL
-        /// Server's default concatenation rules a NULL in any part, such as OptPat or Sex, makes
-        /// the whole display name NULL. For Uhid 15, V_No "A12" and age 30 it reads like "15 - A12
+        /// Built by SQL string concatenation of patient columns and this row's V_No; a NULL
+        /// OptPat, Age, AgeType or Sex counts as empty text. For Uhid 15, V_No "A12" and age 30 it reads like "15 - A12
         /// - ... - 30 - ...".
         /// </summary>
-        [DisplayName("Patient Name"), Expression("(Convert(nvarchar(100),jTransHostPatient.[Uhid]) + ' - '+ T0.[V_No] +' - ' + jTransHostPatient.[OptPat]  + ' - ' + jTransHostPatient.[PatientName] + ' - ' + Convert(nvarchar(100),jTransHostPatient.[Age])+ ' - ' + jTransHostPatient.[AgeType] + ' - ' + jTransHostPatient.[Sex])"), NamePropertyAttribute, LookupInclude]
+        [DisplayName("Patient Name"), Expression("(Convert(nvarchar(100),jTransHostPatient.[Uhid]) + ' - '+ T0.[V_No] +' - ' + ISNULL(jTransHostPatient.[OptPat], '')  + ' - ' + jTransHostPatient.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),jTransHostPatient.[Age]), '')+ ' - ' + ISNULL(jTransHostPatient.[AgeType], '') + ' - ' + ISNULL(jTransHostPatient.[Sex], ''))"), NamePropertyAttribute, LookupInclude]
         public String? PatientName
         {
             get { return Fields.PatientName[this]; }

@@ -157,7 +157,7 @@ namespace TellaNex.OPD;
         /// to read the text as a number. With SQL Server's default null handling, a NULL in any
         /// part makes the whole value NULL.
         /// </summary>
-        [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhid.[Uhid]) + ' - ' + jUhid.[OptPat]  + ' - ' + jUhid.[PatientName] + ' - ' + Convert(nvarchar(100),jUhid.[Age])+ ' - ' + jUhid.[AgeType] + ' - ' + jUhid.[Sex])"), LookupInclude]
+        [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhid.[Uhid]) + ' - ' + ISNULL(jUhid.[OptPat], '')  + ' - ' + jUhid.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),jUhid.[Age]), '')+ ' - ' + ISNULL(jUhid.[AgeType], '') + ' - ' + ISNULL(jUhid.[Sex], ''))"), LookupInclude]
         public String UhidPatientName
         {
             get { return fields.UhidPatientName[this]; }

@@ -346,7 +346,7 @@ public sealed class TransHostOpdRegistrationRow : LoggingRow<TransHostOpdRegistr
     /// blanks the whole text. Uhid and Age are converted first because "+" with a number would
     /// otherwise attempt numeric addition.
     /// </summary>
-    [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhidno.[Uhid]) + ' - ' + jUhidno.[OptPat]  + ' - ' + jUhidno.[PatientName] + ' - ' + Convert(nvarchar(100),jUhidno.[Age])+ ' - ' + jUhidno.[AgeType] + ' - ' + jUhidno.[Sex])")]
+    [DisplayName("UHID PatientName"), Expression("(Convert(nvarchar(100),jUhidno.[Uhid]) + ' - ' + ISNULL(jUhidno.[OptPat], '')  + ' - ' + jUhidno.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),jUhidno.[Age]), '')+ ' - ' + ISNULL(jUhidno.[AgeType], '') + ' - ' + ISNULL(jUhidno.[Sex], ''))")]
     public string UhidnoOptPat
     {
         get => fields.UhidnoOptPat[this];

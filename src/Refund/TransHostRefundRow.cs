@@ -195,7 +195,7 @@ namespace TellaNex.Refund
         /// try to convert the string to a number. An example result is "1024 - X - Name - 35 - Y -
         /// M".
         /// </summary>
-        [DisplayName("Reg No Opt Pat"), Expression("(Convert(nvarchar(100),jRegNo.[Uhid]) + ' - ' + jRegNo.[OptPat]  + ' - ' + jRegNo.[PatientName] + ' - ' + Convert(nvarchar(100),jRegNo.[Age])+ ' - ' + jRegNo.[AgeType] + ' - ' + jRegNo.[Sex])")]
+        [DisplayName("Reg No Opt Pat"), Expression("(Convert(nvarchar(100),jRegNo.[Uhid]) + ' - ' + ISNULL(jRegNo.[OptPat], '')  + ' - ' + jRegNo.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),jRegNo.[Age]), '')+ ' - ' + ISNULL(jRegNo.[AgeType], '') + ' - ' + ISNULL(jRegNo.[Sex], ''))")]
         public String RegNoOptPat
         {
             get { return fields.RegNoOptPat[this]; }

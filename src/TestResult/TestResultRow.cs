@@ -86,7 +86,7 @@ namespace TellaNex.TestResult
         /// SQL string concatenation with + yields NULL if any joined patient column is NULL, so one
         /// missing field such as AgeType blanks the whole display text rather than leaving a gap.
         /// </summary>
-        [DisplayName("Patient Name"), Expression("(Convert(nvarchar(100),cd1.[Uhid]) + ' - ' + cd1.[OptPat]  + ' - ' + cd1.[PatientName] + ' - ' + Convert(nvarchar(100),cd1.[Age])+ ' - ' + cd1.[AgeType] + ' - ' + cd1.[Sex])")]
+        [DisplayName("Patient Name"), Expression("(Convert(nvarchar(100),cd1.[Uhid]) + ' - ' + ISNULL(cd1.[OptPat], '')  + ' - ' + cd1.[PatientName] + ' - ' + ISNULL(Convert(nvarchar(100),cd1.[Age]), '')+ ' - ' + ISNULL(cd1.[AgeType], '') + ' - ' + ISNULL(cd1.[Sex], ''))")]
         public string PatientName { get => fields.PatientName[this]; set => fields.PatientName[this] = value; }
                 
         [DisplayName("Age"), Expression("cd1.[Age]"),Hidden]
