@@ -10,15 +10,14 @@ namespace TellaNex.Common
 {
     /// <summary>
     /// Rows live in the Master_Host_Pamentmode table on the Default connection; reading and
-    /// changing them need the Common:MasterHostPamentmode permission, but the lookup script is
-    /// served to anyone holding Inventory:Product:View, so a rename of either permission must be
-    /// matched in both places.
+    /// changing them need the Common:MasterHostPamentmode permission, and the lookup script is
+    /// served under the same permission.
     /// </summary>
     [ConnectionKey("Default"), Module("Common"), TableName("[dbo].[Master_Host_Pamentmode]")]
     [DisplayName("Master Host Pamentmode"), InstanceName("Master Host Pamentmode")]
     [ReadPermission("Common:MasterHostPamentmode")]
     [ModifyPermission("Common:MasterHostPamentmode")]
-    [LookupScript("Common.MasterHostPamentmode", Permission = "Inventory:Product:View")]
+    [LookupScript("Common.MasterHostPamentmode", Permission = "Common:MasterHostPamentmode")]
     public sealed class MasterHostPamentmodeRow : LoggingRow<MasterHostPamentmodeRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>
