@@ -219,5 +219,9 @@ public class IpdTests
         await Admin.Ok(Admissions + "Delete", new { EntityId = admission });
         Assert.Equal("0", (string)(await Room(room))["IpdNo"]);
         Assert.Contains((await Admin.Lookup("Roomookup"))["Items"].AsArray(), x => (long)x["RoomCode"] == room);
+
+        // a free room that is deleted (inactive) is not offered either
+        await Admin.Ok("Services/Ipdmaster/MasterHostRoom/Delete", new { EntityId = room });
+        Assert.DoesNotContain((await Admin.Lookup("Roomookup"))["Items"].AsArray(), x => (long)x["RoomCode"] == room);
     }
 }

@@ -36,6 +36,8 @@ public class LabEntryTests(AppFixture app)
         var id = await Patient(name);
         var row = await LabJobs.Get(Admin, Patients, id);
         Assert.Equal(row["Uhid"] + " - Mr - " + name + " - 30 - Y - M", (string)row["PatientName1"]);
+        row = await LabJobs.Get(Admin, Patients, await LabJobs.Create(Admin, Patients, new { PatientName = name }));
+        Assert.Equal(row["Uhid"] + " -  - " + name + " -  -  - ", (string)row["PatientName1"]);
 
         name = AppFixture.Unique("Pat");
 

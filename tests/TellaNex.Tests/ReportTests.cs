@@ -147,6 +147,14 @@ public class ReportTests
         var shows = new[] { "Result No: <b>" + vno + "</b>", "<td>" + testName + "</td>", "5.5", "mg/dl", doctorName };
         await Report("TestResult.TestResult", id, await Company(), name, [.. shows, "<th>S. typhi O</th><td>1:80</td>"]);
         Assert.DoesNotContain("S. typhi O", await Report("Docter.TestResult", id, await Company(), name, shows));
+
+        // a patient and a registration without doctors
+        (patient, name) = await Patient();
+        lab = await LabJobs.Create(Admin, "Services/LABENTRY/TransHostLabRegistration/",
+            new { VType = "LR", VNo = "8", VDate = "2026-02-01", VTime = "09:45", Patientid = patient, GrossAmount = 300, TotalAmount = 300, PaymentMode = 1 });
+        id = await LabJobs.Create(Admin, svc, new { VDate = "2026-02-01", LabId = lab, LineItems = new[] { new { TestCode = test, TestName = testName, FromValue = 6.5m } } });
+        await Report("TestResult.TestResult", id, await Company(), name, "6.5");
+        await Report("Docter.TestResult", id, await Company(), name, "6.5");
     }
 
     private Task<string> Company() => Task.FromResult(app.Sql<string>("SELECT companyname FROM dbo.companies WHERE id = 1"));
@@ -222,6 +230,8 @@ public class ReportTests
         Assert.Contains("<td>94.00</td>", html);
         Assert.Contains(name, html);
         Assert.Contains("ExportToExcel?StartDate=" + day + "&EndDate=" + day, html);
+        html = await Post("Reports/DcReport", new() { ["StartDate"] = day, ["EndDate"] = day, ["SubDivisionName"] = "", ["Persent"] = "30" });
+        Assert.Contains("<tr><td>" + vno + "</td>", html);
 
         var excel = await Admin.GetAsync("Reports/ExportToExcel?StartDate=" + day + "&EndDate=" + day);
         Assert.Equal(200, (int)excel.StatusCode);

@@ -153,6 +153,11 @@ public class TestResultTests
             Assert.NotNull(x["UpdateDate"]);
             Assert.Null(x["DeleteDate"]);
         });
+
+        // an update that leaves the lines out
+        id = await LabJobs.Create(Admin, Results, new { VDate = "2026-02-01", LabId = lab, LineItems = new[] { new { TestCode = test, FromValue = 3m } } });
+        await Admin.Ok(Results + "Update", new { EntityId = id, Entity = new { LabId = lab, IsActive = -1 } });
+        Assert.Equal(0, (int)(await Admin.Ok(Details + "List", new { EqualityFilter = new { Trid = id } }))["TotalCount"]);
     }
 
     [Fact]
