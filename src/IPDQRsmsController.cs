@@ -34,7 +34,7 @@ public class IPDQRsmsController(ISqlConnections sqlConnections) : Controller, IC
 
             var rowPatient = TransHostPatientRow.Fields;
             
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q=> q.SelectTableFields().Where(rowPatient.Id == model.IPD.Uhidno.Value)) ?? new();
+            model.Patient = (model.IPD.Uhidno == null ? null : connection.TryFirst<TransHostPatientRow>(q=> q.SelectTableFields().Where(rowPatient.Id == model.IPD.Uhidno.Value))) ?? new();
 
             var rowCompany = CompaniesRow.Fields;
             model.Company = connection.TryFirst<CompaniesRow>(q => q.SelectTableFields().Select(rowCompany.CurrencyCurrencySymbol).Where(rowCompany.Id > 0 )) ?? new();

@@ -42,7 +42,7 @@ public class OpdChargesController(ISqlConnections sqlConnections) : Controller, 
             .Where(rowDetail.ChDocid == Id));
 
             var rowPatient = TransHostPatientRow.Fields;            
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Order.Uhid.Value));
+            model.Patient = model.Order.Uhid == null ? null : connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Order.Uhid.Value));
             model.Patient ??= new();
 
             var rowCompany = CompaniesRow.Fields;

@@ -33,7 +33,7 @@ public class OpdbillController(ISqlConnections sqlConnections) : Controller, ICu
             model.Order ??= new();
 
             var rowPatient = TransHostPatientRow.Fields;
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Order.Uhidno.Value));
+            model.Patient = model.Order.Uhidno == null ? null : connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Order.Uhidno.Value));
             model.Patient ??= new();
 
             var rowCompany = CompaniesRow.Fields;

@@ -34,7 +34,7 @@ public class RefundController(ISqlConnections sqlConnections) : Controller, ICus
 
             var rowPatient = TransHostPatientRow.Fields;
             
-            model.Patient = connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Refund.RegNo.Value)) ?? new();
+            model.Patient = (model.Refund.RegNo == null ? null : connection.TryFirst<TransHostPatientRow>(q => q.SelectTableFields().Where(rowPatient.Id == model.Refund.RegNo.Value))) ?? new();
 
             var rowCompany = CompaniesRow.Fields;
             model.Company = connection.TryFirst<CompaniesRow>(q => q.SelectTableFields().Select(rowCompany.CurrencyCurrencySymbol).Where(rowCompany.Id > 0 )) ?? new();
