@@ -29,8 +29,8 @@ public class IPDQRsmsController(ISqlConnections sqlConnections) : Controller, IC
 
             var model = new IPDBillData();
             using var connection = SqlConnections.NewFor<TransHostIpdRegistrationRow>();
-            var rowRefund = TransHostIpdRegistrationRow.Fields;
-            model.IPD = connection.TryById<TransHostIpdRegistrationRow>(Id, q => q.SelectTableFields().Select(rowRefund.Complaint).Select(rowRefund.Disease).Select(rowRefund.VNo).Select(rowRefund.QRURL)) ?? new();
+            var rowIpd = TransHostIpdRegistrationRow.Fields;
+            model.IPD = connection.TryById<TransHostIpdRegistrationRow>(Id, q => q.SelectTableFields().Select(rowIpd.Complaint).Select(rowIpd.Disease).Select(rowIpd.VNo).Select(rowIpd.QRURL)) ?? new();
 
             var rowPatient = TransHostPatientRow.Fields;
             

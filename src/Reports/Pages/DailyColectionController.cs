@@ -117,15 +117,15 @@ public class DailyColectionController : Controller
         // the range are included.
         using (var connection = SqlConnections.NewFor<TransHostRefundRow>())
         {
-            var opdcharg = TransHostRefundRow.Fields;
+            var refunds = TransHostRefundRow.Fields;
             if (startDate != null && endDate != null)
             {
                 model.Refund = connection.List<TransHostRefundRow>(q => q
                      .SelectTableFields()
-                     .Select(opdcharg.RegNo)
-                     .Select(opdcharg.RegNoOptPat)
-                     .Where(new Criteria(opdcharg.VDate) >= startDate.Value &
-                      new Criteria(opdcharg.VDate) <= endDate.Value
+                     .Select(refunds.RegNo)
+                     .Select(refunds.RegNoOptPat)
+                     .Where(new Criteria(refunds.VDate) >= startDate.Value &
+                      new Criteria(refunds.VDate) <= endDate.Value
                      )) ?? new List<TransHostRefundRow>();
             }
         }
