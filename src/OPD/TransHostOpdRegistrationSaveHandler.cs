@@ -21,7 +21,7 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
     {
         base.BeforeSave();
         var reffno = "";
-        var vno = "";
+        var series = "";
         var vtypeCode = "";
 
         if (IsCreate)
@@ -36,13 +36,13 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
 
             }
 
-            var connStr1 = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == vtypeCode);
-            using var sqlreader1 = SqlHelper.ExecuteReader(Connection, connStr1);
+            var prefixQuery = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == vtypeCode);
+            using var sqlreader1 = SqlHelper.ExecuteReader(Connection, prefixQuery);
             while (sqlreader1.Read())
             {
                 // StartSrlNo holds the last number issued, so the new number is one more.
                 reffno = sqlreader1[1].ToString()!;
-                vno = sqlreader1[0].ToString()!;
+                series = sqlreader1[0].ToString()!;
             }
             // An empty series starts at 1; otherwise 41 becomes 42.
             if (reffno == "")
@@ -58,7 +58,7 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
             // The round trip through int drops leading zeros, so "007" plus one is stored as "8".
             Row.VNo = Convert.ToInt32(reffno).ToString();
             // VType gets the series name, which AfterSave uses to find the prefix row to advance.
-            Row.VType = vno;
+            Row.VType = series;
 
 
 
@@ -81,10 +81,10 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
             if (Row.IsActive == 1)
             {
                 // pupdate Voucher No
-                string connStr = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@VNo WHERE [VoucherSeries]=@VType";
+                string counterSql = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@VNo WHERE [VoucherSeries]=@VType";
                 // The counter is written after the insert; the prefix row stays locked from the read
                 // in BeforeSave until the transaction ends.
-                Connection.Execute(connStr, new { VNo = Row.VNo, VType = Row.VType });
+                Connection.Execute(counterSql, new { VNo = Row.VNo, VType = Row.VType });
 
                 // URL generation start
                 SqlQuery query = new SqlQuery().From("dbo.Companies").Select("BaseURL").Where($"IsActive=1");
@@ -98,9 +98,9 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
                 // insert, which is why this runs in AfterSave.
                 encdata = StringCipher.EncryptString(key, Row.VNo + '|' + Row.DocId.ToString());
                 url = burl + "/OPDBill/OPDBill/OPDBill?url=" + encdata;
-                string connStr1 = "UPDATE [dbo].[Trans_Host_OPDRegistration] SET [QRURL]=@QRURL WHERE [DocId]=@DocId";
+                string qrSql = "UPDATE [dbo].[Trans_Host_OPDRegistration] SET [QRURL]=@QRURL WHERE [DocId]=@DocId";
                 // QRURL is written straight to the table because the row is already saved.
-                Connection.Execute(connStr1, new { QRURL = url, DocId = Row.DocId.ToString() });
+                Connection.Execute(qrSql, new { QRURL = url, DocId = Row.DocId.ToString() });
                 Row.QRURL = url;
             }
         }
@@ -121,8 +121,8 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
                     }
                     encdata = StringCipher.EncryptString(key, Row.VNo + '|' + Row.DocId.ToString());
                     url = burl + "/OPDBill/OPDBill/OPDBill?url=" + encdata;
-                    string connStr1 = "UPDATE [dbo].[Trans_Host_OPDRegistration] SET [QRURL]=@QRURL WHERE [DocId]=@DocId";
-                    Connection.Execute(connStr1, new { QRURL = url, DocId = Row.DocId.ToString() });
+                    string qrSql = "UPDATE [dbo].[Trans_Host_OPDRegistration] SET [QRURL]=@QRURL WHERE [DocId]=@DocId";
+                    Connection.Execute(qrSql, new { QRURL = url, DocId = Row.DocId.ToString() });
                     Row.QRURL = url;
                 }
             }
