@@ -19,41 +19,41 @@ public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostR
     protected override void BeforeSave()
     {
         base.BeforeSave();
-        string text1 = "";
-        string text2 = "";
-        string p = "";
+        string serial = "";
+        string vtypeCode = "";
+        string series = "";
         if (IsCreate)
         {
             SqlQuery sqlQuery = new SqlQuery().From("dbo.SystemVoucherType").Select("VTypeCode As tCode").Where("VType='REFUN'");
             using (IDataReader dataReader = Connection.ExecuteReader(sqlQuery))
                 while (dataReader.Read())
-                    text2 = dataReader[0].ToString();
-            SqlQuery prefixQuery = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == text2);
+                    vtypeCode = dataReader[0].ToString();
+            SqlQuery prefixQuery = new SqlQuery().From("dbo.SystemVoucherPrefix WITH (UPDLOCK, HOLDLOCK)").Select("VoucherSeries As vsCode").Select("StartSrlNo As tCode").Where(new Criteria("VTypeCode") == vtypeCode);
             using (IDataReader dataReader = Connection.ExecuteReader(prefixQuery))
                 while (dataReader.Read())
                 {
-                    text1 = dataReader[1].ToString();
-                    p = dataReader[0].ToString();
+                    serial = dataReader[1].ToString();
+                    series = dataReader[0].ToString();
                 }
 
-            text1 = ((!(text1 == "")) ? (Convert.ToInt32(text1) + 1).ToString() : "1");
-            Row.VNo = Convert.ToInt32(text1);
-            Row.VType = p;
+            serial = serial != "" ? (Convert.ToInt32(serial) + 1).ToString() : "1";
+            Row.VNo = Convert.ToInt32(serial);
+            Row.VType = series;
         }
     }
 
     protected override void AfterSave()
     {
-        string qrvalue = "";
-        string mobunburl = "";
+        string baseUrl = "";
+        string url = "";
         string refundQR = "";
-        string KYY = "REPLACE_WITH_32_CHARACTER_KEY_00";
+        string key = "REPLACE_WITH_32_CHARACTER_KEY_00";
         base.AfterSave();
 
         if (IsCreate)
         {
-            var updatequery = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@StartSrlNo WHERE [VoucherSeries]=@VoucherSeries";
-            Connection.Execute(updatequery, new { StartSrlNo = Row.VNo.ToString(), VoucherSeries = Row.VType });
+            var counterSql = "UPDATE [dbo].[SystemVoucherPrefix] SET [StartSrlNo]=@StartSrlNo WHERE [VoucherSeries]=@VoucherSeries";
+            Connection.Execute(counterSql, new { StartSrlNo = Row.VNo.ToString(), VoucherSeries = Row.VType });
         }
         if (IsCreate)
         {
@@ -62,13 +62,13 @@ public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostR
                 SqlQuery sqlQuery = new SqlQuery().From("dbo.Companies").Select("BaseURL").Where("IsActive=1");
                 using (IDataReader dataReader = Connection.ExecuteReader(sqlQuery))
                     while (dataReader.Read())
-                        qrvalue = dataReader[0].ToString();
+                        baseUrl = dataReader[0].ToString();
 
-                refundQR = StringCipher.EncryptString(KYY, Row.VNo + "|" + Row.Id);
-                mobunburl = qrvalue + "/Refund/Refund/Refund?url=" + refundQR;
-                var updatepatientNoquery = "UPDATE [dbo].[Trans_Host_Refund] SET [QRURL]=@QRURL WHERE [Id]=@Id";
-                Connection.Execute(updatepatientNoquery, new { QRURL = mobunburl, Id = Row.Id.ToString() });
-                Row.QRURL = mobunburl;
+                refundQR = StringCipher.EncryptString(key, Row.VNo + "|" + Row.Id);
+                url = baseUrl + "/Refund/Refund/Refund?url=" + refundQR;
+                var qrSql = "UPDATE [dbo].[Trans_Host_Refund] SET [QRURL]=@QRURL WHERE [Id]=@Id";
+                Connection.Execute(qrSql, new { QRURL = url, Id = Row.Id.ToString() });
+                Row.QRURL = url;
             }
         }
         else if (IsUpdate)
@@ -79,13 +79,13 @@ public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostR
                 {
                     using (IDataReader dataReader = Connection.ExecuteReader(sqlQuery))
                         while (dataReader.Read())
-                            qrvalue = dataReader[0].ToString();
+                            baseUrl = dataReader[0].ToString();
 
-                    refundQR = StringCipher.EncryptString(KYY, Row.VNo + "|" + Row.Id);
-                    mobunburl = qrvalue + "/Refund/Refund/Refund?url=" + refundQR;
-                    var updatepatientNoquery = "UPDATE [dbo].[Trans_Host_Refund] SET [QRURL]=@QRURL WHERE [Id]=@Id";
-                    Connection.Execute(updatepatientNoquery, new { QRURL = mobunburl, Id = Row.Id.ToString() });
-                    Row.QRURL = mobunburl;
+                    refundQR = StringCipher.EncryptString(key, Row.VNo + "|" + Row.Id);
+                    url = baseUrl + "/Refund/Refund/Refund?url=" + refundQR;
+                    var qrSql = "UPDATE [dbo].[Trans_Host_Refund] SET [QRURL]=@QRURL WHERE [Id]=@Id";
+                    Connection.Execute(qrSql, new { QRURL = url, Id = Row.Id.ToString() });
+                    Row.QRURL = url;
                 }
             }
 
@@ -97,29 +97,29 @@ public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostR
         Administration.Entities.CompaniesRow crow = this.Connection.TryFirst<Administration.Entities.CompaniesRow>(companyfielddata.Id > 0)
             ?? new Administration.Entities.CompaniesRow();
 
-        string text1 = "";
+        string message = "";
         if (IsCreate)
         {
-            text1 = "New refund No ** " + Row.VNo + " ** Pasent Name:- ** " + prow.PatientName + " ** Payment Amount :- ** " + Row.Amount.ToString();
+            message = "New refund No ** " + Row.VNo + " ** Pasent Name:- ** " + prow.PatientName + " ** Payment Amount :- ** " + Row.Amount.ToString();
         } else if (IsUpdate)
         {
-            text1 = "Update refund No ** " + Row.VNo + " ** Pasent Name:- ** " + prow.PatientName + " ** Payment Amount :- ** " + Row.Amount.ToString();
+            message = "Update refund No ** " + Row.VNo + " ** Pasent Name:- ** " + prow.PatientName + " ** Payment Amount :- ** " + Row.Amount.ToString();
         }
         if (prow.MobileNo != null && prow.MobileNo.Length > 5)
         {
-            SMSController.GetProductAsync(prow.MobileNo, text1);
+            SMSController.GetProductAsync(prow.MobileNo, message);
             SMSController.GetProductAsync(prow.MobileNo, Row.QRURL);
         }
 
         if (crow.DocterMobil1 != null && crow.DocterMobil1.Length > 5)
         {
-            SMSController.GetProductAsync(crow.DocterMobil1, text1);
+            SMSController.GetProductAsync(crow.DocterMobil1, message);
             SMSController.GetProductAsync(crow.DocterMobil1, Row.QRURL);
         }
 
         if (crow.DocterMobil2 != null && crow.DocterMobil2.Length > 5)
         {
-            SMSController.GetProductAsync(crow.DocterMobil2, text1);
+            SMSController.GetProductAsync(crow.DocterMobil2, message);
             SMSController.GetProductAsync(crow.DocterMobil2, Row.QRURL);
         }
     }
