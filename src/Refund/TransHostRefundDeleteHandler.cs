@@ -25,21 +25,20 @@ public class TransHostRefundDeleteHandler : DeleteRequestHandler<MyRow>, ITransH
         Administration.Entities.CompaniesRow crow = this.Connection.TryFirst<Administration.Entities.CompaniesRow>(companyfielddata.Id > 0)
             ?? new Administration.Entities.CompaniesRow();
 
-        string text1 = "";
-        text1 = "Delite OPD refund No **" + Row.VNo.ToString() + "** Pasent Name:- **" + prow.PatientName + "** Payment Amount :- **" + Row.Amount.ToString() + "**  user :-" + User.Identity.Name;
+        string message = "Delite OPD refund No **" + Row.VNo.ToString() + "** Pasent Name:- **" + prow.PatientName + "** Payment Amount :- **" + Row.Amount.ToString() + "**  user :-" + User.Identity.Name;
         if (prow.MobileNo != null && prow.MobileNo.Length > 5)
         {
-            SMSController.GetProductAsync(prow.MobileNo, text1);
+            SMSController.GetProductAsync(prow.MobileNo, message);
         }
 
         if (crow.DocterMobil1 != null && crow.DocterMobil1.Length > 5)
         {
-            SMSController.GetProductAsync(crow.DocterMobil1, text1);
+            SMSController.GetProductAsync(crow.DocterMobil1, message);
         }
 
         if (crow.DocterMobil2 != null && crow.DocterMobil2.Length > 5)
         {
-            SMSController.GetProductAsync(crow.DocterMobil2, text1);
+            SMSController.GetProductAsync(crow.DocterMobil2, message);
         }
     }
 }
