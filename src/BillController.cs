@@ -23,7 +23,7 @@ namespace TellaNex
     {
         private string dstring { get; set; }
         protected ISqlConnections SqlConnections { get; }
-        private string passkey = "YOUR_32_CHARACTER_PASSKEY_HERE!!";
+        private string passkey = StringCipher.LabBillLinkKey;
 
         public BillController(ISqlConnections sqlConnections)
         {

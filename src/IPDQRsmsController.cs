@@ -13,7 +13,7 @@ public class IPDQRsmsController(ISqlConnections sqlConnections) : Controller, IC
 {
     private string dstring { get; set; }
     protected ISqlConnections SqlConnections { get; } = sqlConnections;
-    private string passkey = "REPLACE_WITH_32_CHARACTER_KEY_00";
+    private string passkey = StringCipher.BillLinkKey;
 
     [HttpGet("IPDQRsms")]
     public ActionResult IPDQRsms(string url)

@@ -13,7 +13,7 @@ public class OpdChargesController(ISqlConnections sqlConnections) : Controller, 
 {
     private string dstring { get; set; }
     protected ISqlConnections SqlConnections { get; } = sqlConnections;
-    private string passkey = "REPLACE_WITH_32_CHARACTER_KEY_00";
+    private string passkey = StringCipher.BillLinkKey;
 
     [HttpGet("OpdCharges")]
     public ActionResult OpdCharges(string url)

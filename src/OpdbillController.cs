@@ -13,7 +13,7 @@ public class OpdbillController(ISqlConnections sqlConnections) : Controller, ICu
 {
     private string dstring { get; set; }
     protected ISqlConnections SqlConnections { get; } = sqlConnections;
-    private string passkey = "REPLACE_WITH_32_CHARACTER_KEY_00";
+    private string passkey = StringCipher.BillLinkKey;
 
     [HttpGet("OPDBill")]
     public ActionResult OPDBill(string url)

@@ -29,6 +29,8 @@ public class Program
         builder.Services.AddHostedService(s => s.GetRequiredService<WTelegramService>());
         SMSController.SmsGatewayUrl = builder.Configuration["Gateways:Sms"];
         SMSController.WhatsAppUrl = builder.Configuration["Gateways:WhatsApp"];
+        StringCipher.BillLinkKey = builder.Configuration["BillLinks:PassKey"];
+        StringCipher.LabBillLinkKey = builder.Configuration["BillLinks:LabPassKey"];
 
         builder.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme)
             .AddCookie(o =>

@@ -13,7 +13,7 @@ public class RefundController(ISqlConnections sqlConnections) : Controller, ICus
 {
     private string dstring { get; set; }
     protected ISqlConnections SqlConnections { get; } = sqlConnections;
-    private string passkey = "REPLACE_WITH_32_CHARACTER_KEY_00";
+    private string passkey = StringCipher.BillLinkKey;
 
     [HttpGet("Refund")]
     public ActionResult Refund(string url)

@@ -10,6 +10,12 @@ namespace TellaNex;
 /// </summary>
 public static class StringCipher
 {
+    /// <summary>The pass phrase of the OPD, OPD charges, IPD and refund links (setting BillLinks:PassKey).</summary>
+    public static string BillLinkKey { get; set; }
+
+    /// <summary>The pass phrase of the lab bill page's links (setting BillLinks:LabPassKey).</summary>
+    public static string LabBillLinkKey { get; set; }
+
     public static string EncryptString(string key, string plainText) => new ClintList.StringCipher1().Encrypt(plainText, key);
 
     public static string DecryptString(string key, string cipherText) => new ClintList.StringCipher1().Decrypt(cipherText, key);

@@ -75,7 +75,7 @@ public class TransHostOpdChargesHeaderSaveHandler(IRequestContext context) : Sav
         string BaseURL = "";
         string url = "";
         string logo = "";
-        string EncryKey = "REPLACE_WITH_32_CHARACTER_KEY_00";
+        string EncryKey = StringCipher.BillLinkKey;
         base.AfterSave();
         if (IsCreate)
         {

@@ -70,7 +70,7 @@ public class TransHostOpdRegistrationSaveHandler : SaveRequestHandler<MyRow>, IT
         string burl = "";
         string url = "";
         string encdata = "";
-        string key = "REPLACE_WITH_32_CHARACTER_KEY_00";
+        string key = StringCipher.BillLinkKey;
 
         base.AfterSave();
 

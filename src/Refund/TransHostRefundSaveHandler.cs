@@ -47,7 +47,7 @@ public class TransHostRefundSaveHandler : SaveRequestHandler<MyRow>, ITransHostR
         string baseUrl = "";
         string url = "";
         string refundQR = "";
-        string key = "REPLACE_WITH_32_CHARACTER_KEY_00";
+        string key = StringCipher.BillLinkKey;
         base.AfterSave();
 
         if (IsCreate)
