@@ -83,7 +83,7 @@ namespace TellaNex.ClintList
             set => fields.SysinsDate[this] = value;
         }
 
-        [DisplayName("Password"), Size(100)]
+        [DisplayName("Password"), Size(100), MinSelectLevel(SelectLevel.Never)]
         public String Password
         {
             get => fields.Password[this];

@@ -14,6 +14,9 @@ namespace TellaNex.ClintList
             {
                 Row.Sisidkey = Encryption1.MakePassword(Row.Sisid, "745");
             }
+            // The password is never sent to the client, so an edit that leaves it blank keeps it.
+            if (IsUpdate && string.IsNullOrEmpty(Row.Password))
+                Row.Password = Old.Password;
         }
         public ClintListSaveHandler(IRequestContext context)
                 : base(context)

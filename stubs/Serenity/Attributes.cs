@@ -4,6 +4,8 @@ using System;
 
 namespace Serenity.Data
 {
+    public enum SelectLevel { Default, Never }
+
     [AttributeUsage(AttributeTargets.Class)]
     public class ConnectionKeyAttribute : Attribute
     {
@@ -32,6 +34,8 @@ namespace Serenity.Data.Mapping
     public class QuickSearchAttribute : Attribute { }
     public class LookupIncludeAttribute : Attribute { }
     public class NotMappedAttribute : Attribute { }
+    /// <summary>Never: the field is left out of the lists and retrieves the handlers answer.</summary>
+    public class MinSelectLevelAttribute : Attribute { public MinSelectLevelAttribute(SelectLevel value) { Value = value; } public SelectLevel Value { get; } }
 
     public class ForeignKeyAttribute : Attribute
     {

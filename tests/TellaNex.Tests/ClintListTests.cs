@@ -75,7 +75,7 @@ public class ClintListTests(AppFixture app)
         var svc = "Services/ClintList/ClintList/";
         var name = AppFixture.Unique("Lotus Diagnostics ");
         var sisid = AppFixture.Unique("M-");
-        var id = (long)(await Admin.Ok(svc + "Create", new { Entity = new { PubLogCompName = name, PubCompCity = "Nagpur", PubSerialKey = "SER-77", Sisid = sisid, Active = true } }))["EntityId"];
+        var id = (long)(await Admin.Ok(svc + "Create", new { Entity = new { PubLogCompName = name, PubCompCity = "Nagpur", PubSerialKey = "SER-77", Sisid = sisid, Active = true, Password = "s3cret" } }))["EntityId"];
 
         // an edit recomputes the licence key, and no key can be made: none is stored
         await Admin.Ok(svc + "Update", new { EntityId = id, Entity = new { Active = false, Sisidkey = "typed by hand" } });
@@ -83,9 +83,16 @@ public class ClintListTests(AppFixture app)
         Assert.False((bool)row["Active"]);
         Assert.Null(row["Sisidkey"]);
         Assert.Equal("Nagpur", (string)row["PubCompCity"]);
+        Assert.Null(row["Password"]);
+
+        // the dialog sends its blank password field: the stored one stays
+        await Admin.Ok(svc + "Update", new { EntityId = id, Entity = new { PubLogCompName = name, Password = "", Active = false } });
+        await using (var db = Gateways.Db(app))
+            Assert.Equal("s3cret", (string)await db.Scalar("SELECT password FROM dbo.clintlist WHERE clid = @id", ("id", id)));
 
         var list = await Admin.Ok(svc + "List", new { ContainsText = name });
         Assert.Equal(id, (long)Assert.Single(list["Entities"].AsArray())["ClId"]);
+        Assert.Null(list["Entities"][0]["Password"]);
 
         var excel = await Admin.GetAsync(svc + "ListExcel?request=" + Uri.EscapeDataString("{\"ContainsText\":\"" + name + "\"}"));
         using (var package = new ExcelPackage(new MemoryStream(await excel.Content.ReadAsByteArrayAsync())))

@@ -16,6 +16,7 @@ namespace TellaNex.ClintList.Forms
         public String Sisid { get; set; }
         public String Sisidkey { get; set; }
         public DateTime SysinsDate { get; set; }
+        [PasswordEditor]
         public String Password { get; set; }
         public Boolean Active { get; set; }
     }

@@ -18,7 +18,7 @@ namespace Serenity.Data
         public string Expression;
         public string Title;
         public bool IsTableField;
-        public bool Identity, PrimaryKey, NotNull, QuickSearch, LookupInclude;
+        public bool Identity, PrimaryKey, NotNull, QuickSearch, LookupInclude, NeverSelect;
         public bool Insertable = true, Updatable = true;
         public int Size, Scale;
         public object DefaultValue;
@@ -92,6 +92,7 @@ namespace Serenity.Data
                 fm.NotNull = p.GetCustomAttribute<NotNullAttribute>() != null
                     || p.GetCustomAttribute<RequiredAttribute>()?.IsRequired == true;
                 fm.QuickSearch = p.GetCustomAttribute<QuickSearchAttribute>() != null;
+                fm.NeverSelect = p.GetCustomAttribute<MinSelectLevelAttribute>()?.Value == SelectLevel.Never;
                 fm.LookupInclude = p.GetCustomAttribute<LookupIncludeAttribute>() != null;
                 var size = p.GetCustomAttribute<SizeAttribute>();
                 if (size != null) { fm.Size = size.Value; fm.Scale = size.Scale; }

@@ -82,7 +82,7 @@ namespace Serenity.Data
 
         internal SqlQuery SelectAllFields()
         {
-            foreach (var f in fromFields.AllFields.Where(f => f.IsSelectable))
+            foreach (var f in fromFields.AllFields.Where(f => f.IsSelectable && !f.meta.NeverSelect))
                 Select(f);
             return this;
         }
