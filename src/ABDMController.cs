@@ -158,7 +158,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)s).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)s).Company.X_CM_ID);
                         var url = ((companyData)s).Company.Gegateway + "/gateway/v0.5/users/auth/init";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", secenid);
@@ -185,7 +185,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)x).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)x).Company.Gegateway + "/gateway/v0.5/users/auth/init";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ((companyData)x).Company.token);
@@ -228,7 +228,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)s).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)s).Company.Gegateway + "/gateway/v0.5/users/auth/init";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", secenid);
@@ -254,7 +254,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)x).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)x).Company.Gegateway + "/gateway/v0.5/users/auth/init";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ((companyData)x).Company.token);
@@ -318,7 +318,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)s).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)s).Company.Gegateway + "/gateway/v0.5/users/auth/confirm";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", secenid);
@@ -345,7 +345,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)x).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)x).Company.Gegateway + "/gateway/v0.5/users/auth/confirm";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ((companyData)x).Company.token);
@@ -394,7 +394,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)s).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)s).Company.Gegateway + "/gateway/v0.5/users/auth/confirm";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", secenid);
@@ -421,7 +421,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)x).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)x).Company.Gegateway + "/gateway/v0.5/users/auth/confirm";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ((companyData)x).Company.token);
@@ -467,7 +467,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)s).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)s).Company.Gegateway + "/gateway/v0.5/users/auth/init";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", secenid);
@@ -493,7 +493,7 @@ namespace TellaNex
                         StringContent content = new StringContent(strobj, Encoding.UTF8, "application/json");
                         client.DefaultRequestHeaders.Add("X-HIU-ID", ((companyData)x).Company.X_HIU_ID);  
                         client.DefaultRequestHeaders.Add("Request-ID", RandomString(36));
-                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                        client.DefaultRequestHeaders.Add("Timestamp", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                         client.DefaultRequestHeaders.Add("X-CM-ID", ((companyData)x).Company.X_CM_ID);
                         var url = ((companyData)x).Company.Gegateway + "/gateway/v0.5/users/auth/init";
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", ((companyData)x).Company.token);

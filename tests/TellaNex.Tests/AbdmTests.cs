@@ -78,6 +78,8 @@ public class AbdmTests
         Assert.Equal("Bearer " + token, (string)init["headers"]["Authorization"]);
         Assert.Equal("aadhaar", (string)init["body"]["loginHint"]);
         Assert.Equal("sbx", (string)init["headers"]["X-CM-ID"]);
+        var stamp = DateTime.Parse((string)init["headers"]["Timestamp"], null, System.Globalization.DateTimeStyles.AdjustToUniversal);
+        Assert.InRange(stamp, DateTime.UtcNow.AddMinutes(-2), DateTime.UtcNow);
 
         var wrong = await Get($"api/ABDM/MobilOTPvar?Mobil=&Otp=000000&Pid={patient}");
         Assert.Equal("INVALID_OTP", (string)wrong["error"]["code"]);
