@@ -9,7 +9,7 @@ namespace TellaNex.Opdmaster.Pages
     /// page.
     /// </summary>
     [PageAuthorize(typeof(MasterCaseRow))]
-    public class MasterCaseController : Controller
+    public partial class MasterCaseController : Controller
     {
         [Route("Opdmaster/MasterCase")]
         public ActionResult Index()

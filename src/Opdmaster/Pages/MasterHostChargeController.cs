@@ -8,7 +8,7 @@ namespace TellaNex.Opdmaster.Pages
     /// Opening this page needs the same permission as reading charge rows.
     /// </summary>
     [PageAuthorize(typeof(MasterHostChargeRow))]
-    public class MasterHostChargeController : Controller
+    public partial class MasterHostChargeController : Controller
     {
         [Route("Opdmaster/MasterHostCharge")]
         public ActionResult Index()
